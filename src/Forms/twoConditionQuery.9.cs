@@ -1,0 +1,11 @@
+using CWHR;
+using System.Data.SqlServerCe;
+using System.Windows.Forms;
+
+namespace CWHR.Forms
+{
+    public partial class twoConditionQuery : Form
+    {
+
+    }
+}
