@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using PdfSharp.Fonts;
+using PdfSharp.Snippets.Font;
 
 namespace CWHR
 {
@@ -13,6 +15,8 @@ namespace CWHR
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The reports' fonts (Verdana, Arial) are taken from the fonts that PDFsharp carries, on any system.
+            GlobalFontSettings.FontResolver = new FailsafeFontResolver();
             Application.Run(new parentMain());
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Xml.Serialization;
 using System.Data.SqlServerCe;
@@ -21,6 +22,9 @@ namespace CWHR
 
         // Flag to warn when not using data from the selected location
         public static bool WarnHabitatNotInLocation = true;
+
+        // Address of the document server that serves FileHandler.ashx?DocumentID=<id>, from App.config
+        public static string documentServer = ConfigurationManager.AppSettings["documentServer"];
 
         // Show a form in the main window
         public static void openForm(String form, String type, params String[] values)
@@ -488,7 +492,7 @@ namespace CWHR
                 // Connectivity counts as true only if the stream can be opened; any exception,
                 // including a timeout, gives false.
                 using (var client = new WebClient())
-                using (client.OpenRead("http://www.google.com"))
+                using (client.OpenRead(documentServer))
                     return true;
             }
             catch

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CWHR.properties;
 namespace CWHR
 {
     public partial class parentMain : Form

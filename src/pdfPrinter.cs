@@ -22,13 +22,13 @@ namespace CWHR
         sqlControl query = new sqlControl();
 
         PdfDocument doc = new PdfDocument();
-        XFont header = new XFont("Verdana", 9, XFontStyle.Bold);
-        XFont headerU = new XFont("Verdana", 8, XFontStyle.BoldItalic | XFontStyle.Underline);
-        XFont header2 = new XFont("Verdana", 8, XFontStyle.Bold);
+        XFont header = new XFont("Verdana", 9, XFontStyleEx.Bold);
+        XFont headerU = new XFont("Verdana", 8, XFontStyleEx.BoldItalic | XFontStyleEx.Underline);
+        XFont header2 = new XFont("Verdana", 8, XFontStyleEx.Bold);
         XFont font = new XFont("Verdana", 8);
-        XFont fontI = new XFont("Verdana", 8, XFontStyle.Italic);
+        XFont fontI = new XFont("Verdana", 8, XFontStyleEx.Italic);
         XFont smallFont = new XFont("Verdana", 7);
-        XFont smallFontI = new XFont("Verdana", 7, XFontStyle.Italic);
+        XFont smallFontI = new XFont("Verdana", 7, XFontStyleEx.Italic);
         XPen pen = new XPen(XColors.DarkGray, .5);
         XGraphics gfx;
         List<XGraphics> pageList = new List<XGraphics>();
@@ -84,7 +84,7 @@ namespace CWHR
                 // generateHeader returns the y of the last line it drew. Each section adds its own
                 // spacing from there, and the logo is placed relative to it.
                 int yPosition = generateHeader("SPECIES INFORMATION REPORT FOR:", spec[0], header, "(" + spec[1] + ")", fontI);
-                gfx.DrawImage(dorleviaLogo, new Point(65,yPosition-100));
+                gfx.DrawImage(dorleviaLogo, new XPoint(65,yPosition-100));
 
                 // The flags p[1] through p[6] switch on, in this order: status, location, habitat,
                 // elements, life history and range map. Convert.ToBoolean accepts "True" or
@@ -134,7 +134,7 @@ namespace CWHR
                                 }
                                 using (WebClient client = new WebClient())
                                 {
-                                    client.DownloadFile("https://nrm.elvotia.ca.gov/FileHandler.ashx?DocumentID=" + lifeHist.Split('|')[0].Split(',')[0], outFile2);
+                                    client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + lifeHist.Split('|')[0].Split(',')[0], outFile2);
                                 }
 
                                 // Import mode is required so the downloaded pages can be copied
@@ -186,7 +186,7 @@ namespace CWHR
                                 }
                                 using (WebClient client = new WebClient())
                                 {
-                                    client.DownloadFile("https://nrm.elvotia.ca.gov/FileHandler.ashx?DocumentID=" + rangeMap.Split('|')[0].Split(',')[0], outFile2);
+                                    client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + rangeMap.Split('|')[0].Split(',')[0], outFile2);
                                 }
 
                                 PdfDocument inputDocument = PdfReader.Open(outFile2, PdfDocumentOpenMode.Import);

@@ -518,7 +518,7 @@ namespace CWHR
 
         private void button1_Click(object sender, EventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new string[] { "https://species.example/FileHandler.ashx?DocumentID=87155&inline=1",
+            appControl.openForm("reportForm", "multi", new string[] { appControl.documentServer + "FileHandler.ashx?DocumentID=87155&inline=1",
                                                                       "Full Species List" });
         }
 

@@ -809,7 +809,7 @@ namespace CWHR.Forms
         {
             // Tag is set only when a document is found, and the button is enabled only then, so
             // Tag is non-null whenever this runs.
-            String[] pArray = new String[] { "https://records.example/FileHandler.ashx?DocumentID=" + rangeMap.Tag.ToString() + "&inline=1", "Counties" };
+            String[] pArray = new String[] { appControl.documentServer + "FileHandler.ashx?DocumentID=" + rangeMap.Tag.ToString() + "&inline=1", "Counties" };
             appControl.openForm("reportForm", "multi", pArray);
         }
         //---------------------------------------------------------------

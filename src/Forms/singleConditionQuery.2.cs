@@ -13,7 +13,6 @@ using PdfSharp;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 
-using CWHR.Controls;
 
 namespace CWHR.Forms {
     public partial class singleConditionQuery : Form {

@@ -53,22 +53,22 @@ namespace CWHR.Forms
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The array holds the map document address first, then the title shown for it.
-            appControl.openForm("reportForm", "multi", new string[] { "https://docs.example/FileHandler.ashx?DocumentID=68628&inline=1" ,"Counties"});
+            appControl.openForm("reportForm", "multi", new string[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68628&inline=1" ,"Counties"});
         }
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new string[] { "https://docs.example/FileHandler.ashx?DocumentID=68629&inline=1" ,"USDA Ecoregions (CIWTG Endorsed)"});
+            appControl.openForm("reportForm", "multi", new string[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68629&inline=1" ,"USDA Ecoregions (CIWTG Endorsed)"});
         }
 
         private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new string[] { "https://docs.example/FileHandler.ashx?DocumentID=68630&inline=1" ,"Cal Water Hydrologic Regions"});
+            appControl.openForm("reportForm", "multi", new string[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68630&inline=1" ,"Cal Water Hydrologic Regions"});
         }
 
         private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new string[] { "https://docs.example/FileHandler.ashx?DocumentID=68631&inline=1" ,"USFS National Forests"});
+            appControl.openForm("reportForm", "multi", new string[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68631&inline=1" ,"USFS National Forests"});
         }
 
         protected override void Dispose(bool disposing)

@@ -38,9 +38,9 @@ namespace CWHR.Forms
             // PDFdoc.PageCount.
             Globals.pageList.Add(gfx);
 
-            XFont titleFont = new XFont("Verdana", 9, XFontStyle.Bold);
-            XFont headerFont = new XFont("Verdana", 8, XFontStyle.Bold);
-            XFont optionalsFont = new XFont("Verdana", 8, XFontStyle.Regular);
+            XFont titleFont = new XFont("Verdana", 9, XFontStyleEx.Bold);
+            XFont headerFont = new XFont("Verdana", 8, XFontStyleEx.Bold);
+            XFont optionalsFont = new XFont("Verdana", 8, XFontStyleEx.Regular);
             XFont regularFont = new XFont("Verdana", 7);
             XPen penDark = new XPen(XColors.DarkGray, 0.5);
             double headerLine = 0;
@@ -59,7 +59,7 @@ namespace CWHR.Forms
             double keyColumnThree = leftAll + (rightAll - leftAll) / 2 + 25;
             double keyColumnFour = rightAll - (rightAll - leftAll) / 4 + 40;
             XImage xImage = (XImage)Resources.la_sci_sn_california_department_of_fish_and_wi_001;
-            gfx.DrawImage(xImage, new Point(75, 45));
+            gfx.DrawImage(xImage, new XPoint(75, 45));
             gfx.DrawString(DateTime.Today.ToShortDateString(), optionalsFont, XBrushes.Black,
                    new XRect((rightAll - 50), leftStat, 30, 9), XStringFormats.TopLeft);
             // The logo is drawn at a fixed point while the title block starts 25 below the date

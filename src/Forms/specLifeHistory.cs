@@ -29,10 +29,10 @@ namespace CWHR.Forms
 
             // The doc ID strings use the query row format "a,b,|c,d,|", so this takes the first
             // field of the first row.
-            System.Uri lifeHistoryUrl = new Uri("https://documents.example/FileHandler.ashx?DocumentID=" + lhDocID.Split('|')[0].Split(',')[0] + "&inline=1");
+            System.Uri lifeHistoryUrl = new Uri(appControl.documentServer + "FileHandler.ashx?DocumentID=" + lhDocID.Split('|')[0].Split(',')[0] + "&inline=1");
             lifeHistoryBrowser.Url = lifeHistoryUrl;
 
-            System.Uri rangeMapUrl = new Uri("https://documents.example/FileHandler.ashx?DocumentID=" + rmDocID.Split('|')[0].Split(',')[0] + "&inline=1");
+            System.Uri rangeMapUrl = new Uri(appControl.documentServer + "FileHandler.ashx?DocumentID=" + rmDocID.Split('|')[0].Split(',')[0] + "&inline=1");
             rangeMapBrowser.Url = rangeMapUrl;
         }
     }

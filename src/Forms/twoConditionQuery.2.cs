@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CWHR.Forms;
 using System.Data.OleDb;
 using System.Data.SqlServerCe;
-using CWHR.Classes;
 using System.Linq;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -12,10 +11,8 @@ using PdfSharp.Drawing.Layout;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using System.IO;
-using CWHR.Classes.Controls;
 using CWHR.Properties;
 using LumenWorks.Framework.IO.Csv;
-using customControls;
 
 namespace CWHR.Forms
 {

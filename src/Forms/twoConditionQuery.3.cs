@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Xml;
-using CWHR.ControlClasses;
 
 namespace CWHR.Forms
 {

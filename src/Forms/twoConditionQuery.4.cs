@@ -780,7 +780,7 @@ namespace CWHR.Forms
 							rect.Y = top;
 							rect.Size = pageSize;
 
-							var font = new XFont("Arial", 14, XFontStyle.Regular);
+							var font = new XFont("Arial", 14, XFontStyleEx.Regular);
 
 							double fontHeight;
 							XRect infoRect;
@@ -793,7 +793,7 @@ namespace CWHR.Forms
 							// draw species name in center of page
 							gfx.DrawString(combined[i].Split(',')[0], font, XBrushes.Black, infoRect, XStringFormats.Center);
 
-							font = new XFont("Arial", 8, XFontStyle.Regular);
+							font = new XFont("Arial", 8, XFontStyleEx.Regular);
 
 							fontHeight = font.GetHeight(gfx);
 							infoRect = new XRect(0, 0, rect.Width, fontHeight);
@@ -811,7 +811,7 @@ namespace CWHR.Forms
 							// add descriptions
 							XRect newRect = new XRect(rect.X, rect.Y + fontHeight + heightMap * preferences.pointInInches - (0.4 * preferences.pointInInches), (widthRest * preferences.pointInInches) * 4 + (widthOne), (0.4 * preferences.pointInInches));
 
-							font = new XFont("Arial", 8, XFontStyle.Regular);
+							font = new XFont("Arial", 8, XFontStyleEx.Regular);
 
 							shapeDrawer(gfx, newRect.X, newRect.Y, widthRest * preferences.pointInInches, 0.4 * preferences.pointInInches);
 

@@ -14,7 +14,7 @@ using PdfSharp.Pdf;
 using System.Collections.Concurrent;
 using System.Linq;
 using CWHR.Properties;
-using customControls;
+using CWHR.customControls;
 
 namespace CWHR.Forms
 {
@@ -93,7 +93,7 @@ namespace CWHR.Forms
                                 var generated = compareTitle + "(" + DateTime.Now.ToString("MMM dd, yyyy h:mmtt") + ")";
                                 var user = new XTextFormatter(gfx);
                                 var statusBox = new XRect(15, 125, 120, 35);
-                                user.DrawString(generated, new XFont("Verdana", 14, XFontStyle.Regular), XBrushes.Black, statusBox, XStringFormats.Center);
+                                user.DrawString(generated, new XFont("Verdana", 14, XFontStyleEx.Regular), XBrushes.Black, statusBox, XStringFormats.Center);
                                 // The CSV title uses the default DateTime format, while the PDF
                                 // title above uses the fixed "MMM dd, yyyy h:mmtt" pattern, so the
                                 // two timestamps can be written differently.
@@ -109,7 +109,7 @@ namespace CWHR.Forms
                                 gfx.DrawImage(XImage.FromFile(addressLogo), 30, 10, 110, 110);
                                 var address = new XTextFormatter(gfx);
                                 var centered = XParagraphAlignment.Center;
-                                var addFont = new XFont("Verdana", 10, XFontStyle.Regular);
+                                var addFont = new XFont("Verdana", 10, XFontStyleEx.Regular);
                                 var addressBox = new XRect(5, 125, 150, 450);
                                 var addBox = new XRect(5, 125, 150, 450);
                                 address.DrawString("\n\nExample Agency\nRecords Office\n100 Example Street\nExample City, ST 00000\nPhone: (555) 010-0000", addFont, XBrushes.Black, addBox, XStringFormats.TopCenter);
@@ -133,7 +133,7 @@ namespace CWHR.Forms
                                             rectLoc = new XRect(headerXinit, Y, 500, 100);
                                             gfx.DrawImage(XImage.FromFile(headerLogo), 0, Y, 120, 120);
                                             filters = new XTextFormatter(gfx);
-                                            filters.DrawString("SPECIES:\t" + r, new XFont("Verdana", 14, XFontStyle.Bold), XBrushes.Black, rectLoc, XStringFormats.TopLeft);
+                                            filters.DrawString("SPECIES:\t" + r, new XFont("Verdana", 14, XFontStyleEx.Bold), XBrushes.Black, rectLoc, XStringFormats.TopLeft);
                                             summaryLoc = unit * 2;
                                         }
                                         else
@@ -157,7 +157,7 @@ namespace CWHR.Forms
                                                 rectLoc = new XRect(headerXinit, Y, 500, 100);
                                                 gfx.DrawImage(XImage.FromFile(headerLogo), 0, Y, 120, 120);
                                                 filters = new XTextFormatter(gfx);
-                                                filters.DrawString("SPECIES:\t" + r, new XFont("Verdana", 14, XFontStyle.Bold), XBrushes.Black, rectLoc, XStringFormats.TopLeft);
+                                                filters.DrawString("SPECIES:\t" + r, new XFont("Verdana", 14, XFontStyleEx.Bold), XBrushes.Black, rectLoc, XStringFormats.TopLeft);
                                             }
                                             else
                                             {
@@ -327,7 +327,7 @@ namespace CWHR.Forms
                                                     {
                                                         if ((100 * habpercent1 - 100 * habpercent2) > 0 && !greaterThanChecked && !greaterFound)
                                                         {
-                                                            var fnt = new XFont("Verdana", 10, XFontStyle.Bold);
+                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
                                                             // "(-)" is drawn 50 points left of the marker column
                                                             // and "(+)" 50 points right of it, so both can
                                                             // appear on the same row.
@@ -338,7 +338,7 @@ namespace CWHR.Forms
                                                         else if ((100 * habpercent1 - 100 * habpercent2) < 0 && !plusFound && !greaterFound)
                                                         {
                                                             plusFound = true;
-                                                            var fnt = new XFont("Verdana", 10, XFontStyle.Bold);
+                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
                                                            
                                                             gfx.DrawString("(+)", fnt, XBrushes.Black, new XPoint(recentWidth + unit/1.5+ 180 + 50, summaryLoc + unit/3)); 
 
@@ -351,7 +351,7 @@ namespace CWHR.Forms
                                                     {
                                                         if ((100 * habpercent1 - 100 * habpercent2) > 0 && greaterThanChecked == false && !greaterFound)
                                                         {
-                                                            var fnt = new XFont("Verdana", 10, XFontStyle.Bold);
+                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
                                                             gfx.DrawString("(-)", fnt, XBrushes.Black, new XPoint(recentWidth + unit / 1.5 + 180 -(50), summaryLoc + unit/3)); 
                                                             minusFound = true;
                                                             greaterThanChecked = true;
@@ -359,7 +359,7 @@ namespace CWHR.Forms
                                                         else if ((100 * habpercent1 - 100 * habpercent2) < 0 && !plusFound && !greaterFound)
                                                         {
                                                             plusFound = true;
-                                                            var fnt = new XFont("Verdana", 10, XFontStyle.Bold);
+                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
                                                             gfx.DrawString("(+)", fnt, XBrushes.Black, new XPoint(recentWidth + unit / 1.5 + 180 + 50, summaryLoc + unit / 3)); 
                                                         }
                                                     }
@@ -1235,22 +1235,22 @@ namespace CWHR.Forms
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new[] { "https://files.example/FileHandler.ashx?DocumentID=68628&inline=1", "Counties" });
+            appControl.openForm("reportForm", "multi", new[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68628&inline=1", "Counties" });
         }
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new[] { "https://files.example/FileHandler.ashx?DocumentID=68629&inline=1", "USDA Ecoregions (CIWTG Endorsed)" });
+            appControl.openForm("reportForm", "multi", new[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68629&inline=1", "USDA Ecoregions (CIWTG Endorsed)" });
         }
 
         private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new[] { "https://files.example/FileHandler.ashx?DocumentID=68630&inline=1", "Cal Water Hydrologic Regions" });
+            appControl.openForm("reportForm", "multi", new[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68630&inline=1", "Cal Water Hydrologic Regions" });
         }
 
         private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            appControl.openForm("reportForm", "multi", new[] { "https://files.example/FileHandler.ashx?DocumentID=68631&inline=1", "USFS National Forests" });
+            appControl.openForm("reportForm", "multi", new[] { appControl.documentServer + "FileHandler.ashx?DocumentID=68631&inline=1", "USFS National Forests" });
         }
     }
 }

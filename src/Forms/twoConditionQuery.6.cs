@@ -36,8 +36,8 @@ namespace CWHR.Forms {
                 pageList.Add(gfx);
 
                 //Fonts
-                XFont titleFont = new XFont("Verdana", 9, XFontStyle.Bold);
-                XFont subTitleFont = new XFont("Verdana", 8, XFontStyle.Bold);
+                XFont titleFont = new XFont("Verdana", 9, XFontStyleEx.Bold);
+                XFont subTitleFont = new XFont("Verdana", 8, XFontStyleEx.Bold);
                 XFont regFont = new XFont("Verdana", 8);
                 XFont smallFont = new XFont("Verdana", 7);
 
@@ -70,7 +70,7 @@ namespace CWHR.Forms {
                 XImage img = (XImage)CWHR.Properties.Resources.la_sci_sn_california_department_of_fish_and_wi_001;
                 // The logo is drawn at a fixed point, independent of the margins, above the
                 // centred title lines.
-                gfx.DrawImage(img, new Point(75, 45));
+                gfx.DrawImage(img, new XPoint(75, 45));
                 // The date is placed near the right margin in a 30-point box. Longer date formats
                 // overflow the box to the right.
                 gfx.DrawString(DateTime.Today.ToShortDateString(), regFont, XBrushes.Black, new XRect(x2 - 50, y, 30, 9), XStringFormats.TopLeft);

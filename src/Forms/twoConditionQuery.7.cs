@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using CWHR.entities;
 using System.Data.SqlClient;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Drawing;

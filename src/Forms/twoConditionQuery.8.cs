@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CWHR.ComponentCommon;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using CWHR.Properties;
@@ -42,9 +41,9 @@ namespace CWHR.Forms
                 pageList.Add(gfx);
 
                 //Set fonts to use
-                XFont headingFont = new XFont("Verdana", 9, XFontStyle.Bold);
-                XFont columnsFont = new XFont("Verdana", 8, XFontStyle.Bold);
-                XFont secondaryColumnsFont = new XFont("Verdana", 7, XFontStyle.Bold);
+                XFont headingFont = new XFont("Verdana", 9, XFontStyleEx.Bold);
+                XFont columnsFont = new XFont("Verdana", 8, XFontStyleEx.Bold);
+                XFont secondaryColumnsFont = new XFont("Verdana", 7, XFontStyleEx.Bold);
                 XFont bodyFont = new XFont("Verdana", 8);
                 XFont bodyBoldFont = new XFont("Verdana", 9);
                 XFont dataFont = new XFont("Verdana", 7);
@@ -65,7 +64,7 @@ namespace CWHR.Forms
                 XImage image = Resources.la_sci_sn_dornero_001;
                 // The banner image is drawn at fixed coordinates on the first page only; later
                 // pages start at y = 35 without it.
-                gfx.DrawImage(image, new Point() { X = 75, Y = 45 });
+                gfx.DrawImage(image, new XPoint() { X = 75, Y = 45 });
 
                 //Current date
                 gfx.DrawString(System.DateTime.Today.ToShortDateString(), bodyFont,
