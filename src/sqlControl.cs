@@ -25,11 +25,11 @@ namespace CWHR
             }
             else if (cmd == "whereClauseQuery")
             {
-                return whereClauseQuery(values[0], values[1], values[2], values[3]);
+                return whereClauseQuery(values[0], values[1], values[2], values[3], values.Skip(4).ToArray());
             }
             else if (cmd == "whereClauseQueryMulti")
             {
-                return whereClauseQueryMulti(values[0], values[1], values[2], values[3]);
+                return whereClauseQueryMulti(values[0], values[1], values[2], values[3], values.Skip(4).ToArray());
             }
             else if (cmd == "whereClauseQueryDistinct")
             {
@@ -260,9 +260,10 @@ namespace CWHR
         /// <summary>
         /// display holds pipe-separated column names, e.g. "NAME|ID". Each row becomes its values,
         /// each followed by a comma, and the row ends with "|", e.g. "Owl,A001,|Hawk,A002,|". The
-        /// method returns null when no rows come back.
+        /// method returns null when no rows come back. Values after the first four are bound to
+        /// @p0, @p1, ... in the where clause.
         /// </summary>
-        private string whereClauseQuery(string table, string display, string whereClause, string orderby)
+        private string whereClauseQuery(string table, string display, string whereClause, string orderby, string[] parameters)
         {
             // The SELECT list needs commas, but the unmodified pipe list is kept for the
             // per-column lookups below.
@@ -284,6 +285,10 @@ namespace CWHR
             {
                 using (SqlCeCommand myCommand = new SqlCeCommand("SELECT " + formatDisplay + " FROM " + table + where_orderby, myConnection))
                 {
+                    for (int i = 0; i < parameters.Length; i++)
+                    {
+                        myCommand.Parameters.AddWithValue("@p" + i, parameters[i]);
+                    }
                     using (SqlCeDataAdapter da = new SqlCeDataAdapter(myCommand))
                     {
 
@@ -363,7 +368,7 @@ namespace CWHR
         /// Same output format as whereClauseQuery. display takes qualified "T.COL" names as in
         /// outerJoinQuery, and only the first pipe segment is read back.
         /// </summary>
-        private string whereClauseQueryMulti(string table, string display, string whereClause, string orderby)
+        private string whereClauseQueryMulti(string table, string display, string whereClause, string orderby, string[] parameters)
         {
             string formatDisplay = display.Replace('|', ',');
 
@@ -381,6 +386,10 @@ namespace CWHR
             {
                 using (SqlCeCommand myCommand = new SqlCeCommand("SELECT " + formatDisplay + " FROM " + table + where_orderby, myConnection))
                 {
+                    for (int i = 0; i < parameters.Length; i++)
+                    {
+                        myCommand.Parameters.AddWithValue("@p" + i, parameters[i]);
+                    }
                     using (SqlCeDataAdapter da = new SqlCeDataAdapter(myCommand))
                     {
 
