@@ -27,7 +27,7 @@ namespace CWHR.Tests
         // Text of each modal dialog closed by the watcher ("caption: message" for message boxes), in order.
         public static readonly List<string> Dialogs = new List<string>();
 
-        // Handlers for the next modal dialogs, used in order; a dialog with no handler is closed with OK.
+        // Handlers for the next modal dialogs, used in order; a dialog that a handler leaves open is closed with OK.
         private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         private static readonly HashSet<Form> seen = new HashSet<Form>();
         private static Control invoker;
@@ -58,6 +58,11 @@ namespace CWHR.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                invoker.Invoke((MethodInvoker)Application.ExitThread);
+                thread.Join();
+            };
         }
 
         // Runs action on the UI thread and waits for it; an exception is thrown again here.
@@ -258,7 +263,7 @@ namespace CWHR.Tests
                 {
                     handler(form);
                 }
-                else
+                if (form.Visible && form.DialogResult == DialogResult.None)
                 {
                     form.DialogResult = DialogResult.OK;
                 }
