@@ -490,7 +490,7 @@ namespace CWHR
 
                 line += 10;
 
-                List<string> categories = new List<string> { "COUNTY", "ELVOTIA REGION", "HYDROLOGIC REGION", "NATIONAL FOREST" };
+                List<string> categories = new List<string> { "COUNTY", "USDA ECOREGION", "HYDROLOGIC REGION", "NATIONAL FOREST" };
                 Dictionary<string, string> locHabSeason = new Dictionary<string, string>();
 
                 foreach (string s in locQuery.Split('|'))

@@ -49,13 +49,13 @@ INSERT INTO SUBS (ID, SUBSP_NAME, FED_END, FED_THR, CAL_THR, CAL_END, CAL_FU_PRO
 ('M001', 'ALL', NULL, NULL, NULL, NULL, NULL, NULL, NULL, 'X');
 
 INSERT INTO docIDs (DocumentID, CWHRCode, Title, Subject) VALUES
-(1001, 'A001', 'Life History - California Tiger Salamander', 'A001 ALL'),
+(1001, 'A001', 'Life History - California Tiger Salamander', NULL),
 (1002, 'A001', 'Range Map - California Tiger Salamander', 'A001 ALL'),
 (1003, 'A001', 'Range Map - Santa Barbara County DPS', 'A001 SANTABARBARACOUNTYDPS'),
-(1004, 'B001', 'Life History - Bald Eagle', 'B001 ALL'),
+(1004, 'B001', 'Life History - Bald Eagle', NULL),
 (1005, 'B001', 'Range Map - Bald Eagle', 'B001 ALL'),
-(1006, 'B002', 'Life History - European Starling', 'B002 ALL'),
-(1007, 'M001', 'Life History - Mule Deer', 'M001 ALL'),
+(1006, 'B002', 'Life History - European Starling', NULL),
+(1007, 'M001', 'Life History - Mule Deer', NULL),
 (1008, 'M001', 'Range Map - Mule Deer', 'M001 ALL');
 
 INSERT INTO LOCNAMES (LOC_CODE, LOC_NAME, CAT_NAME) VALUES

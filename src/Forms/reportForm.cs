@@ -10,10 +10,9 @@ namespace CWHR.Forms
     // query report, to a file of their choice: the temp CWHR folder they live in is emptied at exit.
     public class reportForm : Form
     {
-        private MenuStrip menuStrip1;
-        private ToolStripMenuItem fileToolStripMenuItem;
-        private ToolStripMenuItem savePdfToolStripMenuItem;
-        private ToolStripMenuItem saveCsvToolStripMenuItem;
+        private ToolStrip toolStrip1;
+        private ToolStripButton savePdfButton;
+        private ToolStripButton saveCsvButton;
         private WebBrowser reportBrowser;
 
         private IContainer components = null;
@@ -30,7 +29,7 @@ namespace CWHR.Forms
             csvPath = extra.Length > 0 ? extra[0] : null;
 
             Text = title;
-            saveCsvToolStripMenuItem.Visible = csvPath != null;
+            saveCsvButton.Visible = csvPath != null;
 
             reportBrowser.Navigate(pathOrAddress);
         }
@@ -47,72 +46,64 @@ namespace CWHR.Forms
 
         private void InitializeComponent()
         {
-            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.savePdfToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saveCsvToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.savePdfButton = new System.Windows.Forms.ToolStripButton();
+            this.saveCsvButton = new System.Windows.Forms.ToolStripButton();
             this.reportBrowser = new System.Windows.Forms.WebBrowser();
-            this.menuStrip1.SuspendLayout();
+            this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
-            // menuStrip1
+            // toolStrip1
             // 
-            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem});
-            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-            this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(800, 24);
-            this.menuStrip1.TabIndex = 0;
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.savePdfButton,
+            this.saveCsvButton});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(800, 25);
+            this.toolStrip1.TabIndex = 0;
             // 
-            // fileToolStripMenuItem
+            // savePdfButton
             // 
-            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.savePdfToolStripMenuItem,
-            this.saveCsvToolStripMenuItem});
-            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
-            this.fileToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
-            this.fileToolStripMenuItem.Text = "Report";
+            this.savePdfButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.savePdfButton.Name = "savePdfButton";
+            this.savePdfButton.Size = new System.Drawing.Size(70, 22);
+            this.savePdfButton.Text = "Save PDF...";
+            this.savePdfButton.Click += new System.EventHandler(this.savePdfButton_Click);
             // 
-            // savePdfToolStripMenuItem
+            // saveCsvButton
             // 
-            this.savePdfToolStripMenuItem.Name = "savePdfToolStripMenuItem";
-            this.savePdfToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
-            this.savePdfToolStripMenuItem.Text = "Save PDF...";
-            this.savePdfToolStripMenuItem.Click += new System.EventHandler(this.savePdfToolStripMenuItem_Click);
-            // 
-            // saveCsvToolStripMenuItem
-            // 
-            this.saveCsvToolStripMenuItem.Name = "saveCsvToolStripMenuItem";
-            this.saveCsvToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
-            this.saveCsvToolStripMenuItem.Text = "Save CSV...";
-            this.saveCsvToolStripMenuItem.Click += new System.EventHandler(this.saveCsvToolStripMenuItem_Click);
-            // 
+            this.saveCsvButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.saveCsvButton.Name = "saveCsvButton";
+            this.saveCsvButton.Size = new System.Drawing.Size(70, 22);
+            this.saveCsvButton.Text = "Save CSV...";
+            this.saveCsvButton.Click += new System.EventHandler(this.saveCsvButton_Click);
             // reportBrowser
             // 
             this.reportBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.reportBrowser.Location = new System.Drawing.Point(0, 24);
+            this.reportBrowser.Location = new System.Drawing.Point(0, 25);
             this.reportBrowser.Name = "reportBrowser";
-            this.reportBrowser.Size = new System.Drawing.Size(800, 576);
+            this.reportBrowser.Size = new System.Drawing.Size(800, 575);
             this.reportBrowser.TabIndex = 1;
             // 
             // reportForm
             // 
             this.ClientSize = new System.Drawing.Size(800, 600);
             this.Controls.Add(this.reportBrowser);
-            this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.toolStrip1);
             this.Name = "reportForm";
-            this.menuStrip1.ResumeLayout(false);
-            this.menuStrip1.PerformLayout();
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
-        private void savePdfToolStripMenuItem_Click(object sender, EventArgs e)
+        private void savePdfButton_Click(object sender, EventArgs e)
         {
             saveCopy(reportPath, "PDF File (*.pdf)|*.pdf");
         }
 
-        private void saveCsvToolStripMenuItem_Click(object sender, EventArgs e)
+        private void saveCsvButton_Click(object sender, EventArgs e)
         {
             saveCopy(csvPath, "CSV File (*.csv)|*.csv");
         }
