@@ -436,12 +436,6 @@ else if(stage == "2D Young Shrub Dense")
 
 
 
-else if(stage == "3S Large Tree Sparse")
-        stageDef = "Joshua Trees with average basal diameter of 1.5 - 5.9 in., Palm Oasis trees with average basal diameter of " +
-        "1.5 - 19.9 in., and canopy closure is 2.0 - 9.9 %.";
-
-
-
 else if(stage == "2D Small Tree Dense")
         stageDef = "Joshua Trees with average basal diameter of 1.5 - 5.9 in., Palm Oasis trees with average basal diameter " +
         "of 1.5 - 19.9 in., and canopy closure is 60.0 % or more.";
