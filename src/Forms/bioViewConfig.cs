@@ -154,10 +154,10 @@ namespace CWHR.Forms
                                 d.Text = "Run";
                                 // The Cancel lambda attached while running is anonymous and cannot
                                 // be removed by reference. So this reads the Control's private
-                                // EventClick key and Events list, and removes every Click handler
+                                // EventClick key (ClickEvent under Mono) and Events list, and removes every Click handler
                                 // on the button before runButton_Click is attached again. Without
                                 // this, one click would both cancel and start a new run.
-                                System.Reflection.FieldInfo f1 = typeof(Control).GetField("EventClick", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                                System.Reflection.FieldInfo f1 = typeof(Control).GetField("EventClick", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) ?? typeof(Control).GetField("ClickEvent", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
                                 object obj = f1.GetValue(d);
                                 System.Reflection.PropertyInfo pi = d.GetType().GetProperty("Events", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                                 EventHandlerList list = (EventHandlerList)pi.GetValue(d, null);
@@ -170,12 +170,12 @@ namespace CWHR.Forms
                     if (success == true)
                     {
                         MessageBox.Show("BioView has finished running.  Results for selected species with valid associated values have been saved in the following location:\n\n" + folderPath, "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        // Opens the export folder in Windows Explorer after a successful run.
+                        // Opens the export folder in Windows Explorer after a successful run, where the system has it.
                         string windir = Environment.GetEnvironmentVariable("WINDIR");
                         System.Diagnostics.Process prc = new System.Diagnostics.Process();
                         prc.StartInfo.FileName = windir + @"\explorer.exe";
                         prc.StartInfo.Arguments = folderPath;
-                        prc.Start();
+                        if (File.Exists(prc.StartInfo.FileName)) prc.Start();
                     }
                     else
                     {
@@ -449,7 +449,7 @@ namespace CWHR.Forms
                         // gives min(0.5, 2.5) = 0.5, and x=15 gives min(1.5, 1.5) capped to 1. A
                         // missing class throws KeyNotFound, which is caught so the value becomes
                         // 0, and the membership then works out to 0. A zero-width side has slope
-                        // 0.
+                        // 0, so such a class counts only on its plateau b..c.
                         for (int l = 1; l <= 6; l++)
                         {
                             double a1 = 0;
@@ -525,6 +525,17 @@ namespace CWHR.Forms
                             {
                                 sizeResults[l - 1] = 1;
                             }
+
+                            // Values on the plateau b..c get full membership, as for cover below,
+                            // so a class with a zero-width side is still weighted there.
+                            try
+                            {
+                                if (originalSize >= fuzzyLGCDict[i]["SC"][l.ToString()][1] && originalSize <= fuzzyLGCDict[i]["SC"][l.ToString()][2])
+                                {
+                                    sizeResults[l - 1] = 1;
+                                }
+                            }
+                            catch { }
                         }
 
                         // Cover classes run 0..6, so this array has 7 slots against 6 for size.
