@@ -406,18 +406,18 @@ namespace CWHR.Forms {
 
             try {
 
-                string specHeader = "Included Species";
-                string locHeader = "Included Locations";
-                string habHeader = "Included Habitats & (Stages)";
-                string elemHeader = "Excluded Elements";
+                specHeader = "Included Species";
+                locHeader = "Included Locations";
+                habHeader = "Included Habitats & (Stages)";
+                elemHeader = "Excluded Elements";
 
                 // Each run writes to fresh GUID-named files under the temp CWHR folder, so earlier
                 // reports left open in a viewer do not block the write.
-                string csvPath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".csv";
-                string savePath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".pdf";
-                List<PdfSharp.Drawing.XGraphics> pageList = new List<PdfSharp.Drawing.XGraphics>();
+                csvPath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".csv";
+                savePath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".pdf";
+                pageList = new List<PdfSharp.Drawing.XGraphics>();
 
-                bool detailOverride = false;
+                detailOverride = false;
 
                 #region Check For Invalid Detailed Report
 
@@ -440,160 +440,16 @@ namespace CWHR.Forms {
                 if(savePath != null) {
 
                     #region CSV Cache
-                    List<string> csvLocs = new List<string>();
-                    List<string> csvHabs = new List<string>();
+                    csvLocs = new List<string>();
+                    csvHabs = new List<string>();
 
                     #endregion
+                    this.queryResults = queryResults;
                     // Handlers are added to bw on every call, so calling this again subscribes
                     // DoWork, ProgressChanged and RunWorkerCompleted once more.
                     bw.WorkerReportsProgress = true;
                     bw.WorkerSupportsCancellation = true;
-                    bw.DoWork += (sender, e) => {
-                        PdfDocument document = new PdfDocument();
-                        // The first species reuses the construct created here, whose report was
-                        // set up with the short constructor; later species build their own when
-                        // deci is null.
-                        PDFReport.ProfileHeaderConstruct construct = new PDFReport.ProfileHeaderConstruct();
-                        construct.header = new PDFReport.ReportHeader();
-                        construct.deci = new PDFReport.DecisionSupportReport(csvPath, ref document, ref construct.header);
-                        List<PDFReport.ProfileHeaderConstruct> profileHeaders = new List<PDFReport.ProfileHeaderConstruct>();
-                        profileHeaders.Add(construct);
-                        bool first = true;
-                        int csvIteration = 0;
-                        double csvSubNumber = 0;
-                        PDFReport.euroAmerican euro = new PDFReport.euroAmerican();
-
-                        foreach(string species in queryResults.Split('|')) {
-                            // -1 means one more step for the progress handler, not a percentage.
-                            bw.ReportProgress(-1);
-
-                            string[] results = species.Split(',');
-
-                            // Cancellation is checked once per species, so the current species
-                            // always finishes before the worker stops.
-                            if(bw.CancellationPending) {
-                                e.Cancel = true;
-                                return;
-                            }
-                            if(!first) {
-                                #region Start New Species Report
-                                for(int i = 0; i < profileHeaders.Count; i++) {
-                                    // A header already created for this species, matched by "ID,
-                                    // Name" text, is reused; otherwise construct still points at
-                                    // the previous one and its deci is replaced below only when
-                                    // null.
-                                    if(results[1] + ", " + results[0] == profileHeaders[i].header.speciesName.Text) {
-                                        construct = profileHeaders[i];
-                                        break;
-                                    }
-                                }
-
-                                if(csvIteration == 0) {
-                                    csvSubNumber = getAreaCount(results[1], storedLocCount, storedHabCount, 0, queryResults.Split('|'));
-                                }
-                                if(construct.deci == null) {
-                                    construct.header = new PDFReport.ReportHeader();
-                                    construct.deci = new PDFReport.DecisionSupportReport(csvPath, ref document, ref construct.header, queryResults.Split('|').Count(), selectedReport, locHeader, habHeader, specHeader, elemHeader);
-                                }
-
-                                euro.recentWritePath = construct.deci.getPath();
-
-                                construct.header.mdtAccuracy = results[binarySearch(queryResults.Split('|'), results[1])].Split(',');
-                                construct.header.csqoAccuracy = results[binarySearch(queryResults.Split('|'), results[1])].Split(',');
-                                if(selectedReport == "Detailed" && !detailOverride) {
-                                    queryPipeMac(results[13].Split('|'), results[1], 13, results[0], results[10], results[11], results[12], results[1]);
-                                    queryPipeMac(results[7].Split('|'), results[1], 7, results[0], results[2], results[3], results[4], results[1]);
-                                } else {
-                                    queryPipeMac(results[13].Split('|'), "", 0, "", "", "", "");
-                                    queryPipeMac(results[7].Split('|'), "", 0, "", "", "", "");
-                                }
-                                construct.deci.FEDPipeCount = queryPipeMac(results[19].Split('|'), results[18], 19, results[0], results[10], results[11], results[12]);
-                                construct.deci.MACPipeCount = queryPipeMac(results[20].Split('|'), results[18], 20, results[0], results[2], results[3], results[4]);
-                                construct.deci.stateStatus = results[8];
-                                construct.deci.fedStatus = results[9];
-
-                                construct.deci.createPDFNSS(ref construct.header, selectedReport, storedLocCount > 0 || storedHabCount > 0, euro.isEuroSpecies(ref results[1]), currentAccuracy);
-
-                                #region CSV Writing
-                                if(storedLocCount > 0) {
-                                    csvLocs.Clear();
-                                    locQuery(ref csvLocs, results[1], locQueryStored);
-                                }
-                                if(storedHabCount > 0) {
-                                    csvHabs.Clear();
-                                    habQueryAMC(ref csvHabs, results[1], habQueryStored);
-                                }
-                                if(storedLocCount + storedHabCount > 0) {
-                                    if(selectedReport == "Mass") {
-                                        CSVWrite(construct, results, ref csvLocs, ref csvHabs, "mass");
-                                    } else {
-                                        CSVWrite(construct, results, ref csvLocs, ref csvHabs, "all");
-                                    }
-                                } else {
-                                    List<string> n = new List<string>();
-                                    n.Add("NONE");
-                                    CSVWrite(construct, results, ref n, ref n, "none");
-                                }
-                                #endregion
-                                // Removed after use so the header is not matched again by a later
-                                // species.
-                                profileHeaders.Remove(construct);
-                                #endregion   
-                            } else {
-                                #region First Report
-                                if(csvIteration == 0) {
-                                    csvSubNumber = getAreaCount(results[1], storedLocCount, storedHabCount, 0, queryResults.Split('|'));
-                                }
-
-                                construct.header.mdtAccuracy = results[binarySearch(queryResults.Split('|'), results[1])].Split(',');
-                                construct.header.csqoAccuracy = results[binarySearch(queryResults.Split('|'), results[1])].Split(',');
-                                euro.recentWritePath = construct.deci.getPath();
-                                if(selectedReport == "Detailed" && !detailOverride) {
-                                    queryPipeMac(results[13].Split('|'), results[1], 13, results[0], results[10], results[11], results[12], results[1]);
-                                    queryPipeMac(results[7].Split('|'), results[1], 7, results[0], results[2], results[3], results[4], results[1]);
-                                } else {
-                                    queryPipeMac(results[13].Split('|'), "", 0, "", "", "", "");
-                                    queryPipeMac(results[7].Split('|'), "", 0, "", "", "", "");
-                                }
-
-                                construct.deci.FEDPipeCount = queryPipeMac(results[19].Split('|'), results[18], 19, results[0], results[10], results[11], results[12]);
-                                construct.deci.MACPipeCount = queryPipeMac(results[20].Split('|'), results[18], 20, results[0], results[2], results[3], results[4]);
-                                construct.deci.stateStatus = results[8];
-                                construct.deci.fedStatus = results[9];
-                                construct.deci.createPDFNSS(ref construct.header, selectedReport, storedLocCount > 0 || storedHabCount > 0, euro.isEuroSpecies(ref results[1]), currentAccuracy);
-
-                                #region CSV Writing
-                                if(storedLocCount > 0) {
-                                    csvLocs.Clear();
-                                    locQuery(ref csvLocs, results[1], locQueryStored);
-                                }
-                                if(storedHabCount > 0) {
-                                    csvHabs.Clear();
-                                    habQueryAMC(ref csvHabs, results[1], habQueryStored);
-                                }
-                                if(storedLocCount + storedHabCount > 0) {
-                                    if(selectedReport == "Mass") {
-                                        CSVWrite(construct, results, ref csvLocs, ref csvHabs, "mass");
-                                    } else {
-                                        CSVWrite(construct, results, ref csvLocs, ref csvHabs, "all");
-                                    }
-                                } else {
-                                    List<string> n = new List<string>();
-                                    n.Add("NONE");
-                                    CSVWrite(construct, results, ref n, ref n, "none");
-                                }
-
-                                #endregion
-                                first = false;
-                                #endregion
-                            }
-
-                            csvIteration += 1;
-                            if(csvIteration == csvSubNumber) {
-                                csvIteration = 0;
-                            }
-                        }
-                    };
+                    bw.DoWork += bw_DoWork;
                     bw.ProgressChanged += (o, args) => {
                         // Any other value from ReportProgress sets a new maximum and restarts the
                         // bar.
@@ -604,38 +460,7 @@ namespace CWHR.Forms {
                             progressBar1.Value = 0;
                         }
                     };
-                    // Runs on the UI thread; the controls are re-enabled before checking for
-                    // cancel or error so the form is usable in every outcome.
-                    bw.RunWorkerCompleted += (sender, e) => {
-                        enableAllButCancel(true);
-                        query.genOptimizeReport();
-
-                        #region Exception Handling
-                        if(e.Cancelled) {
-                            singleQueryTabControl.Enabled = true;
-                            progressLab.Visible = false;
-                            progressBar1.Visible = false;
-                            cancel.Visible = false;
-                            return;
-                        }
-                        // Worker exceptions arrive here rather than in the catch below, which
-                        // covers only setup on the UI thread.
-                        if(e.Error != null) {
-                            MessageBox.Show("Unable to load report.  Check that both the report file and CSV file are not open.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            singleQueryTabControl.Enabled = true;
-                            progressLab.Visible = false;
-                            progressBar1.Visible = false;
-                            cancel.Visible = false;
-                            return;
-                        }
-                        #endregion
-
-                        progressLab.Visible = false;
-                        progressBar1.Visible = false;
-                        cancel.Visible = false;
-
-                        loadFile();
-                    };
+                    bw.RunWorkerCompleted += finished;
 
                     //reset progress bar
                     progressBar1.Value = 0;

@@ -9,10 +9,6 @@ namespace CWHR.Forms
 {
     public partial class singleConditionQuery : Form
     {
-        void bw_DoWork(object sender, DoWorkEventArgs e)
-        {
-            string queryResults = query();
-        }        
         void finished(object o, RunWorkerCompletedEventArgs args)
         {
             progressLab.Visible = false;
@@ -23,6 +19,12 @@ namespace CWHR.Forms
             bw = new BackgroundWorker();
 
             progressBar1.Value = 0;
+            // Worker exceptions arrive here rather than in generateReport's catch, which
+            // covers only setup on the UI thread.
+            if(args.Error != null) {
+                MessageBox.Show("Unable to load report.  Check that both the report file and CSV file are not open.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // The report viewer opens only on completion without cancellation, and it gets the PDF
             // save path and the CSV path.
             if (!args.Cancelled){

@@ -32,11 +32,11 @@ namespace CWHR.Forms
 
             PdfPage newpage = PDFdoc.AddPage();
             XGraphics gfx = XGraphics.FromPdfPage(newpage);
-            // Every page's graphics object has to go into Globals.pageList, because the
+            // Every page's graphics object has to go into pageList, because the
             // page-number loop at the end walks that list. Any new page added without this line
             // would get no "n/total" footer, and the numbers would no longer line up with
             // PDFdoc.PageCount.
-            Globals.pageList.Add(gfx);
+            pageList.Add(gfx);
 
             XFont titleFont = new XFont("Verdana", 9, XFontStyleEx.Bold);
             XFont headerFont = new XFont("Verdana", 8, XFontStyleEx.Bold);
@@ -85,9 +85,9 @@ namespace CWHR.Forms
                 new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
             leftStat = leftStat + 25;
             // A detail override forces the summary title even when a detailed report was chosen.
-            // Every later "Detailed" test also checks !Globals.detailOverride, so the title and
+            // Every later "Detailed" test also checks !detailOverride, so the title and
             // the body always agree.
-            if (frmMain.selectedReport == "Summary" | Globals.detailOverride)
+            if (selectedReport == "Summary" | detailOverride)
             {
                 gfx.DrawString("SPECIES SUMMARY REPORT", titleFont, XBrushes.Black,
                     new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
@@ -160,13 +160,13 @@ namespace CWHR.Forms
 
             // The total is reported once, then -1 once per non-empty result. Empty pieces do not
             // step, so the steps can fall short of the reported total.
-            frmMain.bw.ReportProgress(queryResults.Split('|').Count());
+            bw.ReportProgress(queryResults.Split('|').Count());
             foreach (var result in queryResults.Split('|'))
             {    /* iterate through found queryResults, one at a time */
                 // Cancellation is checked once per species. Setting args.Cancel marks the worker
                 // result as cancelled, and the summary, CSV and save blocks below are then skipped
                 // by their CancellationPending tests.
-                if (frmMain.bw.CancellationPending)
+                if (bw.CancellationPending)
                 {
                     args.Cancel = true;
                     break;
@@ -175,7 +175,7 @@ namespace CWHR.Forms
                 // '|'. Those are skipped here, and again when the species total is counted at 411.
                 if (result != "")
                 {
-                    frmMain.bw.ReportProgress(-1);
+                    bw.ReportProgress(-1);
                     string[] speciesResult = result.Split(',');
                     // The row is moved to a new page when fewer than 55 points remain. Page
                     // numbers go at Height - 40, so this margin keeps rows clear of the footer. On
@@ -184,7 +184,7 @@ namespace CWHR.Forms
                     {   /* make sure that this result doesn't cross a page boundry (bottom of page) */
                         PdfPage newpage1 = PDFdoc.AddPage();
                         gfx = XGraphics.FromPdfPage(newpage1);
-                        Globals.pageList.Add(gfx);
+                        pageList.Add(gfx);
                         leftStat = 35;
                         // leftStat has just been set to 35, so leftStat + 5 equals leftAll + 5,
                         // the same x as the first-page ID header. Continuation pages label the
@@ -214,35 +214,35 @@ namespace CWHR.Forms
                     // getStatus returns for its code. The last cell ends at 470, just left of the
                     // divider at 475. A fifteenth status would need the divider and the
                     // Native/Introduced column moved right.
-                    gfx.DrawString(frmMain.getStatus("FE", speciesResult[2]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("FE", speciesResult[2]), optionalsFont, XBrushes.Black,
                         new XRect(260, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("FT", speciesResult[3]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("FT", speciesResult[3]), optionalsFont, XBrushes.Black,
                         new XRect(275, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("CE", speciesResult[4]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("CE", speciesResult[4]), optionalsFont, XBrushes.Black,
                         new XRect(290, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("CT", speciesResult[5]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("CT", speciesResult[5]), optionalsFont, XBrushes.Black,
                         new XRect(305, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("CF", speciesResult[6]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("CF", speciesResult[6]), optionalsFont, XBrushes.Black,
                         new XRect(320, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("CP", speciesResult[7]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("CP", speciesResult[7]), optionalsFont, XBrushes.Black,
                         new XRect(335, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("SC", speciesResult[8]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("SC", speciesResult[8]), optionalsFont, XBrushes.Black,
                         new XRect(350, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("PE", speciesResult[9]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("PE", speciesResult[9]), optionalsFont, XBrushes.Black,
                         new XRect(365, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("PT", speciesResult[10]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("PT", speciesResult[10]), optionalsFont, XBrushes.Black,
                         new XRect(380, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("FC", speciesResult[11]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("FC", speciesResult[11]), optionalsFont, XBrushes.Black,
                         new XRect(395, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("BL", speciesResult[12]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("BL", speciesResult[12]), optionalsFont, XBrushes.Black,
                         new XRect(410, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("FS", speciesResult[13]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("FS", speciesResult[13]), optionalsFont, XBrushes.Black,
                         new XRect(425, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("CD", speciesResult[14]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("CD", speciesResult[14]), optionalsFont, XBrushes.Black,
                         new XRect(440, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getStatus("HA", speciesResult[15]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getStatus("HA", speciesResult[15]), optionalsFont, XBrushes.Black,
                         new XRect(455, leftStat, 15, 8), XStringFormats.Center);
-                    gfx.DrawString(frmMain.getNativeIntro(speciesResult[16]), optionalsFont, XBrushes.Black,
+                    gfx.DrawString(getNativeIntro(speciesResult[16]), optionalsFont, XBrushes.Black,
                         new XRect(480, leftStat, 100, 8), XStringFormats.TopLeft);
                     // Each species row takes 11 points. The separator below it is drawn at the new
                     // leftStat.
@@ -251,7 +251,7 @@ namespace CWHR.Forms
                     // from leftAll + 2 to rightAll - 2. Summary rows get a solid rule. Single & is
                     // used, so both sides are always evaluated, which gives the same result here
                     // as &&.
-                    if (frmMain.selectedReport == "Detailed" & !Globals.detailOverride)
+                    if (selectedReport == "Detailed" & !detailOverride)
                     {
                         for (int pdfx = (int)leftAll + 2; pdfx < rightAll - 2; pdfx = pdfx + 5)
                         {   /* dots separate each record if the user opted for a detailed report */
@@ -279,10 +279,10 @@ namespace CWHR.Forms
                         leftStat = leftStat + 2;
 
                     }
-                    if (frmMain.selectedReport == "Detailed" && !Globals.detailOverride)
+                    if (selectedReport == "Detailed" && !detailOverride)
                     {   /* print the location and habitats reported for each species returned as a result of the query if the user opted for
                            a detailed report */
-                        if (frmMain.storedLocCount > 0)
+                        if (storedLocCount > 0)
                         {    /* print the locations returned for each species */
                             // The location block starts 5 below the record frame.
                             leftStat = leftStat + 5;
@@ -296,7 +296,7 @@ namespace CWHR.Forms
                                 gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
                                 PdfPage newpage2 = PDFdoc.AddPage();
                                 gfx = XGraphics.FromPdfPage(newpage2);
-                                Globals.pageList.Add(gfx);
+                                pageList.Add(gfx);
                                 // Same continuation-page header as the species loop. Any change to
                                 // that header has to be made in all the repeated copies.
                                 leftStat = 35;
@@ -319,13 +319,13 @@ namespace CWHR.Forms
                                 new XRect(330, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 11;
                             // Single quotes in the ID are doubled so the ID stays inside its SQL
-                            // string literal. frmMain.locQueryStored is appended as is after the
+                            // string literal. locQueryStored is appended as is after the
                             // literal, so it must begin with its own connector, such as AND, or be
                             // empty.
-                            string locQuery = frmMain.query.sqlDispatch("whereClauseQueryMulti",
+                            string locQuery = query.sqlDispatch("whereClauseQueryMulti",
                                 "location l, locnames ln, species2 s",
                                 "distinct l.LOC_SEASON, ln.LOC_NAME",
-                                "s.id = l.id AND l.LOC_CODE = ln.LOC_CODE AND s.ID = '" + speciesResult[1].Replace("'", "''") + "' " + frmMain.locQueryStored,"");
+                                "s.id = l.id AND l.LOC_CODE = ln.LOC_CODE AND s.ID = '" + speciesResult[1].Replace("'", "''") + "' " + locQueryStored,"");
                                 
                             // Results come back '|'-separated, with each row's columns
                             // comma-separated in the select order: field 0 is LOC_SEASON and field
@@ -351,7 +351,7 @@ namespace CWHR.Forms
                                         gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
                                         PdfPage newpage3 = PDFdoc.AddPage();
                                         gfx = XGraphics.FromPdfPage(newpage3);
-                                        Globals.pageList.Add(gfx);
+                                        pageList.Add(gfx);
                                         leftStat = 35;
                                         gfx.DrawString("ID", titleFont, XBrushes.Black,
                                             new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
@@ -370,19 +370,19 @@ namespace CWHR.Forms
                                     // keeps the name exactly as returned by the query.
                                     gfx.DrawString(appControl.TitleCaseString(locationResult[1]), optionalsFont, XBrushes.Black,
                                         new XRect(150, leftStat, 75, 8), XStringFormats.TopLeft);
-                                    gfx.DrawString(frmMain.getSeason(locationResult[0]), optionalsFont, XBrushes.Black,
+                                    gfx.DrawString(getSeason(locationResult[0]), optionalsFont, XBrushes.Black,
                                         new XRect(330, leftStat, 20, 8), XStringFormats.TopLeft);
                                     leftStat = leftStat + 11;
                                 }
                             }
                             
                         }
-                        if (frmMain.storedHabCount > 0)
+                        if (storedHabCount > 0)
                         {     /* Print all of the habitats reported for each species */
                             // The extra 5-point gap is added only when a location block comes
                             // before the habitats. Without locations, the habitat block sits right
                             // under the record frame.
-                            if (frmMain.storedLocCount > 0)
+                            if (storedLocCount > 0)
                             {
                                 leftStat = leftStat + 5;
                             }
@@ -393,7 +393,7 @@ namespace CWHR.Forms
                                 gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
                                 PdfPage newpage2 = PDFdoc.AddPage();
                                 gfx = XGraphics.FromPdfPage(newpage2);
-                                Globals.pageList.Add(gfx);
+                                pageList.Add(gfx);
                                 leftStat = 35;
                                 gfx.DrawString("ID", titleFont, XBrushes.Black,
                                     new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
@@ -424,10 +424,10 @@ namespace CWHR.Forms
                             // HAB_CC, 4 REPRO, 5 COVER and 6 FEEDING. The last argument orders by
                             // name, then size, then canopy descending. The ID is quoted the same
                             // way as in the location query.
-                            string habQuery = frmMain.query.sqlDispatch("whereClauseQueryMulti",
+                            string habQuery = query.sqlDispatch("whereClauseQueryMulti",
                                 "habitat h, habcodes hc, species2 s",
                                 "distinct h.HAB_SEASON, hc.HAB_NAME, h.HAB_SIZE, h.HAB_CC, h.REPRO, h.COVER, h.FEEDING",
-                                "s.id = h.id AND h.HAB_CODE = hc.HAB_CODE AND s.ID = '" + speciesResult[1].Replace("'", "''") + "' " + frmMain.habQueryStored, "HAB_NAME, HAB_SIZE, HAB_CC DESC");
+                                "s.id = h.id AND h.HAB_CODE = hc.HAB_CODE AND s.ID = '" + speciesResult[1].Replace("'", "''") + "' " + habQueryStored, "HAB_NAME, HAB_SIZE, HAB_CC DESC");
 
                             foreach (var resultPiece in habQuery.Split('|'))
                             {
@@ -448,7 +448,7 @@ namespace CWHR.Forms
                                         gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
                                         PdfPage newpage3 = PDFdoc.AddPage();
                                         gfx = XGraphics.FromPdfPage(newpage3);
-                                        Globals.pageList.Add(gfx);
+                                        pageList.Add(gfx);
                                         leftStat = 35;
                                         gfx.DrawString("ID", titleFont, XBrushes.Black,
                                             new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
@@ -469,7 +469,7 @@ namespace CWHR.Forms
                                     gfx.DrawString(appControl.TitleCaseString(habitatResult[1]) + " " +
                                         habitatResult[2] + habitatResult[3], optionalsFont, XBrushes.Black,
                                         new XRect(150, leftStat, 75, 8), XStringFormats.TopLeft);
-                                    gfx.DrawString(frmMain.getSeason(habitatResult[0]), optionalsFont, XBrushes.Black,
+                                    gfx.DrawString(getSeason(habitatResult[0]), optionalsFont, XBrushes.Black,
                                         new XRect(330, leftStat, 20, 8), XStringFormats.TopLeft);
                                     // The R, C and F values are printed as is, under the
                                     // single-letter headers at x 390, 410 and 430.
@@ -498,7 +498,7 @@ namespace CWHR.Forms
             }
             // The totals and the query-parameter summary are drawn only if the species loop was
             // not cancelled.
-            if (!frmMain.bw.CancellationPending)
+            if (!bw.CancellationPending)
             {
                 // From here on, page breaks add a bare page with no column header, because the
                 // parameter summary is not tabular.
@@ -507,7 +507,7 @@ namespace CWHR.Forms
                 {
                     PdfPage newpage3 = PDFdoc.AddPage();
                     gfx = XGraphics.FromPdfPage(newpage3);
-                    Globals.pageList.Add(gfx);
+                    pageList.Add(gfx);
                     leftStat = 35;
                 }
                 // The total counts non-empty results only, so it can differ from the progress
@@ -521,7 +521,7 @@ namespace CWHR.Forms
                 {
                     PdfPage newpage7 = PDFdoc.AddPage();
                     gfx = XGraphics.FromPdfPage(newpage7);
-                    Globals.pageList.Add(gfx);
+                    pageList.Add(gfx);
                     leftStat = 35;
                 }
                 gfx.DrawString("Query Parameters", titleFont, XBrushes.Black,
@@ -533,31 +533,31 @@ namespace CWHR.Forms
                 {
                     PdfPage newpage7 = PDFdoc.AddPage();
                     gfx = XGraphics.FromPdfPage(newpage7);
-                    Globals.pageList.Add(gfx);
+                    pageList.Add(gfx);
                     leftStat = 35;
                 }
 
                 // When every available species is selected, the stored list is cleared so the
                 // summary prints "All Species Included" instead of listing each one. This changes
-                // frmMain's state for anything that reads storedSpecs afterwards.
-                if (frmMain.storedSpecs.Count == frmMain.spec_availableList.Items.Count)
+                // the form's state for anything that reads storedSpecs afterwards.
+                if (storedSpecs.Count == spec_availableList.Items.Count)
                 {
-                    frmMain.storedSpecs.Clear();
+                    storedSpecs.Clear();
                 }
-                // Each stored selection list is replaced with an ordinal-by-default sorted copy on
-                // frmMain. The printed parameter lists are therefore alphabetical, whatever order
+                // Each stored selection list is replaced with an ordinal-by-default sorted copy on the
+                // form. The printed parameter lists are therefore alphabetical, whatever order
                 // they were picked in.
-                frmMain.storedLocs = frmMain.storedLocs.OrderBy(x => x).ToList();
-                frmMain.storedHabs = frmMain.storedHabs.OrderBy(x => x).ToList();
-                frmMain.storedElems = frmMain.storedElems.OrderBy(x => x).ToList();
-                frmMain.storedStatus = frmMain.storedStatus.OrderBy(x => x).ToList();
-                frmMain.storedHabSeas = frmMain.storedHabSeas.OrderBy(x => x).ToList();
-                frmMain.storedLocSeas = frmMain.storedLocSeas.OrderBy(x => x).ToList();
+                storedLocs = storedLocs.OrderBy(x => x).ToList();
+                storedHabs = storedHabs.OrderBy(x => x).ToList();
+                storedElems = storedElems.OrderBy(x => x).ToList();
+                storedStatus = storedStatus.OrderBy(x => x).ToList();
+                storedHabSeas = storedHabSeas.OrderBy(x => x).ToList();
+                storedLocSeas = storedLocSeas.OrderBy(x => x).ToList();
 
                 {   /* write the various lines that list the elements the user chose for the query out to the PDF */
                     // A cancel here returns before any CSV is written or any page numbers are
                     // drawn. Nothing is saved.
-                    if (frmMain.bw.CancellationPending)
+                    if (bw.CancellationPending)
                     {
                         args.Cancel = true;
                         return;
@@ -569,15 +569,15 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage7 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage7);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            gfx.DrawString(Globals.locHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(locHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         else
                         {
-                            gfx.DrawString(Globals.locHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(locHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
@@ -585,7 +585,7 @@ namespace CWHR.Forms
                         // empty for each list.
                         string locString = "";
                         XSize strSize = new XSize();
-                        if (frmMain.storedLocs.Count == 0)
+                        if (storedLocs.Count == 0)
                         {
                             gfx.DrawString("All Locations Included", optionalsFont, XBrushes.Red,
                                 new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
@@ -598,19 +598,19 @@ namespace CWHR.Forms
                             // "B, " and "C".
                             int loc_line_counter = 1;
                             string loc_line = ", ";
-                            frmMain.bw.ReportProgress(frmMain.storedLocs.Count);
-                            foreach (var locPl in frmMain.storedLocs)
+                            bw.ReportProgress(storedLocs.Count);
+                            foreach (var locPl in storedLocs)
                             {
                                 string itemLoc = locPl;
-                                frmMain.bw.ReportProgress(-1);
+                                bw.ReportProgress(-1);
                                 // This compares the 1-based position against Count, so it depends
                                 // on storedLocs not changing during the loop.
-                                if (loc_line_counter == frmMain.storedLocs.Count) loc_line = "";
+                                if (loc_line_counter == storedLocs.Count) loc_line = "";
                                 if (leftStat >= newpage.Height - 55)
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemLoc) + loc_line;
@@ -645,7 +645,7 @@ namespace CWHR.Forms
                                 {
                                     PdfPage newpage4 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage4);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 gfx.DrawString(locString, optionalsFont, XBrushes.Black,
@@ -654,22 +654,22 @@ namespace CWHR.Forms
                             }
                         }
                         leftStat = leftStat + 10;
-                        // Globals.locHeader is reassigned here, so it holds "Included Location
+                        // locHeader is reassigned here, so it holds "Included Location
                         // Seasons" from now on, including for anything that reads it later.
-                        Globals.locHeader = "Included Location Seasons";
+                        locHeader = "Included Location Seasons";
                         if (leftStat >= newpage.Height - 55)
                         {
                             PdfPage newpage9 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage9);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            gfx.DrawString(Globals.locHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(locHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         else
                         {
-                            gfx.DrawString(Globals.locHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(locHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
@@ -679,12 +679,12 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage7 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage7);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
                         }
                         locString = "";
                         strSize = new XSize();
-                        if (frmMain.storedLocSeas.Count == 0)
+                        if (storedLocSeas.Count == 0)
                         {
                             gfx.DrawString("All Location Seasons Included", optionalsFont, XBrushes.Red,
                                 new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
@@ -694,15 +694,15 @@ namespace CWHR.Forms
                         {
                             int loc_line_counter = 1;
                             string loc_line = ", ";
-                            foreach (var locPl in frmMain.storedLocSeas)
+                            foreach (var locPl in storedLocSeas)
                             {
                                 string itemLoc = locPl;
-                                if (loc_line_counter == frmMain.storedLocSeas.Count) loc_line = "";
+                                if (loc_line_counter == storedLocSeas.Count) loc_line = "";
                                 if (leftStat >= newpage.Height - 55)
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemLoc) + loc_line;
@@ -727,7 +727,7 @@ namespace CWHR.Forms
                                 {
                                     PdfPage newpage6 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage6);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 gfx.DrawString(locString, optionalsFont, XBrushes.Black,
@@ -740,7 +740,7 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage7 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage7);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
                         }
                         // A double rule separates the location section from the habitat section.
@@ -752,23 +752,23 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage8 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage8);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            // This draws whatever Globals.habHeader holds at this point. It is
+                            // This draws whatever habHeader holds at this point. It is
                             // reassigned at 694 and 721, and those values stay set afterwards.
-                            gfx.DrawString(Globals.habHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(habHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         else
                         {
-                            gfx.DrawString(Globals.habHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(habHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         string habString = "";
                         strSize = new XSize();
-                        if (frmMain.storedHabs.Count == 0)
+                        if (storedHabs.Count == 0)
                         {
                             gfx.DrawString("All Habitats Included", optionalsFont, XBrushes.Red,
                                 new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
@@ -778,17 +778,17 @@ namespace CWHR.Forms
                         {
                             int hab_line_counter = 1;
                             string hab_line = ", ";
-                            frmMain.bw.ReportProgress(frmMain.storedHabs.Count);
-                            foreach (var itemHab in frmMain.storedHabs)
+                            bw.ReportProgress(storedHabs.Count);
+                            foreach (var itemHab in storedHabs)
                             {
                                 string item = itemHab;
-                                frmMain.bw.ReportProgress(-1);
-                                if (hab_line_counter == frmMain.storedHabs.Count) hab_line = "";
+                                bw.ReportProgress(-1);
+                                if (hab_line_counter == storedHabs.Count) hab_line = "";
                                 if (leftStat >= newpage.Height - 55)
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 string itemStages = "";
@@ -797,11 +797,11 @@ namespace CWHR.Forms
                                 // are appended in parentheses only when the key exists and its
                                 // list is non-empty. For example, stages "4" and "5" turn "Name"
                                 // into "Name (4, 5)".
-                                if (frmMain.habStageDict.Keys.Contains(itemHab.Split(',')[1]))
+                                if (habStageDict.Keys.Contains(itemHab.Split(',')[1]))
                                 {
-                                    if (frmMain.habStageDict[itemHab.Split(',')[1]].Count > 0)
+                                    if (habStageDict[itemHab.Split(',')[1]].Count > 0)
                                     {
-                                        itemStages = " (" + string.Join(", ", frmMain.habStageDict[itemHab.Split(',')[1]]) + ")";
+                                        itemStages = " (" + string.Join(", ", habStageDict[itemHab.Split(',')[1]]) + ")";
                                     }
                                 }
                                 string s1 = appControl.TitleCaseString(item.Split(',')[0]) + itemStages + hab_line;
@@ -828,7 +828,7 @@ namespace CWHR.Forms
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 gfx.DrawString(habString, optionalsFont, XBrushes.Black,
@@ -837,20 +837,20 @@ namespace CWHR.Forms
                             }
                         }
                         leftStat = leftStat + 10;
-                        Globals.habHeader = "Habitat Suitability Threshold";
+                        habHeader = "Habitat Suitability Threshold";
                         if (leftStat >= newpage.Height - 55)
                         {
                             PdfPage newpage10 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage10);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            gfx.DrawString(Globals.habHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(habHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         else
                         {
-                            gfx.DrawString(Globals.habHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(habHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
@@ -858,25 +858,25 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage11 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage11);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
                         }
                         // The threshold text is printed on one line with no wrapping. A string
                         // wider than the usable width runs past the margin.
-                        gfx.DrawString(frmMain.storedHabThresh, optionalsFont, XBrushes.Black,
+                        gfx.DrawString(storedHabThresh, optionalsFont, XBrushes.Black,
                             new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
                         // The 20-point step here takes the place of the usual 10 after the line
                         // plus 10 before the next header.
                         leftStat = leftStat + 20;
-                        Globals.habHeader = "Included Habitat Seasons";
+                        habHeader = "Included Habitat Seasons";
 
                         if (leftStat >= newpage.Height - 55)
                         {
                             PdfPage newpage9 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage9);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            gfx.DrawString(Globals.habHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(habHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             // The step after this header is 11 rather than 10, as in the species
                             // header below.
@@ -884,7 +884,7 @@ namespace CWHR.Forms
                         }
                         else
                         {
-                            gfx.DrawString(Globals.habHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(habHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 11;
                         }
@@ -892,12 +892,12 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage7 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage7);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
                         }
                         habString = "";
                         strSize = new XSize();
-                        if (frmMain.storedHabSeas.Count == 0)
+                        if (storedHabSeas.Count == 0)
                         {
                             gfx.DrawString("All Habitat Seasons Included", optionalsFont, XBrushes.Red,
                                 new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
@@ -907,15 +907,15 @@ namespace CWHR.Forms
                         {
                             int hab_line_counter = 1;
                             string hab_line = ", ";
-                            foreach (var itemHab in frmMain.storedHabSeas)
+                            foreach (var itemHab in storedHabSeas)
                             {
                                 string item = itemHab;
-                                if (hab_line_counter == frmMain.storedHabSeas.Count) hab_line = "";
+                                if (hab_line_counter == storedHabSeas.Count) hab_line = "";
                                 if (leftStat >= newpage.Height - 55)
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(item) + hab_line;
@@ -940,7 +940,7 @@ namespace CWHR.Forms
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 gfx.DrawString(habString, optionalsFont, XBrushes.Black,
@@ -953,7 +953,7 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage7 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage7);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
                         }
                         gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
@@ -964,15 +964,15 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage12 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage12);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            gfx.DrawString(Globals.elemHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(elemHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         else
                         {
-                            gfx.DrawString(Globals.elemHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(elemHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
@@ -980,7 +980,7 @@ namespace CWHR.Forms
                         strSize = new XSize();
                         // The element list records exclusions, so an empty list prints "No
                         // Elements Excluded" rather than an "all included" message.
-                        if (frmMain.storedElems.Count == 0)
+                        if (storedElems.Count == 0)
                         {
                             gfx.DrawString("No Elements Excluded", optionalsFont, XBrushes.Red,
                                 new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
@@ -990,17 +990,17 @@ namespace CWHR.Forms
                         {
                             int elem_line_counter = 1;
                             string elem_line = ", ";
-                            frmMain.bw.ReportProgress(frmMain.storedElems.Count);
-                            foreach (var element in frmMain.storedElems)
+                            bw.ReportProgress(storedElems.Count);
+                            foreach (var element in storedElems)
                             {
                                 string itemElem = element;
-                                frmMain.bw.ReportProgress(-1);
-                                if (elem_line_counter == frmMain.storedElems.Count) elem_line = "";
+                                bw.ReportProgress(-1);
+                                if (elem_line_counter == storedElems.Count) elem_line = "";
                                 if (leftStat >= newpage.Height - 55)
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemElem) + elem_line;
@@ -1025,7 +1025,7 @@ namespace CWHR.Forms
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 gfx.DrawString(elemString, optionalsFont, XBrushes.Black,
@@ -1044,15 +1044,15 @@ namespace CWHR.Forms
                         {
                             PdfPage newpage13 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage13);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            gfx.DrawString(Globals.specHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(specHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 11;
                         }
                         else
                         {
-                            gfx.DrawString(Globals.specHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(specHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 11;
                         }
@@ -1060,7 +1060,7 @@ namespace CWHR.Forms
                         strSize = new XSize();
                         // storedSpecs may have been cleared at 435, in which case this prints "All
                         // Species Included".
-                        if (frmMain.storedSpecs.Count == 0)
+                        if (storedSpecs.Count == 0)
                         {
                             gfx.DrawString("All Species Included", optionalsFont, XBrushes.Red,
                                 new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
@@ -1070,17 +1070,17 @@ namespace CWHR.Forms
                         {
                             int spec_line_counter = 1;
                             string spec_line = ", ";
-                            frmMain.bw.ReportProgress(frmMain.storedSpecs.Count);
-                            foreach (var specPl in frmMain.storedSpecs)
+                            bw.ReportProgress(storedSpecs.Count);
+                            foreach (var specPl in storedSpecs)
                             {
                                 string itemSpec = specPl;
-                                frmMain.bw.ReportProgress(-1);
-                                if (spec_line_counter == frmMain.storedSpecs.Count) spec_line = "";
+                                bw.ReportProgress(-1);
+                                if (spec_line_counter == storedSpecs.Count) spec_line = "";
                                 if (leftStat >= newpage.Height - 55)
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemSpec) + spec_line;
@@ -1105,7 +1105,7 @@ namespace CWHR.Forms
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 gfx.DrawString(specString, optionalsFont, XBrushes.Black,
@@ -1114,28 +1114,28 @@ namespace CWHR.Forms
                             }
                         }
                         leftStat = leftStat + 10;
-                        // Globals.specHeader is reassigned to the statuses header and keeps that
+                        // specHeader is reassigned to the statuses header and keeps that
                         // value afterwards.
-                        Globals.specHeader = "Included Special Statuses";
+                        specHeader = "Included Special Statuses";
                         if (leftStat >= newpage.Height - 55)
                         {
                             PdfPage newpage14 = PDFdoc.AddPage();
                             gfx = XGraphics.FromPdfPage(newpage14);
-                            Globals.pageList.Add(gfx);
+                            pageList.Add(gfx);
                             leftStat = 35;
-                            gfx.DrawString(Globals.specHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(specHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         else
                         {
-                            gfx.DrawString(Globals.specHeader, headerFont, XBrushes.Black,
+                            gfx.DrawString(specHeader, headerFont, XBrushes.Black,
                                 new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
                             leftStat = leftStat + 10;
                         }
                         specString = "";
                         strSize = new XSize();
-                        if (frmMain.storedStatus.Count == 0)
+                        if (storedStatus.Count == 0)
                         {
                             gfx.DrawString("All Statuses Included", optionalsFont, XBrushes.Red,
                                 new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
@@ -1145,15 +1145,15 @@ namespace CWHR.Forms
                         {
                             int spec_line_counter = 1;
                             string spec_line = ", ";
-                            foreach (var specPl in frmMain.storedStatus)
+                            foreach (var specPl in storedStatus)
                             {
                                 string itemSpec = specPl;
-                                if (spec_line_counter == frmMain.storedStatus.Count) spec_line = "";
+                                if (spec_line_counter == storedStatus.Count) spec_line = "";
                                 if (leftStat >= newpage.Height - 55)
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemSpec) + spec_line;
@@ -1178,7 +1178,7 @@ namespace CWHR.Forms
                                 {
                                     PdfPage newpage3 = PDFdoc.AddPage();
                                     gfx = XGraphics.FromPdfPage(newpage3);
-                                    Globals.pageList.Add(gfx);
+                                    pageList.Add(gfx);
                                     leftStat = 35;
                                 }
                                 gfx.DrawString(specString, optionalsFont, XBrushes.Black,
@@ -1193,15 +1193,15 @@ namespace CWHR.Forms
                 // The detailed CSV is written only for a detailed report with no override, the
                 // same condition that builds csvHabs and csvLocs. In every other case the simple
                 // CSV below is used.
-                if (frmMain.selectedReport == "Detailed" && !Globals.detailOverride)
+                if (selectedReport == "Detailed" && !detailOverride)
                 {   /* write the CSV in a format that's easy to copy to a spreadsheet if the user selected a detailed output report and the report
                        was valid to write at that length */
                     string locCSV = String.Join(",", csvLocs);
-                    frmMain.bw.ReportProgress(csvHabs.Count);
-                    // StreamWriter with a path overwrites any existing file at Globals.csvPath. A
+                    bw.ReportProgress(csvHabs.Count);
+                    // StreamWriter with a path overwrites any existing file at csvPath. A
                     // file that is locked or missing its folder throws inside the worker, with
                     // none of the retry prompt used for the PDF.
-                    using (StreamWriter CSVwriter = new StreamWriter(Globals.csvPath))
+                    using (StreamWriter CSVwriter = new StreamWriter(csvPath))
                     {
                         // The header has nine columns: the eight from each csvHabs line plus
                         // LOCATIONS_QUERIED. The spaces after its commas become part of the column
@@ -1210,7 +1210,7 @@ namespace CWHR.Forms
                         foreach (var result2 in csvHabs)
                         {
                             string result = result2;
-                            frmMain.bw.ReportProgress(-1);
+                            bw.ReportProgress(-1);
                             // The joined location list is wrapped in double quotes so its commas
                             // stay in one cell. Quotes inside a location name are not escaped.
                             // When no habitats matched, only the header is written.
@@ -1226,12 +1226,12 @@ namespace CWHR.Forms
                     // are written as blank lines.
                     string csvString = "NAME,ID,FED_END,FED_THR,CAL_END,CAL_THR,CAL_FU_PRO,CAL_PRO,CAL_SSC,FED_PR_END,FED_PR_THR,FED_CAN,BLM_SEN,FS_SEN," +
                         "CDF_SEN,HARVEST,INTRO|" + queryResults;
-                    frmMain.bw.ReportProgress(csvString.Split('|').Count());
-                    using (StreamWriter CSVwriter = new StreamWriter(Globals.csvPath))
+                    bw.ReportProgress(csvString.Split('|').Count());
+                    using (StreamWriter CSVwriter = new StreamWriter(csvPath))
                     {
                         foreach (string result in csvString.Split('|'))
                         {
-                            frmMain.bw.ReportProgress(-1);
+                            bw.ReportProgress(-1);
                             CSVwriter.WriteLine(result);
                         }
                     }
@@ -1242,12 +1242,12 @@ namespace CWHR.Forms
             // Page numbers are drawn only after every page exists, so PDFdoc.PageCount is final.
             // They are drawn through the stored graphics objects, at Height - 40, below the
             // 55-point break margin.
-            if (!frmMain.bw.CancellationPending)
+            if (!bw.CancellationPending)
             {   /* write page numbers at the bottom of each page */
                 int page_number = 1;
                 // The order of pageList must match the order of pages in the document. This holds
                 // because each page is added to the list right after AddPage.
-                foreach (var page in Globals.pageList)
+                foreach (var page in pageList)
                 {
                     page.DrawString(page_number + "/" + PDFdoc.PageCount, optionalsFont, XBrushes.Black,
                         new XRect(0, newpage.Height - 40, newpage.Width, 9), XStringFormats.Center);
@@ -1261,7 +1261,7 @@ namespace CWHR.Forms
                 {
                     try
                     {
-                        PDFdoc.Save(Globals.savePath);
+                        PDFdoc.Save(savePath);
                         break;
                     }
                     catch
@@ -1278,6 +1278,12 @@ namespace CWHR.Forms
 
                     }
                 }
+            }
+            else
+            {
+                // A cancel that comes after the species loop skips the save, so the run is
+                // marked cancelled and no report is opened on a PDF that was never written.
+                args.Cancel = true;
             }
         }
     }

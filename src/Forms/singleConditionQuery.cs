@@ -13,6 +13,63 @@ namespace CWHR.Forms
 {
     public partial class singleConditionQuery : Form
     {
+        sqlControl query = new sqlControl();
+        private bool isAllCheck = true;
+        private bool ready = true;
+        private bool busy = false;
+        private bool uncheckDone = false;
+        private bool loaded = false;
+
+        private Dictionary<string, List<string>> habStageDict = new Dictionary<string, List<string>>();
+
+        List<listItem> habitatsBoxSource = new List<listItem>();
+
+        List<string> storedLocs = new List<string>();
+        List<string> storedHabs = new List<string>();
+        List<string> storedElems = new List<string>();
+        List<string> storedSpecs = new List<string>();
+        List<string> storedStatus = new List<string>();
+        List<string> storedLocSeas = new List<string>();
+        List<string> storedHabSeas = new List<string>();
+
+        string selectedHabitats = "";
+        string selectedElements = "";
+        // The report type the combo box shows first; its change event is ignored until Load.
+        string selectedReport = "Summary";
+        string storedResults = "";
+        string simpleQueryStored = "";
+        string locQueryStored = "";
+        string habQueryStored = "";
+        string storedHabThresh = "";
+
+        int storedLocCount = 0;
+        int storedHabCount = 0;
+
+        System.ComponentModel.BackgroundWorker bw = new System.ComponentModel.BackgroundWorker();
+
+        // Set by generateReport for each run and shared by bw_DoWork and finished.
+        string queryResults;
+        string specHeader, locHeader, habHeader, elemHeader;
+        string csvPath, savePath;
+        List<PdfSharp.Drawing.XGraphics> pageList;
+        bool detailOverride;
+        List<string> csvLocs, csvHabs;
+
+        public singleConditionQuery()
+        {
+            InitializeComponent();
+
+            // The stage tab stays disabled until toggleStageTab turns it on, which needs at least
+            // one habitat chosen.
+            tabPage4.Enabled = false;
+
+            resetComboBoxes();// reset all of the CheckBoxes and such to unchecked
+            locationUpdate();// update location list
+            buildHabitatTree();
+            buildElementTree();  // update the element lists
+            listUpdate(spec_availableList, spec_selectedList, "SPECIES2", "NAME|ID", "");  // update the species list
+        }
+
         private void loadFile()
         {
             string filePath = null;
@@ -671,6 +728,352 @@ namespace CWHR.Forms
                 {
                     collapseAllNodes(n);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Writes the query to a user-chosen .scq file as one tagged line per setting, bracketed
+        /// by &lt;BEGIN&gt; and &lt;/BEGIN&gt;, in the form loadFile reads back.
+        /// </summary>
+        private void saveFile()
+        {
+            String path = null;
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Single Condition Query files (*.scq)|*.scq";
+                dlg.RestoreDirectory = true;
+                dlg.Title = "Save Query File";
+
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    path = (dlg.FileName.ToString());
+                }
+            }
+            if (path != null)
+            {
+                string location_list = "";
+                string habitatThreshList = "";
+                string currentHabitatItems = "";
+                string spec_list = "";
+                string stateChecks = "";
+                string ostateChecks = "";
+                string seasonHabChecks = "";
+                string seasonLoChecks = "";
+
+                foreach (listItem item in loc_selectedList.Items)
+                {
+                    location_list += item.Text + "," + item.Value + "|";
+                }
+
+                // getNodes appends to selectedHabitats and selectedElements, so both are cleared
+                // first.
+                selectedHabitats = "";
+                foreach (TreeNode prime_node in habTreeView.Nodes)
+                {
+                    getNodes(prime_node, "hab");
+                }
+                foreach (ComboBox cb in groupBox2.Controls.OfType<ComboBox>())
+                {
+                    habitatThreshList += cb.SelectedIndex.ToString() + "|";
+                }
+
+                selectedElements = "";
+                foreach (TreeNode prime_node in elemTreeView.Nodes)
+                {
+                    getNodes(prime_node, "elm");
+                }
+
+                foreach (listItem item in spec_selectedList.Items)
+                {
+                    spec_list += item.Text + "," + item.Value + "|";
+                }
+
+                foreach (CheckBox box in ss_groupBox.Controls.OfType<CheckBox>())
+                {
+                    stateChecks += box.Checked + "|";
+                }
+
+                foreach (CheckBox box in os_groupBox.Controls.OfType<CheckBox>())
+                {
+                    ostateChecks += box.Checked + "|";
+                }
+
+                foreach (CheckBox box in habitatSeasonBox.Controls.OfType<CheckBox>())
+                {
+                    seasonHabChecks += box.Checked + "|";
+                }
+
+                foreach (CheckBox box in locationSeasonBox.Controls.OfType<CheckBox>())
+                {
+                    seasonLoChecks += box.Checked + "|";
+                }
+
+                // Each habitat becomes "CODE-" followed by its stages, each with a trailing
+                // comma, and the entry ends with "|": "SMC-4M,5D,|".
+                foreach (var key in habStageDict.Keys)
+                {
+                    currentHabitatItems += key + "-";
+                    foreach (var value in habStageDict[key])
+                    {
+                        currentHabitatItems += value + ",";
+                    }
+                    currentHabitatItems += "|";
+                }
+
+                using (StreamWriter outputFile = new StreamWriter(path))
+                {
+                    outputFile.WriteLine("<BEGIN>");
+                    outputFile.WriteLine("<LOC>" + location_list + "</LOC>");//location
+                    outputFile.WriteLine("<HAB>" + selectedHabitats + "</HAB>");//habitat
+                    outputFile.WriteLine("<HABTHRESH>" + habitatThreshList + "</HABTHRESH>");//suitability
+                    outputFile.WriteLine("<HABSTAGESTOGGLE>" + toggleStages.Checked + "</HABSTAGESTOGGLE>");
+                    outputFile.WriteLine("<HABSTAGES>" + currentHabitatItems + "</HABSTAGES>"); //habitat stages
+                    outputFile.WriteLine("<ELEM>" + selectedElements + "</ELEM>");//elements
+                    outputFile.WriteLine("<SPEC>" + spec_list + "</SPEC>");//species
+                    outputFile.WriteLine("<STAT>" + stateChecks + "</STAT>");//status
+                    outputFile.WriteLine("<OSTAT>" + ostateChecks + "</OSTAT>");//origin
+                    outputFile.WriteLine("<SEASH>" + seasonHabChecks + "</SEASH>");//seasonHab
+                    outputFile.WriteLine("<SEASL>" + seasonLoChecks + "</SEASL>");//seasonLo
+                    outputFile.WriteLine("</BEGIN>");
+                }
+            }
+        }
+
+        private void locationUpdate()
+        {
+            string type = getLocationType();
+            string locSuffix = "";
+            if (type == "COUNTY") { locSuffix = "CO"; }
+            if (type == "USDA ECOREGION") { locSuffix = "ER"; }
+            if (type == "NATIONAL FOREST") { locSuffix = "NF"; }
+            if (type == "HYDROLOGIC REGION") { locSuffix = "HR"; }
+
+            string db = query.sqlDispatch("whereClauseQuery", "LOCNAMES", "LOC_NAME|LOC_CODE|CAT_NAME", "CAT_NAME = @p0", "", type);
+
+            // Text is the name with the type suffix, Value the bare LOC_CODE that startQuery
+            // matches against location.LOC_CODE and cohabs.LOC_CODE.
+            loc_availableList.DataSource = null;
+            List<listItem> locList = new List<listItem>();
+            foreach (string loc in (db ?? "").Split('|'))
+            {
+                if (loc.Length > 0)
+                {
+                    string[] values = loc.Split(',');
+                    locList.Add(new listItem { Text = values[0] + " " + locSuffix, Value = values[1], Value2 = values[2] });
+                }
+            }
+
+            loc_availableList.DataSource = locList;
+            loc_availableList.DisplayMember = "Text";
+            loc_selectedList.DisplayMember = "Text";
+        }
+
+        private string getLocationType()
+        {
+            RadioButton rButton = locationOptBox.Controls.OfType<RadioButton>().FirstOrDefault(r => r.Checked == true);
+            string locationType = null;
+            if (rButton == loc_counties) { locationType = "COUNTY"; }
+            if (rButton == loc_ecoregions) { locationType = "USDA ECOREGION"; }
+            if (rButton == loc_forrests) { locationType = "NATIONAL FOREST"; }
+            if (rButton == loc_hydroregions) { locationType = "HYDROLOGIC REGION"; }
+            return locationType;
+        }
+
+        private void listUpdate(ListBox source, ListBox target, string table, string display, string orderby)
+        {
+            string db = query.sqlDispatch("whereClauseQuery", table, display, "MODEL != 'False'", orderby);
+            appControl.populateList(source, db);
+            source.DisplayMember = "Text";
+            target.DisplayMember = "Text";
+        }
+
+        private void checkHandler(CheckBox sender)
+        {
+            CheckBox all = null;
+            if (sender.Name.Substring(0, 3) == "ss_") { all = ss_allCheck; }
+            if (sender.Name.Substring(0, 2) == "h_") { all = h_allCheck; }
+            if (sender.Name.Substring(0, 2) == "l_") { all = l_allCheck; }
+
+            if (sender.Name.Contains("allCheck"))
+            {
+                // isAllCheck is false only while this method itself clears an "All" box, so the
+                // clear does not spread down and uncheck every member box.
+                if (isAllCheck == true)
+                {
+                    bool set = all.Checked;
+                    if (sender == ss_allCheck)
+                    {
+                        ss_CP.Checked = ss_CD.Checked = ss_FS.Checked = ss_BM.Checked = ss_CA.Checked =
+                        ss_PT.Checked = ss_PE.Checked = ss_SC.Checked = ss_CF.Checked = ss_CT.Checked =
+                        ss_CE.Checked = ss_FT.Checked = ss_FE.Checked = set;
+                    }
+                    if (sender == h_allCheck)
+                    {
+                        h_migrants.Checked = h_winter.Checked = h_summer.Checked = h_yearlong.Checked = set;
+                    }
+                    if (sender == l_allCheck)
+                    {
+                        l_migrants.Checked = l_winter.Checked = l_summer.Checked = l_yearlong.Checked = set;
+                    }
+                }
+            }
+            // if an element is unchecked, make sure that the "All" button for that group is unchecked too
+            else if (sender.Checked == false && all.Checked == true)
+            {
+                isAllCheck = false;
+                all.Checked = false;
+                isAllCheck = true;
+            }
+        }
+
+        private void addToList(ListBox sourceBox, ListBox targetBox)
+        {
+            foreach (listItem item in sourceBox.SelectedItems)
+            {
+                addItem(item, targetBox);
+            }
+        }
+
+        private void addAllToList(ListBox sourceBox, ListBox targetBox)
+        {
+            foreach (listItem item in sourceBox.Items)
+            {
+                addItem(item, targetBox);
+            }
+        }
+
+        // Adds the item unless the target already holds one of the same Text and Value.
+        private void addItem(listItem item, ListBox targetBox)
+        {
+            foreach (listItem item2 in targetBox.Items)
+            {
+                if (item2.Text == item.Text && item2.Value == item.Value)
+                {
+                    return;
+                }
+            }
+            targetBox.Items.Add(item);
+        }
+
+        private void removeFromList(ListBox sourceBox)
+        {
+            while (sourceBox.SelectedItems.Count != 0)
+            {
+                sourceBox.Items.Remove(sourceBox.SelectedItems[0]);
+            }
+        }
+
+        private void removeAllFromList(ListBox sourceBox)
+        {
+            sourceBox.Items.Clear();
+        }
+
+        /// <summary>
+        /// Shows in treeView3 the stages of the habitat selected in habitatsBox (the HABSTAGE
+        /// column TYPE + its seral type) and checks those already chosen for it.
+        /// </summary>
+        private void getHabStages(ListBox listBox)
+        {
+            // not while the box is being re-bound
+            if (ready == true)
+            {
+                listItem listItem = (listItem)listBox.SelectedItem;
+                treeView3.Nodes.Clear();
+                if (listItem != null)
+                {
+                    if (listItem.Value2 != "0" && listItem.Value2 != "")
+                    {
+                        string db = query.sqlDispatch("whereClauseQuery", "HABSTAGE", "TYPE" + listItem.Value2, "(TYPE" + listItem.Value2 + " IS NOT NULL AND TYPE" + listItem.Value2 + " != '')", "");
+
+                        TreeNode allNode = new TreeNode() { Text = "All Habitat Stages", Tag = "allnode" };
+                        foreach (string stage in db.Split('|'))
+                        {
+                            if (stage != "")
+                            {
+                                // The stage code is the first two characters of the stage text,
+                                // size then canopy: "4M Small Tree Moderate" gives "4M".
+                                allNode.Nodes.Add(new TreeNode()
+                                {
+                                    Text = stage.Split(',')[0],
+                                    Tag = "s_" + stage.Split(',')[0].Substring(0, 2),
+                                    ToolTipText = strings.getStageDef(stage.Split(',')[0])
+                                });
+                            }
+                        }
+
+                        treeView3.CheckBoxes = true;
+                        treeView3.Nodes.Add(allNode);
+                        allNode.ExpandAll();
+
+                        if (habStageDict.ContainsKey(listItem.Value))
+                        {
+                            foreach (TreeNode node in allNode.Nodes)
+                            {
+                                if (habStageDict[listItem.Value].Contains(node.Tag.ToString().Substring(2)))
+                                {
+                                    node.Checked = true;
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        treeView3.CheckBoxes = false;
+                        treeView3.Nodes.Add("No Stages Defined");
+                    }
+                }
+            }
+        }
+
+        private void toggleStageTab(CheckBox sender)
+        {
+            if (ready == true)
+            {
+                ready = false;
+
+                // warning popup if toggle on with no items in habitat box
+                if (habitatsBoxSource.Count == 0 && sender.Checked == true)
+                {
+                    MessageBox.Show("Please select at least one habitat to enable habitat stage selection", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    sender.Checked = false;
+                }
+
+                tabPage4.Enabled = sender.Checked;
+                habitatsBox.SelectedItem = null;
+                treeView3.Nodes.Clear();
+            }
+            ready = true;
+        }
+
+        private void removeFromHabitatsBox(string code)
+        {
+            // The data source is swapped for a new list, because a bound ListBox does not show
+            // changes made to its source list.
+            ready = false; // keeps the stage box from loading on the selection change
+            habitatsBox.DataSource = null;
+            habitatsBoxSource = habitatsBoxSource.Where(x => x.Value != code).ToList();
+            habitatsBox.DataSource = habitatsBoxSource;
+            habitatsBox.DisplayMember = "Text";
+            habitatsBox.SelectedItem = null;
+            ready = true;
+
+            // remove the habitat's stages with it
+            habStageDict.Remove(code);
+        }
+
+        private void addItemToHabBox(string text, string tag)
+        {
+            // tag is "CODE,SERAL"; a habitat already in the box is not added again
+            if (!habitatsBoxSource.Any(x => x.Value == tag.Split(',')[0]))
+            {
+                ready = false;
+                habitatsBox.DataSource = null;
+                habitatsBoxSource.Add(new listItem { Text = text, Value = tag.Split(',')[0], Value2 = tag.Split(',')[1] });
+                habitatsBoxSource = habitatsBoxSource.OrderBy(x => x.Text).ToList();
+                habitatsBox.DataSource = habitatsBoxSource;
+                habitatsBox.DisplayMember = "Text";
+                habitatsBox.SelectedItem = null;
+                ready = true;
             }
         }
     }
