@@ -23,23 +23,19 @@ namespace CWHR.Forms
         #region Other variables and methods
         /// <summary>
         /// Builds the habitat value comparison as a PDF plus a CSV on the background worker 'bw',
-        /// with progress and cancellation. C1 and C2 hold space-separated rows. From their use
-        /// here, token 1 is a season code, token 2 a habitat code matched against Value2, token 3 a
-        /// stage, and tokens 4 to 6 are the three H/M/L ratings passed to getSuitValue.
+        /// with progress and cancellation: for each combined species the mean (or weighted mean)
+        /// suitability of the stages chosen for C1 and for C2, and their difference.
         /// </summary>
         private void generateHabValCompReport(List<string> C1, List<string> C2, List<string> combined, string calc, bool weighted)
         {
             try
             {
-                DoWorkEventHandler doWorkHandler = null;
-                RunWorkerCompletedEventHandler workerCompletedHandler = null;
-                ProgressChangedEventHandler progressChangedHandler = null;
                 var csvLines = new List<string>();
                 // A GUID file name in the shared temp folder lets repeated reports sit side by
                 // side without overwriting each other.
-                var csvPath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".csv";
+                csvPath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".csv";
                 var pageList = new List<XGraphics>();
-                var savePath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".pdf";
+                savePath = Path.GetTempPath() + "CWHR\\" + Guid.NewGuid() + ".pdf";
                 // The folder has to exist before document.Save and File.WriteAllLines run on the
                 // worker, because neither call creates directories.
                 if (!Directory.Exists(Path.GetTempPath() + "CWHR"))
@@ -50,416 +46,1558 @@ namespace CWHR.Forms
                 {
                     bw.WorkerReportsProgress = true;
                     bw.WorkerSupportsCancellation = true;
-                    // Each handler is kept in a local as well as attached, so the same delegate
-                    // instance is available after the += completes.
-                    bw.DoWork += doWorkHandler = (s, aa) =>
+            #region bw_DoWork
+            this.bw.ProgressChanged += new ProgressChangedEventHandler(this.On_ProgressChanged);
+            // This handler runs off the UI thread once RunWorkerAsync below starts bw.
+            this.bw.DoWork += delegate(object o, DoWorkEventArgs args)
+            {
+                #region SetVariables
+                PdfDocument document = new PdfDocument();
+                document.Info.Title = "California Wildlife Habitat Relatinships Habitat Value Report";
+                document.Info.Author = "Example Conservation Agency";
+
+                //Add page 
+                PdfPage page = document.AddPage();
+
+                //Add Graphic
+                XGraphics gfx = XGraphics.FromPdfPage(page);
+                // Every page's XGraphics is kept in pageList so the "n/total" footer can be drawn
+                // on each page at the end, once document.PageCount is final.
+                pageList.Add(gfx);
+
+                //Set fonts to use
+                XFont headingFont = new XFont("Verdana", 9, XFontStyleEx.Bold);
+                XFont columnsFont = new XFont("Verdana", 8, XFontStyleEx.Bold);
+                XFont secondaryColumnsFont = new XFont("Verdana", 7, XFontStyleEx.Bold);
+                XFont bodyFont = new XFont("Verdana", 8);
+                XFont bodyBoldFont = new XFont("Verdana", 9);
+                XFont dataFont = new XFont("Verdana", 7);
+
+                //Create lines
+                XPen pen = new XPen(XColors.DarkGray, 0.5);
+
+                //Initialize y coordinate
+                int startPosition = 0;
+                int previousStartPosition = 0;
+
+                //Set dimensions and margins
+                int y = 35;
+                int leftMargin = 35;
+                double r_margin = (double)page.Width - 35;
+
+                //Setup report image
+                XImage image = Resources.la_sci_sn_dornero_001;
+                // The banner image is drawn at fixed coordinates on the first page only; later
+                // pages start at y = 35 without it.
+                gfx.DrawImage(image, new XPoint() { X = 75, Y = 45 });
+
+                //Current date
+                gfx.DrawString(System.DateTime.Today.ToShortDateString(), bodyFont,
+                    XBrushes.Black, new XRect((r_margin - 50), y, 30, 9), XStringFormats.TopLeft);
+
+                //Publish information
+                y += 25;
+
+                gfx.DrawString("CALIFORNIA WILDLIFE HABITAT RELATIONSHIPS SYSTEM", headingFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+
+                gfx.DrawString("supported by the", bodyFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+
+                gfx.DrawString("EXAMPLE PARTNER COUNCIL", headingFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+
+                gfx.DrawString("and maintained by the", bodyFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+
+                gfx.DrawString("EXAMPLE CONSERVATION AGENCY", headingFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+
+                gfx.DrawString("Database Version: " + strings.version, headingFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                //Titles
+                y += 25;
+                // The title depends only on weighted, and the subtitle below depends only on
+                // calc. Any calc other than "A" is labelled geometric.
+                string title = "";
+
+                if (weighted == true)
+                    title = "WEIGHTED HABITAT VALUE COMPARISON REPORT";
+                else
+                    title = "HABITAT VALUE COMPARISON REPORT";
+
+                gfx.DrawString(title, headingFont, XBrushes.Black,
+                    new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+                gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                y += 2;
+
+                string subtitle = "";
+                if (calc == "A")
+                    subtitle = "-Calculated Using Arithmetic Mean-";
+                else
+                    subtitle = "-Calculated Using Geometric Mean-";
+
+                gfx.DrawString(subtitle, bodyFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 20;
+
+                gfx.DrawString("The results of this report are meant to indicate trends only.  The numerical calculations are", bodyFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+
+                gfx.DrawString("not intended to represent any generally accepted method of habitat evaluation (e.g. HEP).", bodyFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 10;
+                gfx.DrawString("Predictions should be validated with field surveys by a professional wildlife biologist.", bodyFont,
+                    XBrushes.Black, new XRect(leftMargin, y, r_margin, 9), XStringFormats.Center);
+
+                y += 12;
+                gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                y += 15;
+                // In weighted mode two groups of column headings are drawn. The left group holds
+                // the weighted sums and the right group the normalised means.
+                if (weighted == true)
+                {
+                    gfx.DrawString("Weighted Average", bodyBoldFont, XBrushes.Black, new XRect(470, y, 30, 8),
+                            XStringFormats.TopLeft);
+                    gfx.DrawString("Condition Rating", bodyBoldFont, XBrushes.Black, new XRect(350, y, 30, 8),
+                            XStringFormats.TopLeft);
+                }
+                else
+                {
+                    gfx.DrawString("Average", bodyBoldFont, XBrushes.Black, new XRect(500, y, 30, 8),
+                        XStringFormats.TopLeft);
+                }
+
+                y += 10;
+                gfx.DrawString("ID", headingFont, XBrushes.Black,
+                    new XRect(40, y, 30, 9), XStringFormats.TopLeft);
+                gfx.DrawString("Species Name", headingFont, XBrushes.Black,
+                    new XRect(70, y, 190, 9), XStringFormats.TopLeft);
+                gfx.DrawString("C1", headingFont, XBrushes.Black,
+                    new XRect(465, y, 30, 8), XStringFormats.TopLeft);
+                gfx.DrawString("C2", headingFont, XBrushes.Black,
+                    new XRect(505, y, 30, 8), XStringFormats.TopLeft);
+                gfx.DrawString("C2 - C1", headingFont, XBrushes.Black,
+                    new XRect(535, y, 30, 8), XStringFormats.TopLeft);
+                if (weighted == true)
+                {
+                    gfx.DrawString("C1", headingFont, XBrushes.Black, new XRect(340, y, 30, 8),
+                            XStringFormats.TopLeft);
+                    gfx.DrawString("C2", headingFont, XBrushes.Black, new XRect(380, y, 30, 8),
+                            XStringFormats.TopLeft);
+                    gfx.DrawString("C2 - C1", headingFont, XBrushes.Black, new XRect(410, y, 190, 8),
+                            XStringFormats.TopLeft);
+                }
+                y += 15;
+                gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                // startPosition marks the top of the table so the first row's vertical lines join
+                // the header rule.
+                startPosition = y;
+                y += 2;
+                #endregion
+
+                // Sends the item count once before the loop, then -1 once per species further
+                // down. On_ProgressChanged on cf receives these values exactly as sent. The same
+                // count-then -1 pattern is repeated for locations, habitats, elements and species
+                // below.
+                this.bw.ReportProgress(combined.Count());
+
+                foreach (string i in combined)
+                {
+                    string str = i;
+                    string csvLine = "";
+
+                    // Cancellation is checked per item. After a cancel, the loop keeps iterating
+                    // but draws and computes nothing more.
+                    if (this.bw.CancellationPending == true)
                     {
-                        try
+                        args.Cancel = true;
+                    }
+                    else
+                    {
+                        // Blank entries in combined produce no row and no CSV line.
+                        if (str != "")
                         {
-                            using (var cn = new SqlCeConnection("Data Source=\"" + Settings.Default.toStrip + "/Data/CWHR.sdf\""))
+                            this.bw.ReportProgress(-1);
+                            // Each combined entry is "name,id"; data[1] is the ID used in the
+                            // query and printed in the ID column, and data[0] is the name.
+                            string[] data = str.Split(',');
+
+                            #region newPage
+                            // Table rows break at 80 points above the page bottom, while the
+                            // parameter sections below use 55. The column header is redrawn on
+                            // each new page so the table continues with the same layout.
+                            if (y >= (double)page.Height - 80)
                             {
-                                var sp = new SqlCeCommand();
-                                sp.Connection = cn;
-                                cn.Open();
-                                var document = new PdfDocument();
-                                document.Info.Title = "CWHR Habitat Value Comparison";
-                                var tabPage = tabPage3;
-                                var tabPageController = tabPage.Parent as TabControl;
-                                tabPageController.SelectedTab = tabPage;
-
-                                #region Report header info
-                                var page = document.AddPage();
-                                var gfx = XGraphics.FromPdfPage(page);
-                                var headerXinit = gfx.PageSize.Width - 500;
-                                // One unit is 72 points, which is one inch. All the vertical
-                                // layout below is measured in units: 10 units is about the bottom
-                                // of the content area, and each season row takes half a unit.
-                                var unit = XUnit.FromPoint(72);
-                                var Y = 35.0;
-                                var rectLoc = new XRect(headerXinit, Y, 500, 100);
-                                var addressLoc = new XRect(30, 125, 150, 450);
-                                var filterLoc = new XRect(headerXinit, 125, 450, 650);
-                                var filters = new XTextFormatter(gfx);
-                                var headerBox = new XPen(XColor.FromArgb(Color.Black.ToArgb()), 1.5);
-                                // The first species block starts two inches down, below the logo
-                                // and address header.
-                                var summaryLoc = unit * 2;
-
-                                var compareTitle = "Habitat Value Comparison\n";
-                                if (weighted)
+                                //Add page 
+                                gfx = XGraphics.FromPdfPage(document.AddPage());
+                                pageList.Add(gfx);
+                                y = 35;
+                                if (weighted == true)
                                 {
-                                    compareTitle = "Weighted Habitat Value Comparison\n";
-                                }
-                                var generated = compareTitle + "(" + DateTime.Now.ToString("MMM dd, yyyy h:mmtt") + ")";
-                                var user = new XTextFormatter(gfx);
-                                var statusBox = new XRect(15, 125, 120, 35);
-                                user.DrawString(generated, new XFont("Verdana", 14, XFontStyleEx.Regular), XBrushes.Black, statusBox, XStringFormats.Center);
-                                // The CSV title uses the default DateTime format, while the PDF
-                                // title above uses the fixed "MMM dd, yyyy h:mmtt" pattern, so the
-                                // two timestamps can be written differently.
-                                var csvLine = "\"Habitat Value Comparison (" + DateTime.Now.ToString() + ")\"";
-                                if (weighted)
-                                {
-                                    csvLine = "\"Weighted Habitat Value Comparison (" + DateTime.Now.ToString() + ")\"";
-                                }
-                                csvLines.Add(csvLine);
-                                var headerLogo = Settings.Default.toStrip + "/Data/dorrivelH.png";
-                                gfx.DrawImage(XImage.FromFile(headerLogo), 0, Y - 5, 120, 120);
-                                var addressLogo = Settings.Default.toStrip + "/Data/dorrivel.png";
-                                gfx.DrawImage(XImage.FromFile(addressLogo), 30, 10, 110, 110);
-                                var address = new XTextFormatter(gfx);
-                                var centered = XParagraphAlignment.Center;
-                                var addFont = new XFont("Verdana", 10, XFontStyleEx.Regular);
-                                var addressBox = new XRect(5, 125, 150, 450);
-                                var addBox = new XRect(5, 125, 150, 450);
-                                address.DrawString("\n\nExample Agency\nRecords Office\n100 Example Street\nExample City, ST 00000\nPhone: (555) 010-0000", addFont, XBrushes.Black, addBox, XStringFormats.TopCenter);
-                                #endregion
-                                Double colWidth = 40;
-
-                                Double col1Width = 200;
-                                Double yOffset = 150;
-                                // There is one block per species entry. Empty entries are skipped
-                                // for drawing but still count toward progress and the cancellation
-                                // check at the bottom of the loop.
-                                foreach (var r in combined)
-                                {
-                                    if (r != "")
-                                    {
-                                        if (csvLines.Count == 0)
-                                        {
-                                            csvLines.Add("\"Species\"," + "\"" + r + "\"," + "\"" + r + "\"");
-                                            csvLines.Add("\"Season\",\"Habitat\",\"Stage\",\"C1\",\"C2\",\"Flag\"");
-                                            Y = -5;
-                                            rectLoc = new XRect(headerXinit, Y, 500, 100);
-                                            gfx.DrawImage(XImage.FromFile(headerLogo), 0, Y, 120, 120);
-                                            filters = new XTextFormatter(gfx);
-                                            filters.DrawString("SPECIES:\t" + r, new XFont("Verdana", 14, XFontStyleEx.Bold), XBrushes.Black, rectLoc, XStringFormats.TopLeft);
-                                            summaryLoc = unit * 2;
-                                        }
-                                        else
-                                        {
-                                            // Once a block would start more than 10 inches down, a
-                                            // new page is opened and the cursor goes back to one
-                                            // inch. Otherwise each new species adds a 12-point gap
-                                            // (unit / 6).
-                                            if (summaryLoc > (unit * 10))
-                                            {
-                                                page = document.AddPage();
-                                                gfx = XGraphics.FromPdfPage(page);
-                                                headerXinit = gfx.PageSize.Width - 500;
-                                                // A new page restarts at one inch, not the two
-                                                // inches used on the first page, because later pages
-                                                // have no address header.
-                                                summaryLoc = unit;
-                                                Y = -5;
-                                                headerBox = new XPen(XColor.FromArgb(Color.Black.ToArgb()), 1.5);
-                                                unit = XUnit.FromPoint(72);
-                                                rectLoc = new XRect(headerXinit, Y, 500, 100);
-                                                gfx.DrawImage(XImage.FromFile(headerLogo), 0, Y, 120, 120);
-                                                filters = new XTextFormatter(gfx);
-                                                filters.DrawString("SPECIES:\t" + r, new XFont("Verdana", 14, XFontStyleEx.Bold), XBrushes.Black, rectLoc, XStringFormats.TopLeft);
-                                            }
-                                            else
-                                            {
-                                                // unit / 6 is 72 / 6 = 12 points of spacing between
-                                                // consecutive species blocks on the same page.
-                                                summaryLoc += unit / 6;
-                                            }
-                                            csvLines.Add("\"" + r + "\"" + "," + "\"" + r + "\"");
-                                        }
-                                        foreach (var season in C1)
-                                        {
-                                            List<string> C2Solved = null;
-                                            if (C2 != null)
-                                            {
-                                                C2Solved = C2.Where(x => x.Split(' ')[0] == season).ToList();
-                                            }
-                                            var output = season.Split(' ');
-                                            var seasonLongDisplay = getSeason(output[1]);
-                                            // getSuitValue returns a value from 0 to 1.
-                                            // habpercent1 keeps that value, or the weighted value,
-                                            // for the C1-versus-C2 comparison below, because
-                                            // hab1Score is changed further down.
-                                            double hab1Score = getSuitValue(output[4], output[5], output[6], calc);
-                                            double habpercent1 = hab1Score;
-                                            var recentWidth = col1Width;
-                                            var habText = output[2];
-                                            if (weighted)
-                                            {
-                                                if (hab1Score > 0)
-                                                {
-                                                    habText = habText + " (WV:" + WHVAnalysis.getWeightedSuitability(output[2], output[1], output[4], output[5], output[6], calc) + ")";
-                                                    habpercent1 = WHVAnalysis.getWeightedSuitability(output[2], output[1], output[4], output[5], output[6], calc);
-                                                }
-                                            }
-                                            var habitatRect = new XRect(unit / 3, summaryLoc + (unit / 40), recentWidth, 10);
-                                            // Replaces commas in every Value2 with " -" so that
-                                            // habitat codes can be matched and written into the
-                                            // CSV. Running it again on each iteration has no
-                                            // further effect, since the commas are already gone.
-                                            habitatsBoxSourceC2.Where(x => x.Value2 != null).Select(x => x.Value2 = x.Value2.Replace(",", " -")).ToList();
-                                            gfx = XGraphics.FromPdfPage(page);
-                                            // The pre-decrement changes hab1Score for the rest of
-                                            // this iteration, except that a score of exactly 1 is
-                                            // left as it is and shown as index 2 ("High").
-                                            // Convert.ToInt32 rounds to the nearest integer, with
-                                            // ties going to the even number. For example, 0.66
-                                            // becomes -0.34 and rounds to 0, "Low".
-                                            filters.DrawString(output[0] + "\t" + seasonLongDisplay + "\t" + habitatsBoxSourceC2.Where(x => x.Value2 == output[2]).Take(1).Single().Text + "\t" + output[3] + "\t" + getHabThresholdString(Convert.ToInt32(hab1Score == 1 ? 2 : --hab1Score)), new XFont("Verdana", 10), XBrushes.Black, habitatRect, XStringFormats.CenterLeft);
-                                            // This test and the bar width use the already
-                                            // decremented hab1Score, not the original 0-to-1
-                                            // value.
-                                            if (hab1Score != 0 && hab1Score < 2)
-                                            {
-                                                gfx = XGraphics.FromPdfPage(page);
-                                                var barRect = new XRect(unit / 2 + 170, summaryLoc, 50, 5);
-                                                gfx.DrawRectangle(XBrushes.White, barRect);
-                                                // The bar width is 15 points per unit of score,
-                                                // drawn over a 50-point white background.
-                                                var win2minus = new XRect(unit / 2 + 170, summaryLoc, hab1Score * 15, 5);
-                                                if (hab1Score != 0)
-                                                {
-                                                    gfx.DrawRectangle(new XPen(XColor.FromArgb(Color.Gray.ToArgb())), XBrushes.DimGray, win2minus);
-                                                }
-                                            }
-                                            var habbreedText =
-                                                    habitatsBoxSourceC2.Where(x => x.Value2 == output[2])
-                                                        .Take(1)
-                                                        .Single()
-                                                        .Text.Replace(",", "");
-                                            // hab1Score is used here after the decrement above, so
-                                            // the CSV threshold comes from the adjusted value, not
-                                            // the raw suitability.
-                                            csvLine = "\"Combined\"," + "\"" + season + "\"," + "\"" + "\"," + "\"" + habbreedText + "\"," + "\"" + output[0] + "\"," + "\"" + output[1] + "\"," + "\"" + output[3] + "\"," + "\"" + getHabThresholdString(Convert.ToInt32(hab1Score)) + "\"";
-                                            if (weighted)
-                                            {
-                                                csvLine += ",\"" + WHVAnalysis.getWeightedSuitability(output[2], output[0], output[4], output[5], output[6], calc) + "\"";
-                                            }
-                                            else
-                                            {
-                                                csvLine += ",\"" + "NA" + "\"";
-                                            }
-                                            csvLines.Add(csvLine);
-                                            if (weighted)
-                                            {
-                                                habText = habText + " / Val: " + getHabThresholdString(Convert.ToInt32(hab1Score - 1));
-                                            }
-                                            var row1Rect =
-                                                    new XRect(unit / 2, summaryLoc, recentWidth,
-                                                        unit / 4);
-                                            gfx.DrawString(habText, new XFont("Verdana", 10), new XSolidBrush(XColor.FromArgb(Color.Black.ToArgb())), row1Rect, XStringFormats.Center);
-                                            var recentCenter =
-                                                    ((recentWidth / 2) - unit -
-                                                     gfx.MeasureString(habText, new XFont("Verdana", 10)).Width / 2);
-                                            gfx.DrawString("__", new XFont("Verdana", 10), XBrushes.Black, new XPoint(recentCenter, unit * -5 + summaryLoc + 1));
-                                            // These flags are reset for each C1 season row. They
-                                            // make sure at most one "(-)" and one "(+)" marker is
-                                            // drawn per row, and none after any C2 row scores
-                                            // lower than C1.
-                                            var greaterFound = false;
-                                            var greaterThanChecked = false;
-                                            var minusFound = false;
-                                            var plusFound = false;
-                                            foreach (var seas in C2Solved)
-                                            {
-                                                var numLines = 0;
-                                                var line = "";
-                                                var output2 = seas.Split(' ');
-                                                // strikeThrough receives the flags by reference and
-                                                // may set them before this row's values are
-                                                // compared.
-                                                strikeThrough(ref gfx, output2, output, ref greaterFound, ref plusFound, ref minusFound);
-                                                string seasonName = getSeason(output2[1]);
-                                                double hab2Score = getSuitValue(output2[4], output2[5], output2[6], calc);
-                                                double habpercent2 = hab2Score;
-                                                if (weighted)
-                                                {
-                                                    if (hab2Score > 0)
-                                                    {
-                                                        double?[] weights = new double?[3];
-                                                        query.getSuitabilityValues(out weights, "habitat", output2[2], output2[1]);
-                                                        var habText2 = output2[2] + " (WV:" + string.Format("{0:F4}", WHVAnalysis.getWeightedSuitability(output2[2], output2[1], output2[4], output2[5], output2[6], calc)) + ")";
-                                                        habpercent2 = WHVAnalysis.getWeightedSuitability(output2[2], output2[1], output2[4], output2[5], output2[6], calc);
-                                                        gfx = XGraphics.FromPdfPage(page);
-                                                        // A raw score of exactly 1.000, compared after
-                                                        // formatting to three decimals, maps to "High". Any
-                                                        // other value is decremented and rounded the same
-                                                        // way as for C1.
-                                                        line = habitatsBoxSourceC2.Where(x => x.Value2 == habText2.Split(' ')[0]).Take(1).Single().Text.Replace(",", "") + " / Val: " + getHabThresholdString(Convert.ToInt32(string.Format("{0:F3}", getSuitValue(output2[4], output2[5], output2[6], calc)) == "1.000" ? 2 : --hab2Score));
-                                                        var row2Rect =
-                                                            new XRect(unit / 2 + 180, summaryLoc + (unit / 4) + ++numLines * (unit / 6) + unit / 40, recentWidth,
-                                                                unit / 4);
-                                                        gfx.DrawString(line, new XFont("Verdana", 10),
-                                                            new XSolidBrush(XColor.FromArgb(Color.Black.ToArgb())), row2Rect, XStringFormats.Center);
-                                                    }
-                                                }
-                                                if (hab2Score != 0 && hab2Score < 2)
-                                                {
-                                                    gfx = XGraphics.FromPdfPage(page);
-                                                    var barRect = new XRect(unit / 2 + 170, summaryLoc, 50, 5);
-                                                    gfx.DrawRectangle(XBrushes.White, barRect);
-                                                    // The C2 bar sits 50 points to the right of the C1
-                                                    // bar. Its width is the 0-to-1 value times 50
-                                                    // points.
-                                                    var barRect2 = new XRect(unit / 2 + 220, summaryLoc, habpercent2 * 50, 5);
-                                                    if (hab2Score != 0)
-                                                    {
-                                                        gfx.DrawRectangle(new XPen(XColor.FromArgb(Color.Gray.ToArgb())), XBrushes.DimGray, barRect2);
-                                                    }
-                                                }
-                                                // Values are compared in percentage points. Once C1
-                                                // beats any matching C2 row, no marker is drawn for
-                                                // the rest of this C1 row.
-                                                if (100 * habpercent1 > 100 * habpercent2)
-                                                {
-                                                    greaterFound = true;
-                                                }
-                                                // A difference of more than 0 and less than 20
-                                                // percentage points takes this branch, and 20 or
-                                                // more takes the one below. Both draw the same
-                                                // markers. Equal values draw nothing.
-                                                if ((20 > Math.Abs((100 * habpercent1 - 100 * habpercent2)) && Math.Abs((100 * habpercent1 - 100 * habpercent2)) > 0) && !plusFound && !greaterFound)
-                                                {
-                                                    // 'checked' only affects integer arithmetic; every
-                                                    // value in this block is a double, so no overflow
-                                                    // exception can be raised here.
-                                                    checked
-                                                    {
-                                                        if ((100 * habpercent1 - 100 * habpercent2) > 0 && !greaterThanChecked && !greaterFound)
-                                                        {
-                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
-                                                            // "(-)" is drawn 50 points left of the marker column
-                                                            // and "(+)" 50 points right of it, so both can
-                                                            // appear on the same row.
-                                                            gfx.DrawString("(-)", fnt, XBrushes.Black, new XPoint(recentWidth + unit / 1.5 + 180 - (50), summaryLoc + unit/3)); 
-                                                            minusFound = true;
-                                                            greaterThanChecked = true;
-                                                        }
-                                                        else if ((100 * habpercent1 - 100 * habpercent2) < 0 && !plusFound && !greaterFound)
-                                                        {
-                                                            plusFound = true;
-                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
-                                                           
-                                                            gfx.DrawString("(+)", fnt, XBrushes.Black, new XPoint(recentWidth + unit/1.5+ 180 + 50, summaryLoc + unit/3)); 
-
-                                                        }
-                                                    }
-                                                }
-                                                else if (Math.Abs((100 * habpercent1 - 100 * habpercent2)) >= 20 && !plusFound && !greaterFound)
-                                                {
-                                                    checked
-                                                    {
-                                                        if ((100 * habpercent1 - 100 * habpercent2) > 0 && greaterThanChecked == false && !greaterFound)
-                                                        {
-                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
-                                                            gfx.DrawString("(-)", fnt, XBrushes.Black, new XPoint(recentWidth + unit / 1.5 + 180 -(50), summaryLoc + unit/3)); 
-                                                            minusFound = true;
-                                                            greaterThanChecked = true;
-                                                        }
-                                                        else if ((100 * habpercent1 - 100 * habpercent2) < 0 && !plusFound && !greaterFound)
-                                                        {
-                                                            plusFound = true;
-                                                            var fnt = new XFont("Verdana", 10, XFontStyleEx.Bold);
-                                                            gfx.DrawString("(+)", fnt, XBrushes.Black, new XPoint(recentWidth + unit / 1.5 + 180 + 50, summaryLoc + unit / 3)); 
-                                                        }
-                                                    }
-                                                }
-                                            }
-                                            summaryLoc = summaryLoc + unit / 2;
-                                        }
-                                    }
-                                    // Progress goes up by one per combined entry. The
-                                    // ProgressChanged handler treats -1 as "increment", so the
-                                    // bar's Maximum must already match the number of entries.
-                                    yOffset = yOffset - 5;
-                                    aa.Result = r;
-                                    var worker = s as BackgroundWorker;
-                                    worker.ReportProgress(-1);
-                                    // Cancellation is checked only between species, so a cancel
-                                    // takes effect after the current species block is finished.
-                                    if (worker.CancellationPending)
-                                    {
-                                        aa.Cancel = true;
-                                        return;
-                                    }
-                                }
-                                // Cleanup runs in this order on every CSV line: newlines are
-                                // removed, "Recency: " is stripped, the recency words are
-                                // shortened to C and H, " /" becomes "-", and "[" is dropped.
-                                csvLines = csvLines.Select(x => x.Replace("\n", "")).ToList();
-                                csvLines = csvLines.Select(x => x.Replace("Recency: ", "")).ToList();
-                                csvLines = csvLines.Select(x => x.Replace("Current", "C")).ToList();
-                                csvLines = csvLines.Select(x => x.Replace("Historical", "H")).ToList();
-                                csvLines = csvLines.Select(x => x.Replace(" /", "-")).ToList();
-                                csvLines = csvLines.Select(x => x.Replace("[", "")).ToList();
-                                var lines = csvLines.ToArray();
-
-                                // Both files are written only here, after the whole loop has
-                                // finished. A cancelled run returns before this point and writes
-                                // neither file.
-                                if (savePath != ".pdf")
-                                {
-                                    document.Save(savePath);
-                                    File.WriteAllLines(csvPath, lines);
-                                    cn.Close();
-                                    aa.Result = "Normal!";
+                                    gfx.DrawString("Weighted Average", bodyBoldFont, XBrushes.Black, new XRect(470, y, 30, 8),
+                                            XStringFormats.TopLeft);
+                                    gfx.DrawString("Condition Rating", bodyBoldFont, XBrushes.Black, new XRect(350, y, 30, 8),
+                                            XStringFormats.TopLeft);
                                 }
                                 else
                                 {
-                                    aa.Result = "CANCELLED!";
+                                    gfx.DrawString("Average", bodyBoldFont, XBrushes.Black, new XRect(500, y, 30, 8),
+                                        XStringFormats.TopLeft);
+                                }
+                                y += 10;
+                                gfx.DrawString("ID", headingFont, XBrushes.Black, new XRect(40, y, 30, 9),
+                                    XStringFormats.TopLeft);
+                                gfx.DrawString("Species", headingFont, XBrushes.Black, new XRect(70, y, 190, 9),
+                                    XStringFormats.TopLeft);
+                                gfx.DrawString("C1", headingFont, XBrushes.Black, new XRect(465, y, 30, 8),
+                                    XStringFormats.TopLeft);
+                                gfx.DrawString("C2", headingFont, XBrushes.Black, new XRect(505, y, 30, 8),
+                                    XStringFormats.TopLeft);
+                                gfx.DrawString("C2 - C1", headingFont, XBrushes.Black, new XRect(535, y, 190, 8),
+                                    XStringFormats.TopLeft);
+                                if (weighted == true)
+                                {
+                                    gfx.DrawString("C1", headingFont, XBrushes.Black, new XRect(340, y, 30, 8),
+                                            XStringFormats.TopLeft);
+                                    gfx.DrawString("C2", headingFont, XBrushes.Black, new XRect(380, y, 30, 8),
+                                            XStringFormats.TopLeft);
+                                    gfx.DrawString("C2 - C1", headingFont, XBrushes.Black, new XRect(410, y, 190, 8),
+                                            XStringFormats.TopLeft);
+                                }
+                                y += 15;
+                                gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                                // Resetting startPosition below the repeated header keeps this
+                                // page's vertical grid lines from reaching up to the previous
+                                // page's coordinates.
+                                startPosition = y;
+                                y += 2;
+                            }
+                            #endregion
+
+                            //MIR number
+                            gfx.DrawString(data[1], bodyFont, XBrushes.Black,
+                                new XRect(40, y, 30, 8), XStringFormats.TopLeft);
+
+                            //Name
+                            gfx.DrawString(data[0], bodyFont, XBrushes.Black,
+                                new XRect(70, y, 190, 8), XStringFormats.TopLeft);
+
+                            #region Compute C1 avg
+                            List<double> c1Avg = new List<double>();
+                            List<double> weightsC1 = new List<double>();
+                            foreach (string v in this.habStageDictC1.Keys)
+                            {
+                                string hab = v;
+                                // This mutates cf's own stage lists, dropping empty stage strings
+                                // before they are turned into SQL terms. Each stage string must
+                                // have at least two characters.
+                                this.habStageDictC1[hab].RemoveAll(x => x == "");
+                                List<string> whereHabitat = new List<string>();
+                                if (this.habStageDictC1[hab].Count > 0)
+                                {
+                                    foreach (var j in this.habStageDictC1[hab])
+                                    {
+                                        string j1 = j;
+                                        // The first character of a stage is its HAB_SIZE and the
+                                        // second its HAB_CC. For example, "4M" becomes (HAB_SIZE =
+                                        // '4' AND HAB_CC = 'M'). Single quotes are doubled so they
+                                        // stay inside the SQL literals.
+                                        whereHabitat.Add("(HAB_SIZE = '" + j1[0].ToString().Replace("'", "''") + "'" + " AND " + "HAB_CC = '" + j1[1].ToString().Replace("'", "''") + "')");
+                                    }
+
+                                    // Restricts to this species and habitat and to any of the
+                                    // selected size/cover pairs joined by OR. The section is
+                                    // skipped entirely when a habitat has no stages left.
+                                    string whereClause = "ID = '" + data[1].Replace("'", "''") + "'" + " AND " + "HAB_CODE = '" + hab.Replace("'", "''") + "'" + " AND " + "(" + string.Join(" OR ", whereHabitat) + ")";
+
+                                    string result = this.query.sqlDispatch("whereClauseQueryDistinct", "HABITAT", "REPRO|COVER|FEEDING|HAB_SIZE|" +
+                                                    "HAB_CC|ID", whereClause, "");
+                                    List<string> suitList = new List<string>();
+                                    // Rows come back separated by '|', and each row's fields are
+                                    // comma-separated in the order requested: REPRO, COVER,
+                                    // FEEDING, HAB_SIZE, HAB_CC, ID. A null or empty result leaves
+                                    // suitList empty, so that habitat adds nothing.
+                                    if (result != "" && result != null)
+                                    {
+                                        suitList = result.Split('|').ToList<string>();
+                                    }
+                                    suitList.RemoveAll(x => x == "");
+
+                                    foreach (string h in suitList)
+                                    {
+                                        string s = h;
+                                        string[] suit = s.Split(',');
+
+                                        // Reproduction, cover and feeding values are combined by
+                                        // cf.getSuitValue using the arithmetic or geometric mode
+                                        // in calc.
+                                        double val = this.getSuitValue(suit[0], suit[1], suit[2], calc);
+
+                                        if (weighted == true)
+                                        {
+                                            string name = "";
+                                            // The weight control is looked up by "s_" + size +
+                                            // cover. When cover is empty a trailing space takes
+                                            // its place, so control names must follow the same
+                                            // pattern. Find returns null when no control matches.
+                                            if (suit[4] == "")
+                                                name = "s_" + suit[3] + " ";
+                                            else
+                                                name = "s_" + suit[3] + suit[4];
+                                            double weight = (double)this.upDownDictC1[hab].Find(x => x.Name == name).Value;
+
+                                            // Weights and weighted values are each rounded to 2
+                                            // places before summing, so sums can differ slightly
+                                            // from unrounded math.
+                                            weightsC1.Add(Math.Round(weight, 2));
+                                            val = val * weight;
+                                        }
+
+                                        c1Avg.Add(Math.Round(val, 2));
+                                    }
                                 }
                             }
+                            double c1 = 0;
+                            double c1Weighted = 0;
+                            // A species with no matching rows keeps 0 for both values and still
+                            // gets a row and a CSV line.
+                            if (c1Avg.Count > 0)
+                            {
+                                if (weighted == true)
+                                {
+                                    // c1 is the weight-normalised mean,
+                                    // sum(value*weight)/sum(weight), and c1Weighted is the raw sum
+                                    // of products. For example, values 0.50 (weight 2) and 0.80
+                                    // (weight 1) give products 1.00 and 0.80, so c1Weighted is
+                                    // 1.80 and c1 is 1.80/3 = 0.60.
+                                    c1 = Math.Round(c1Avg.Sum() / weightsC1.Sum(), 2);
+                                    c1Weighted = Math.Round(c1Avg.Sum(), 2);
+                                }
+                                else
+                                {
+                                    // Unweighted mode uses the plain mean of the per-row values.
+                                    // For example, 0.50 and 0.80 give 0.65.
+                                    c1 = Math.Round(c1Avg.Sum() / c1Avg.Count(), 2);
+                                }
+                            }
+                            gfx.DrawString(c1.ToString("0.00"), dataFont, XBrushes.Black,
+                                new XRect(465, y, 30, 8), XStringFormats.TopLeft);
+                            if (weighted == true)
+                            {
+                                gfx.DrawString(c1Weighted.ToString("0.00"), dataFont, XBrushes.Black,
+                                    new XRect(340, y, 30, 8), XStringFormats.TopLeft);
+                            }
+                            #endregion
+                            #region Compute C2 avg
+                            // Repeats the C1 computation against the C2 dictionaries. Any change
+                            // to one block must be mirrored here to keep the two conditions
+                            // comparable.
+                            List<double> c2Avg = new List<double>();
+                            List<double> weightsC2 = new List<double>();
+                            foreach (string w in this.habStageDictC2.Keys)
+                            {
+                                string hab = w;
+                                this.habStageDictC2[hab].RemoveAll(x => x == "");
+                                List<string> whereHabitat = new List<string>();
+                                if (this.habStageDictC2[hab].Count > 0)
+                                {
+                                    foreach (var j in this.habStageDictC2[hab])
+                                    {
+                                        string j2 = j;
+                                        whereHabitat.Add("(HAB_SIZE = '" + j2[0].ToString().Replace("'", "''") + "'" + " AND " + "HAB_CC = '" + j2[1].ToString().Replace("'", "''") + "')");
+                                    }
+                                    string whereClause = "ID = '" + data[1].Replace("'", "''") + "'" + " AND " + "HAB_CODE = '" + hab.Replace("'", "''") + "'" + " AND " + "(" + string.Join(" OR ", whereHabitat) + ")";
+
+                                    string result = this.query.sqlDispatch("whereClauseQueryDistinct", "HABITAT", "REPRO|COVER|FEEDING|HAB_SIZE|" +
+                                                    "HAB_CC|ID", whereClause, "");
+                                    List<string> suitList = new List<string>();
+                                    if (result != "" && result != null)
+                                    {
+                                        suitList = result.Split('|').ToList<string>();
+                                    }
+                                    suitList.RemoveAll(x => x == "");
+
+                                    foreach (string h in suitList)
+                                    {
+                                        string s = h;
+                                        string[] suit = s.Split(',');
+
+                                        double val = this.getSuitValue(suit[0], suit[1], suit[2], calc);
+
+                                        if (weighted == true)
+                                        {
+                                            string name = "";
+                                            if (suit[4] == "")
+                                                name = "s_" + suit[3] + " ";
+                                            else
+                                                name = "s_" + suit[3] + suit[4];
+                                            double weight = (double)this.upDownDictC2[hab].Find(x => x.Name == name).Value;
+
+                                            weightsC2.Add(Math.Round(weight, 2));
+                                            val = val * weight;
+                                        }
+
+                                        c2Avg.Add(Math.Round(val, 2));
+                                    }
+                                }
+                            }
+                            double c2 = 0;
+                            double c2Weighted = 0;
+                            if (c2Avg.Count > 0)
+                            {
+                                if (weighted == true)
+                                {
+                                    c2 = Math.Round(c2Avg.Sum() / weightsC2.Sum(), 2);
+                                    c2Weighted = Math.Round(c2Avg.Sum(), 2);
+                                }
+                                else
+                                {
+                                    c2 = Math.Round(c2Avg.Sum() / c2Avg.Count(), 2);
+                                }
+                            }
+                            gfx.DrawString(c2.ToString("0.00"), dataFont, XBrushes.Black,
+                                new XRect(505, y, 30, 8), XStringFormats.TopLeft);
+                            #endregion
+                            #region difference
+                            // Positive differences mean C2 scores higher than C1.
+                            double difference = Math.Round((c2 - c1), 2);
+                            double weightedDif = 0;
+                            gfx.DrawString(difference.ToString("0.00"), dataFont, XBrushes.Black,
+                                new XRect(545, y, 30, 8), XStringFormats.TopLeft);
+                            if (weighted == true)
+                            {
+                                gfx.DrawString(c2Weighted.ToString("0.00"), dataFont, XBrushes.Black,
+                                    new XRect(380, y, 30, 8), XStringFormats.TopLeft);
+                                weightedDif = Math.Round((c2Weighted - c1Weighted), 2);
+                                gfx.DrawString(weightedDif.ToString("0.00"), dataFont, XBrushes.Black,
+                                    new XRect(420, y, 30, 8), XStringFormats.TopLeft);
+                            }
+                            #endregion
+
+                            // CSV fields are written in the same order as the header chosen at
+                            // 1400: ID, name, the two weighted values and their difference when
+                            // weighted, then c1, c2 and difference.
+                            csvLine = csvLine + data[1] + "," + data[0] + ",";
+                            if (weighted == true)
+                            {
+                                csvLine = csvLine + c1Weighted + "," + c2Weighted + ",";
+                                csvLine = csvLine + weightedDif + ",";
+                            }
+                            csvLine = csvLine + c1 + "," + c2 + "," + difference;
+                            csvLines.Add(csvLine);
+
+                            // Closes the row with a horizontal rule and draws the column
+                            // separators for this row only, from the previous rule down to this
+                            // one.
+                            y += 12;
+                            gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                            previousStartPosition = y;
+                            gfx.DrawLine(pen, 450, startPosition, 450, previousStartPosition);
+                            gfx.DrawLine(pen, 65, startPosition, 65, previousStartPosition);
+                            gfx.DrawLine(pen, leftMargin, startPosition, leftMargin, previousStartPosition);
+                            gfx.DrawLine(pen, r_margin, startPosition, r_margin, previousStartPosition);
+                            if (weighted == true)
+                                gfx.DrawLine(pen, 325, startPosition, 325, previousStartPosition);
+                            // The next row's vertical lines start from this row's bottom rule.
+                            startPosition = y;
+                            y += 2;
+
                         }
-                        catch (Exception e)
-                        {
-                            MessageBox.Show(e.ToString(), "CWHR Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        }
-                    };
-                    bw.ProgressChanged += progressChangedHandler = (o, args) =>
+                    }
+
+                }
+
+                // The totals and query parameter sections are written only when the run was not
+                // cancelled.
+                if (!this.bw.CancellationPending == true)
+                {
+                    y += 10;
+
+                    // The totals line and each parameter heading move to a new page when within 55
+                    // points of the bottom.
+                    if (y >= (double)page.Height - 55)
                     {
-                        // -1 means "advance by one". Any other value sets a new Maximum and resets
-                        // the bar to 0.
-                        if (args.ProgressPercentage == -1)
+                        //Add page 
+                        gfx = XGraphics.FromPdfPage(document.AddPage());
+                        pageList.Add(gfx);
+                        y = 35;
+                    }
+
+                    gfx.DrawString("Total Number of Species:  " + combined.Count, bodyFont, XBrushes.Black,
+                            new XRect(0, y, page.Width, 8), XStringFormats.Center);
+
+                    y += 25;
+
+                    if (y >= (double)page.Height - 55)
+                    {
+                        //Add page 
+                        gfx = XGraphics.FromPdfPage(document.AddPage());
+                        pageList.Add(gfx);
+                        y = 35;
+                    }
+
+                    // The loop body runs exactly twice, first for C1 and then for C2. The flag at
+                    // the end switches cond and then breaks.
+                    bool isFirstRun = true;
+                    string cond = "C1";
+                    while (true)
+                    {
+                        string spec_string = "Included Species";
+                        string loc_string = "Included Locations";
+                        string hab_string = "Included Habitats & (Stages)";
+                        string elem_string = "Excluded Elements";
+
+
+                        gfx.DrawString("Query Parameters (" + cond + ")", headingFont, XBrushes.Black,
+                                new XRect(0, y, page.Width, 9), XStringFormats.Center);
+
+                        y += 11;
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+
+                        y += 10;
+                        if (y >= (double)page.Height - 55)
                         {
-                            progressBar1.Value = progressBar1.Value + 1;
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+
+                        // Reads cf's non-public instance fields by name, built as prefix +
+                        // "C1"/"C2". Renaming any of these fields in cf makes this call fail at
+                        // run time, not at compile time. Each field must hold the cast type.
+                        List<string> loc = (List<string>)this.GetType().InvokeMember("storedLocs" + cond,
+                                                      System.Reflection.BindingFlags.NonPublic |
+                                                      System.Reflection.BindingFlags.GetField |
+                                                      System.Reflection.BindingFlags.Instance,
+                                                      null,
+                                                      this, null);
+                        List<string> hab = (List<string>)this.GetType().InvokeMember("storedHabs" + cond,
+                                                   System.Reflection.BindingFlags.NonPublic |
+                                                   System.Reflection.BindingFlags.GetField |
+                                                   System.Reflection.BindingFlags.Instance,
+                                                   null,
+                                                   this, null);
+                        List<string> elem = (List<string>)this.GetType().InvokeMember("storedElems" + cond,
+                                                    System.Reflection.BindingFlags.NonPublic |
+                                                    System.Reflection.BindingFlags.GetField |
+                                                    System.Reflection.BindingFlags.Instance,
+                                                    null,
+                                                    this, null);
+                        List<string> spec = (List<string>)this.GetType().InvokeMember("storedSpecs" + cond,
+                                                    System.Reflection.BindingFlags.NonPublic |
+                                                    System.Reflection.BindingFlags.GetField |
+                                                    System.Reflection.BindingFlags.Instance,
+                                                    null,
+                                                    this, null);
+                        List<string> stat = (List<string>)this.GetType().InvokeMember("storedStatus" + cond,
+                                                     System.Reflection.BindingFlags.NonPublic |
+                                                     System.Reflection.BindingFlags.GetField |
+                                                     System.Reflection.BindingFlags.Instance,
+                                                     null,
+                                                     this, null);
+                        List<string> locSea = (List<string>)this.GetType().InvokeMember("storedLocSeas" + cond,
+                                                       System.Reflection.BindingFlags.NonPublic |
+                                                       System.Reflection.BindingFlags.GetField |
+                                                       System.Reflection.BindingFlags.Instance,
+                                                       null,
+                                                       this, null);
+                        List<string> habSea = (List<string>)this.GetType().InvokeMember("storedHabSeas" + cond,
+                                                       System.Reflection.BindingFlags.NonPublic |
+                                                       System.Reflection.BindingFlags.GetField |
+                                                       System.Reflection.BindingFlags.Instance,
+                                                       null,
+                                                       this, null);
+                        string thresh = (string)this.GetType().InvokeMember("storedHabThresh" + cond,
+                                                          System.Reflection.BindingFlags.NonPublic |
+                                                          System.Reflection.BindingFlags.GetField |
+                                                          System.Reflection.BindingFlags.Instance,
+                                                          null,
+                                                          this, null);
+                        string eval = (string)this.GetType().InvokeMember("storedElemThresh" + cond,
+                                                        System.Reflection.BindingFlags.NonPublic |
+                                                        System.Reflection.BindingFlags.GetField |
+                                                        System.Reflection.BindingFlags.Instance,
+                                                        null,
+                                                        this, null);
+
+                        // When every available species is selected, the list is emptied so the
+                        // report shows "All Species Included". Because reflection returns cf's own
+                        // List instance, this also clears the stored selection on cf.
+                        if (spec.Count == this.spec_availableList.Items.Count)
+                        {
+                            spec.Clear();
+                        }
+
+                        // OrderBy builds new lists, so sorting for display leaves cf's stored
+                        // order unchanged.
+                        loc = loc.OrderBy(x => x).ToList();
+                        hab = hab.OrderBy(x => x).ToList();
+                        elem = elem.OrderBy(x => x).ToList();
+                        stat = stat.OrderBy(x => x).ToList();
+                        habSea = habSea.OrderBy(x => x).ToList();
+                        locSea = locSea.OrderBy(x => x).ToList();
+
+                        // A cancel observed here skips the rest of the parameter output for this
+                        // condition, but the loop still advances to C2.
+                        if (this.bw.CancellationPending == true)
+                        {
+                            args.Cancel = true;
                         }
                         else
                         {
-                            progressBar1.Maximum = args.ProgressPercentage;
-                            progressBar1.Value = 0;
-                        }
-                    };
-                    bw.RunWorkerCompleted += workerCompletedHandler = (s, aa) =>
-                    {
-                        progressBar1.Value = 0;
-                        // Maximum is set to Count - 1 as the upper bound of the progress bar.
-                        progressBar1.Maximum = combined.Count() - 1;
-                        progressLab.Visible = true;
-                        enableAllButCancel(true);
-                        if (aa.Error == null)
+
+                        //Output queries
+
+                        #region Locations
+                        if (y >= (double)page.Height - 55)
                         {
-                            if (aa.Result.ToString() == "Normal!")
-                            {
-                                progressBar1.Value = 0;
-                                progressBar1.Maximum = combined.Count() - 1;
-                                progressLab.Visible = true;
-                                enableAllButCancel(true);
-                                // Only the "Normal!" result opens the status form with both file
-                                // paths. Any other result just re-enables the tabs.
-                                appControl.openForm("statusForm", "single", new[] { savePath, csvPath, "Comparison" });
-                            }
-                            else
-                            {
-                                twoQueryTabControl.Enabled = true;
-                                progressLab.Visible = false;
-                            }
-                            }
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(loc_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+
+                            y += 10;
+                        }
                         else
                         {
-                            MessageBox.Show("Error has occurred during generation of PDF report. Please try again.", "CWHR Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            twoQueryTabControl.Enabled = true;
+                            gfx.DrawString(loc_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+
+                        string outputString = "";
+                        XSize outputStringSize = new XSize();
+
+                        // An empty selection is shown as "all included", in red, rather than as an
+                        // empty list.
+                        if (loc.Count == 0)
+                        {
+                            gfx.DrawString("All Locations Included", bodyFont, XBrushes.Red,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            int num = 1;
+                            string seperator = ", ";
+
+                            this.bw.ReportProgress(loc.Count);
+
+                            foreach (string j in loc)
+                            {
+                                string l = j;
+                                this.bw.ReportProgress(-1);
+
+                                // Only the last item gets no trailing separator.
+                                if (num == loc.Count)
+                                    seperator = "";
+
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                // Items are packed onto a line until adding the next one would
+                                // exceed the width between the indented left edge and r_margin.
+                                // The line is then drawn and the item starts the next line.
+                                string stringItem = appControl.TitleCaseString(l) + seperator;
+
+                                if (outputStringSize.Width + gfx.MeasureString(stringItem, bodyFont).Width >
+                                    r_margin - (leftMargin + 20))
+                                {
+                                    gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                    y += 10;
+                                    outputString = stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                else
+                                {
+                                    outputString += stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                num++;
+                            }
+
+                            // Flushes the last partly filled line, which the loop itself never
+                            // draws.
+                            if (outputString != "")
+                            {
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+                                gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                y += 10;
+                            }
+                        }
+                        #endregion
+                        #region Location Seasons
+                        y += 10;
+                        loc_string = "Included Location Seasons";
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(loc_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+
+                            y += 10;
+                        }
+                        else
+                        {
+                            gfx.DrawString(loc_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+
+                        // Checked again after the heading, because the heading's own 10 points may
+                        // have pushed y past the limit.
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+
+                        outputString = "";
+                        outputStringSize = new XSize();
+
+                        if (locSea.Count == 0)
+                        {
+                            gfx.DrawString("All Location Seasons Included", bodyFont, XBrushes.Red,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            int num = 1;
+                            string seperator = ", ";
+
+                            foreach (string j in locSea)
+                            {
+                                string l = j;
+                                if (num == locSea.Count)
+                                    seperator = "";
+
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                string stringItem = appControl.TitleCaseString(l) + seperator;
+
+                                if (outputStringSize.Width + gfx.MeasureString(stringItem, bodyFont).Width >
+                                    r_margin - (leftMargin + 20))
+                                {
+                                    gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                    y += 10;
+                                    outputString = stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                else
+                                {
+                                    outputString += stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                num++;
+                            }
+
+                            if (outputString != "")
+                            {
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+                                gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                y += 10;
+                            }
+                        }
+                        #endregion
+
+                        y += 10;
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+
+                        //Dark Line
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                        y += 2;
+
+                        //Light line
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                        y += 10;
+
+                        // The heading gains " & [Weights]" only in weighted mode, matching the
+                        // bracketed weights appended to stages below.
+                        if (weighted == true)
+                        {
+                            hab_string = hab_string + " & [Weights]";
+                        }
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(hab_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            gfx.DrawString(hab_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+
+                        outputString = "";
+                        outputStringSize = new XSize();
+
+                        if (hab.Count == 0)
+                        {
+                            gfx.DrawString("All Habitats Included", bodyFont, XBrushes.Red,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            // habStageDict is read for the current condition. It is the same
+                            // dictionary the score loop already filtered for empty stages.
+                            Dictionary<string, List<string>> habStage = (Dictionary<string, List<string>>)this.GetType().InvokeMember("habStageDict" + cond,
+                                              System.Reflection.BindingFlags.NonPublic |
+                                              System.Reflection.BindingFlags.GetField |
+                                              System.Reflection.BindingFlags.Instance,
+                                              null,
+                                              this, null);
+
+                            #region Weight Stuff
+                            Dictionary<string, List<NumericUpDown>> updown = (Dictionary<string, List<NumericUpDown>>)this.GetType().InvokeMember("upDownDict" + cond,
+                                              System.Reflection.BindingFlags.NonPublic |
+                                              System.Reflection.BindingFlags.GetField |
+                                              System.Reflection.BindingFlags.Instance,
+                                              null,
+                                              this, null);
+                            #endregion
+
+                            int num = 1;
+                            string seperator = ", ";
+
+                            this.bw.ReportProgress(hab.Count);
+
+                            foreach (string j in hab)
+                            {
+                                string l = j;
+                                this.bw.ReportProgress(-1);
+
+                                if (num == hab.Count)
+                                    seperator = "";
+
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                string stageString = "";
+                                // Habitat entries are "name,code"; the code is the key into the
+                                // stage and weight dictionaries. Habitats with no stages print the
+                                // name alone.
+                                if (habStage.Keys.Contains(l.Split(',')[1]) == true)
+                                {
+                                    if (habStage[l.Split(',')[1]].Count > 0)
+                                    {
+                                        List<string> stages = habStage[l.Split(',')[1]];
+
+                                        if (weighted == true)
+                                        {
+                                            List<string> stages_w = new List<string>();
+                                            foreach (string stage in habStage[l.Split(',')[1]])
+                                            {
+                                                // If the habitat has no weight controls, stages_w
+                                                // stays empty and the plain stage list is used.
+                                                if (updown.ContainsKey(l.Split(',')[1]))
+                                                {
+                                                    // The weight control of a stage is the one whose
+                                                    // "s_" name ends in that stage's two characters.
+                                                    NumericUpDown updown1 = updown[l.Split(',')[1]].Find(x => x.Name.Substring(2, 2) == stage);
+                                                    if (updown1 != null)
+                                                    {
+                                                        stages_w.Add(stage + "[" + updown1.Value.ToString() + "]");
+                                                    }
+                                                    else
+                                                    {
+                                                        stages_w.Add(stage);
+                                                    }
+                                                }
+                                            }
+                                            if (stages_w.Count > 0)
+                                            {
+                                                stages = stages_w;
+                                            }
+                                        }
+
+                                        stageString = "(" + String.Join(", ", stages) + ")";
+                                    }
+                                }
+                                // The habitat name is added without a separator; its stages and
+                                // the item separator follow in the loop below.
+                                string stringItem = appControl.TitleCaseString(l.Split(',')[0]);
+
+                                if (outputStringSize.Width +
+                                    gfx.MeasureString(stringItem, bodyFont).Width >
+                                    r_margin - (leftMargin + 20))
+                                {
+                                    gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                    y += 10;
+                                    outputString = stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                else
+                                {
+                                    outputString += stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+
+                                int stageNum = 1;
+                                string hab_seperator = ",";
+                                // The "(...)" stage text is split back on commas so long stage
+                                // lists can wrap. The last piece carries the item separator
+                                // instead of a comma. With no stages, Split yields one empty
+                                // piece, so only the separator is appended.
+                                foreach (string s in stageString.Split(','))
+                                {
+                                    string stage = s;
+                                    if (stageNum == stageString.Split(',').Count())
+                                    {
+                                        hab_seperator = seperator;
+                                    }
+                                    if (outputStringSize.Width + gfx.MeasureString(stage, bodyFont).Width >
+                                        r_margin - (leftMargin + 20))
+                                    {
+                                        gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                        new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                        y += 10;
+                                        outputString = stage + hab_seperator;
+                                        outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                    }
+                                    else
+                                    {
+                                        outputString = outputString + stage + hab_seperator;
+                                        outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                    }
+                                    stageNum++;
+                                }
+
+                                num++;
+                            }
+
+                            if (outputString != "")
+                            {
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+                                gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                y += 10;
+                            }
+                        }
+                        #region Habitat Seasons
+                        y += 10;
+                        hab_string = "Habitat Suitability Threshold";
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(hab_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            gfx.DrawString(hab_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+
+                        // The threshold strings are printed as stored on cf, with no formatting.
+                        gfx.DrawString(thresh, bodyFont, XBrushes.Black,
+                                new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                        y += 20;
+                        hab_string = "Included Habitat Seasons";
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(hab_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 11;
+                        }
+                        else
+                        {
+                            gfx.DrawString(hab_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 11;
+                        }
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+
+                        outputString = "";
+                        outputStringSize = new XSize();
+
+                        if (habSea.Count == 0)
+                        {
+                            gfx.DrawString("All Habitat Seasons Included", bodyFont, XBrushes.Red,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            int num = 1;
+                            string seperator = ", ";
+
+                            foreach (string j in habSea)
+                            {
+                                string l = j;
+
+                                if (num == habSea.Count)
+                                    seperator = "";
+
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                string stringItem = appControl.TitleCaseString(l) + seperator;
+
+                                if (outputStringSize.Width +
+                                    gfx.MeasureString(stringItem, bodyFont).Width >
+                                    r_margin - (leftMargin + 20))
+                                {
+                                    gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                    y += 10;
+                                    outputString = stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                else
+                                {
+                                    outputString += stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+
+                                num++;
+                            }
+
+                            if (outputString != "")
+                            {
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+                                gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                y += 10;
+                            }
+                        }
+                        #endregion
+
+                        y += 10;
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+                        
+                        //Dark Line
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                        y += 2;
+
+                        //Light line
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                        y += 10;
+
+                        #region Elements
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(elem_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            gfx.DrawString(elem_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+
+                        outputString = "";
+                        outputStringSize = new XSize();
+
+                        // For elements, an empty list means nothing is excluded, which is the
+                        // opposite wording of the inclusion sections.
+                        if (elem.Count == 0)
+                        {
+                            gfx.DrawString("No Elements Excluded", bodyFont, XBrushes.Red,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            int num = 1;
+                            string seperator = ", ";
+
+                            this.bw.ReportProgress(elem.Count);
+
+                            foreach (string j in elem)
+                            {
+                                string l = j;
+                                this.bw.ReportProgress(-1);
+
+                                if (num == elem.Count)
+                                    seperator = "";
+
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                string stringItem = appControl.TitleCaseString(l) + seperator;
+
+                                if (outputStringSize.Width +
+                                    gfx.MeasureString(stringItem, bodyFont).Width >
+                                    r_margin - (leftMargin + 20))
+                                {
+                                    gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                    y += 10;
+                                    outputString = stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                else
+                                {
+                                    outputString += stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+
+                                num++;
+                            }
+
+                            if (outputString != "")
+                            {
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                y += 10;
+                            }
+                        }
+                        #endregion
+                        #region Elem_thresh
+                        y += 10;
+                        elem_string = "Element Exclusion Threshold";
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(elem_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            gfx.DrawString(elem_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+
+                        gfx.DrawString(eval, bodyFont, XBrushes.Black,
+                                new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                        y += 20;
+                        #endregion
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                        }
+
+                        //Dark Line
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                        y += 2;
+
+                        //Light line
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+                        y += 10;
+
+                        #region Spec
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(spec_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 11;
+                        }
+                        else
+                        {
+                            gfx.DrawString(spec_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 11;
+                        }
+
+                        outputString = "";
+                        outputStringSize = new XSize();
+
+                        if (spec.Count == 0)
+                        {
+                            gfx.DrawString("All Species Included", bodyFont, XBrushes.Red,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            int num = 1;
+                            string seperator = ", ";
+
+                            this.bw.ReportProgress(spec.Count);
+
+                            foreach (string j in spec)
+                            {
+                                string l = j;
+                                this.bw.ReportProgress(-1);
+
+                                if (num == spec.Count)
+                                    seperator = "";
+
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                string stringItem = appControl.TitleCaseString(l) + seperator;
+
+                                if (outputStringSize.Width +
+                                    gfx.MeasureString(stringItem, bodyFont).Width >
+                                    r_margin - (leftMargin + 20))
+                                {
+                                    gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                    y += 10;
+                                    outputString = stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                else
+                                {
+                                    outputString += stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+
+                                num++;
+                            }
+
+                            if (outputString != "")
+                            {
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+                                gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+
+                                y += 10;
+                            }
+                        }
+                        #endregion
+
+                        #region Stat
+                        y += 10;
+                        spec_string = "Included Special Statuses";
+
+                        if (y >= (double)page.Height - 55)
+                        {
+                            //Add page 
+                            gfx = XGraphics.FromPdfPage(document.AddPage());
+                            pageList.Add(gfx);
+                            y = 35;
+                            gfx.DrawString(spec_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            gfx.DrawString(spec_string, columnsFont, XBrushes.Black,
+                                    new XRect(leftMargin, y, 75, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+
+                        outputString = "";
+                        outputStringSize = new XSize();
+
+                        if (stat.Count == 0)
+                        {
+                            gfx.DrawString("All Statuses Included", bodyFont, XBrushes.Red,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                            y += 10;
+                        }
+                        else
+                        {
+                            int num = 1;
+                            string seperator = ", ";
+
+                            foreach (string j in stat)
+                            {
+                                string l = j;
+
+                                if (num == stat.Count)
+                                    seperator = "";
+
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+
+                                string stringItem = appControl.TitleCaseString(l) + seperator;
+
+                                if (outputStringSize.Width +
+                                    gfx.MeasureString(stringItem, bodyFont).Width >
+                                    r_margin - (leftMargin + 20))
+                                {
+                                    gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                    y += 10;
+                                    outputString = stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+                                else
+                                {
+                                    outputString += stringItem;
+                                    outputStringSize = gfx.MeasureString(outputString, bodyFont);
+                                }
+
+                                num++;
+                            }
+
+                            if (outputString != "")
+                            {
+                                if (y >= (double)page.Height - 55)
+                                {
+                                    //Add page 
+                                    gfx = XGraphics.FromPdfPage(document.AddPage());
+                                    pageList.Add(gfx);
+                                    y = 35;
+                                }
+                                gfx.DrawString(outputString, bodyFont, XBrushes.Black,
+                                    new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
+                                y += 10;
+                            }
+                        }
+                        #endregion
+
+                        //Dark line of end excluding page break
+                        y += 10;
+
+                        gfx.DrawLine(pen, leftMargin, y, r_margin, y);
+
+                        y += 10;
+                        }
+
+                        // After C2 the loop ends. There is no other exit.
+                        if (isFirstRun == true)
+                        {
+                            isFirstRun = false;
+                            cond = "C2";
+                        }
+                        else
+                        {
+                            break;
                         }
                     };
+
+                    // The CSV is written to csvPath after the parameter loop and replaces any
+                    // existing file.
+                    using (StreamWriter file = new StreamWriter(csvPath))
+                    {
+                        string header = "";
+                        
+                        // Weighted files have eight columns and unweighted files five. They must
+                        // stay aligned with the csvLine order built at 411.
+                        if(weighted == true)
+                            header = "CWHR_ID, NAME, C1_RTG, C2_RTG, RTG_DIF, C1_WTD_AVG, C2_WTD_AVG, WTD_AVG_DIF";
+                        else
+                            header = "CWHR_ID, NAME, C1_AVG, C2_AVG, AVG_DIF";
+                        file.WriteLine(header);
+
+                        foreach (string i in csvLines)
+                        {
+                            string f = i;
+                            file.WriteLine(f);
+                        }
+                    }
+
+                    if (!this.bw.CancellationPending == true)
+                    {
+                        #region PageNumbers
+                        // Page numbers are drawn only after all pages exist, because
+                        // document.PageCount keeps growing until the last section is written. For
+                        // example, with 3 pages the footers read 1/3, 2/3 and 3/3.
+                        int pageNum = 1;
+                        foreach (XGraphics g in pageList)
+                        {
+                            // Takes the footer position from the first page's size, so every added
+                            // page is assumed to have the same dimensions.
+                            g.DrawString(pageNum.ToString() + "/" + document.PageCount, bodyFont,
+                                XBrushes.Black, new XRect(0, (double)page.Height - 40, (double)page.Width, 9),
+                                XStringFormats.Center);
+                            pageNum++;
+                        }
+                        #endregion
+
+                        #region savePDF
+                        // Saving retries while the user chooses Retry. Abort or Ignore marks the
+                        // work as cancelled and leaves the loop without a saved PDF.
+                        while (true)
+                        {
+                            try
+                            {
+                                document.Save(savePath);
+                                break;
+                            }
+                            catch
+                            {
+                                if (MessageBox.Show("Error saving PDF.  Please ensure that a PDF of the same name is not " +
+                                "currently open and try again.", "CWHR Error", MessageBoxButtons.AbortRetryIgnore,
+                                MessageBoxIcon.Error) == DialogResult.Retry)
+                                    continue;
+                                args.Cancel = true;
+                            }
+                            // Reached after a successful save or after Abort/Ignore, so the loop
+                            // never spins without a prompt.
+                            break;
+                        }
+                        #endregion
+                    }
+                }
+            };
+            #endregion
+                    bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_WorkerCompleted);
                     // The bar is reset and the input controls are locked before RunWorkerAsync, so
                     // the user cannot change the conditions while the report is being built.
                     progressBar1.Value = 0;
@@ -473,6 +1611,25 @@ namespace CWHR.Forms
             {
                 MessageBox.Show("Error writing to PDF.", "CWHR Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 twoQueryTabControl.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// Progress of the habitat value worker: -1 steps the bar on, any other value is the number
+        /// of steps to come.
+        /// </summary>
+        private void On_ProgressChanged(object o, ProgressChangedEventArgs args)
+        {
+            // -1 means "advance by one". Any other value sets a new Maximum and resets
+            // the bar to 0.
+            if (args.ProgressPercentage == -1)
+            {
+                progressBar1.Value = progressBar1.Value + 1;
+            }
+            else
+            {
+                progressBar1.Maximum = args.ProgressPercentage;
+                progressBar1.Value = 0;
             }
         }
 

@@ -57,6 +57,10 @@ namespace CWHR.Forms
         string storedElemThreshC1 = "";
         string storedHabThreshC2 = "";
         string storedElemThreshC2 = "";
+        // The PDF and CSV of the report being built: set by the report generators, read by
+        // bw_WorkerCompleted.
+        string savePath = "";
+        string csvPath = "";
 
         int storedLocCount = 0;
         int storedHabCount = 0;
