@@ -278,31 +278,24 @@ namespace CWHR.Tests
         {
             Ui.Sql("INSERT INTO SPECIES2 (ID, NAME, MODEL, INTRO) WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 2000) " +
                 "SELECT 'T' || i, 'TEST SPECIES ' || i, 'True', 'NATIVE' FROM n");
-            try
+            singleConditionQuery form = open();
+            tab(form, "tabPage3");
+            // Cancel is pressed while the worker is drawing the species rows.
+            Ui.Run(() =>
             {
-                singleConditionQuery form = open();
-                tab(form, "tabPage3");
-                // Cancel is pressed while the worker is drawing the species rows.
-                Ui.Run(() =>
-                {
-                    Ui.Find<Button>(form, "button1").PerformClick();
-                    Assert.False(Ui.Find<TabPage>(form, "tabPage1").Enabled);
-                    Assert.True(Ui.Find<Label>(form, "progressLab").Visible);
-                    Ui.Find<Button>(form, "cancel").PerformClick();
-                });
-                Ui.WaitFor(() => !Ui.Find<Label>(form, "progressLab").Visible);
-                Ui.Run(() =>
-                {
-                    Assert.True(Ui.Find<TabPage>(form, "tabPage1").Enabled);
-                    Assert.True(Ui.Find<Button>(form, "button1").Enabled);
-                    Assert.False(Ui.Find<Button>(form, "cancel").Enabled);
-                    Assert.Empty(Ui.Main.MdiChildren.OfType<reportForm>());
-                });
-            }
-            finally
+                Ui.Find<Button>(form, "button1").PerformClick();
+                Assert.False(Ui.Find<TabPage>(form, "tabPage1").Enabled);
+                Assert.True(Ui.Find<Label>(form, "progressLab").Visible);
+                Ui.Find<Button>(form, "cancel").PerformClick();
+            });
+            Ui.WaitFor(() => !Ui.Find<Label>(form, "progressLab").Visible);
+            Ui.Run(() =>
             {
-                Ui.Sql("DELETE FROM SPECIES2 WHERE ID LIKE 'T%'");
-            }
+                Assert.True(Ui.Find<TabPage>(form, "tabPage1").Enabled);
+                Assert.True(Ui.Find<Button>(form, "button1").Enabled);
+                Assert.False(Ui.Find<Button>(form, "cancel").Enabled);
+                Assert.Empty(Ui.Main.MdiChildren.OfType<reportForm>());
+            });
         }
 
         // Has the next run's worker write its CSV to path.

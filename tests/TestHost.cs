@@ -1,5 +1,5 @@
 // Test host: runs the program's windows on one UI thread with a message loop, answers modal dialogs (message
-// boxes, file dialogs, the program's own dialogs), starts every run from a fresh copy of the sample database and
+// boxes, file dialogs, the program's own dialogs), starts every test from a fresh copy of the sample database and
 // serves the sample documents through the document server stand-in (stubs/docserver.py).
 using System;
 using System.Collections.Generic;
@@ -35,7 +35,6 @@ namespace CWHR.Tests
 
         static Ui()
         {
-            File.Copy(DataDir + "sample.sdf", DataDir + "CWHR.sdf", true);
             GlobalFontSettings.FontResolver = new FailsafeFontResolver();
             startDocumentServer();
         }
@@ -142,7 +141,7 @@ namespace CWHR.Tests
             return Get(() => Main.MdiChildren.OfType<T>().LastOrDefault());
         }
 
-        // Closes every child window and forgets the dialogs seen so far.
+        // Closes every child window, forgets the dialogs seen so far and restores the sample database.
         public static void Reset()
         {
             Run(() =>
@@ -158,6 +157,7 @@ namespace CWHR.Tests
                 Dialogs.Clear();
                 answers.Clear();
             }
+            File.Copy(DataDir + "sample.sdf", DataDir + "CWHR.sdf", true);
         }
 
         // Queues a handler for the next modal dialog.

@@ -259,25 +259,18 @@ namespace CWHR.Tests
         public void CancelStopsARunningReport()
         {
             Ui.Sql("WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 1000) INSERT INTO SPECIES2 (ID, NAME, MODEL, INTRO) SELECT 'Z' || i, 'ZZ SPECIES ' || i, 'True', 'NATIVE' FROM n");
-            try
+            twoConditionQuery form = Open();
+            Ui.Run(() =>
             {
-                twoConditionQuery form = Open();
-                Ui.Run(() =>
-                {
-                    Tab(form, "tabPage3");
-                    C<Button>(form, "runQuery").PerformClick();
-                    Assert.True(C<Button>(form, "cancel").Enabled);
-                    C<Button>(form, "cancel").PerformClick();
-                });
-                Ui.WaitFor(() => C<Button>(form, "runQuery").Enabled);
-                Ui.Run(() => Assert.False(C<Button>(form, "cancel").Enabled));
-                System.Threading.Thread.Sleep(500);
-                Assert.Null(Ui.Child<reportForm>());
-            }
-            finally
-            {
-                Ui.Sql("DELETE FROM SPECIES2 WHERE ID LIKE 'Z%'");
-            }
+                Tab(form, "tabPage3");
+                C<Button>(form, "runQuery").PerformClick();
+                Assert.True(C<Button>(form, "cancel").Enabled);
+                C<Button>(form, "cancel").PerformClick();
+            });
+            Ui.WaitFor(() => C<Button>(form, "runQuery").Enabled);
+            Ui.Run(() => Assert.False(C<Button>(form, "cancel").Enabled));
+            System.Threading.Thread.Sleep(500);
+            Assert.Null(Ui.Child<reportForm>());
         }
 
         // Everything a query file keeps: lists, checked nodes, thresholds, check boxes, stages and weights.
