@@ -15,7 +15,7 @@ namespace CWHR
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // The reports' fonts (Verdana, Arial) are taken from the fonts that PDFsharp carries, on any system.
+            // The reports' font, Verdana, is taken from the fonts that PDFsharp carries, on any system.
             GlobalFontSettings.FontResolver = new FailsafeFontResolver();
             Application.Run(new parentMain());
         }

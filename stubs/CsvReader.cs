@@ -13,22 +13,12 @@ namespace LumenWorks.Framework.IO.Csv
         private readonly TextReader reader;
         private readonly string[] headers;
         private string[] current;
-        private List<string> pending;
 
         public CsvReader(TextReader reader, bool hasHeaders)
         {
             this.reader = reader;
-            pending = ReadRecord();
-            int count = pending == null ? 0 : pending.Count;
-            headers = new string[count];
-            for (int i = 0; i < count; i++)
-            {
-                headers[i] = hasHeaders ? pending[i] : "Column" + i;
-            }
-            if (hasHeaders)
-            {
-                pending = null;
-            }
+            List<string> record = ReadRecord();
+            headers = record == null ? new string[0] : record.ToArray();
         }
 
         public int FieldCount
@@ -44,8 +34,7 @@ namespace LumenWorks.Framework.IO.Csv
         // Moves to the next record; a short record is padded with empty fields.
         public bool ReadNextRecord()
         {
-            List<string> record = pending ?? ReadRecord();
-            pending = null;
+            List<string> record = ReadRecord();
             if (record == null)
             {
                 return false;

@@ -2,7 +2,6 @@
 // It holds only the members the program calls and hands the SQL on to SQLite through Mono.Data.Sqlite.
 using System;
 using System.Data;
-using System.IO;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
@@ -12,28 +11,13 @@ namespace System.Data.SqlServerCe
     {
         internal readonly SqliteConnection Inner;
 
-        // Takes an SQL CE connection string: the Data Source may be quoted, hold |DataDirectory| and use backslashes.
+        // Takes an SQL CE connection string: the Data Source may hold |DataDirectory| and use backslashes.
         public SqlCeConnection(string connectionString)
         {
-            Match m = Regex.Match(connectionString, "Data Source\\s*=\\s*(\"([^\"]*)\"|([^;]*))", RegexOptions.IgnoreCase);
-            string path = m.Groups[2].Success ? m.Groups[2].Value : m.Groups[3].Value.Trim();
+            string path = Regex.Match(connectionString, "Data Source\\s*=\\s*([^;]*)", RegexOptions.IgnoreCase).Groups[1].Value.Trim();
             string dataDirectory = AppDomain.CurrentDomain.GetData("DataDirectory") as string ?? AppDomain.CurrentDomain.BaseDirectory;
             path = path.Replace("|DataDirectory|", dataDirectory.TrimEnd('/', '\\') + "/").Replace('\\', '/');
-            if (!File.Exists(path))
-            {
-                throw new FileNotFoundException("Database file not found: " + path, path);
-            }
             Inner = new SqliteConnection("Data Source=" + path + ";FailIfMissing=True");
-        }
-
-        public void Open()
-        {
-            Inner.Open();
-        }
-
-        public void Close()
-        {
-            Inner.Close();
         }
 
         public void Dispose()
@@ -45,22 +29,11 @@ namespace System.Data.SqlServerCe
     public class SqlCeCommand : IDisposable
     {
         internal readonly SqliteCommand Inner = new SqliteCommand();
-        private SqlCeConnection connection;
-
-        public SqlCeCommand()
-        {
-        }
 
         public SqlCeCommand(string commandText, SqlCeConnection connection)
         {
             Inner.CommandText = commandText;
-            Connection = connection;
-        }
-
-        public SqlCeConnection Connection
-        {
-            get { return connection; }
-            set { connection = value; Inner.Connection = value == null ? null : value.Inner; }
+            Inner.Connection = connection.Inner;
         }
 
         public SqlCeParameterCollection Parameters

@@ -1,13 +1,12 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Net;
 using System.Windows.Forms;
 
 namespace CWHR.Forms
 {
-    // Shows a report or document (a PDF path or address) and lets the user save it, and the CSV written beside a
-    // query report, to a file of their choice: the temp CWHR folder they live in is emptied at exit.
+    // Shows a report or document (a PDF path or address) and lets the user save a report the program wrote, and the
+    // CSV written beside a query report, to a file of their choice: the temp CWHR folder they live in is emptied at exit.
     public class reportForm : Form
     {
         private ToolStrip toolStrip1;
@@ -18,8 +17,8 @@ namespace CWHR.Forms
         private IContainer components = null;
 
         // The document shown, and the CSV path when the caller passed one.
-        public string reportPath;
-        public string csvPath;
+        private string reportPath;
+        private string csvPath;
 
         public reportForm(string pathOrAddress, string title, string[] extra)
         {
@@ -29,6 +28,7 @@ namespace CWHR.Forms
             csvPath = extra.Length > 0 ? extra[0] : null;
 
             Text = title;
+            savePdfButton.Visible = !pathOrAddress.StartsWith("http");
             saveCsvButton.Visible = csvPath != null;
 
             reportBrowser.Navigate(pathOrAddress);
@@ -108,7 +108,7 @@ namespace CWHR.Forms
             saveCopy(csvPath, "CSV File (*.csv)|*.csv");
         }
 
-        // Asks for a file name and copies the file there; a document from the server is downloaded.
+        // Asks for a file name and copies the file there.
         private void saveCopy(string source, string filter)
         {
             using (SaveFileDialog saveDialog = new SaveFileDialog())
@@ -121,17 +121,7 @@ namespace CWHR.Forms
                 {
                     try
                     {
-                        if (source.StartsWith("http"))
-                        {
-                            using (WebClient client = new WebClient())
-                            {
-                                client.DownloadFile(source, saveDialog.FileName);
-                            }
-                        }
-                        else
-                        {
-                            File.Copy(source, saveDialog.FileName, true);
-                        }
+                        File.Copy(source, saveDialog.FileName, true);
                     }
                     catch (Exception ex)
                     {

@@ -854,7 +854,7 @@ namespace CWHR.Forms
             // matches against location.LOC_CODE and cohabs.LOC_CODE.
             loc_availableList.DataSource = null;
             List<listItem> locList = new List<listItem>();
-            foreach (string loc in (db ?? "").Split('|'))
+            foreach (string loc in db.Split('|'))
             {
                 if (loc.Length > 0)
                 {

@@ -51,8 +51,7 @@ namespace CWHR.Forms
 
         private void specElementInfo_Load(object sender, EventArgs e)
         {
-            // A species ID with no SPECIES2 row shows the ID in place of the name.
-            string[] spec = (query.sqlDispatch("whereClauseQuery", "SPECIES2", "NAME|SCI_NAME|ID|TNC_ID", "ID = @p0", "", specID) ?? specID + ",," + specID + ",,").Split(',');
+            string[] spec = query.sqlDispatch("whereClauseQuery", "SPECIES2", "NAME|SCI_NAME|ID|TNC_ID", "ID = @p0", "", specID).Split(',');
             this.Text = "Element Information for " + spec[0];
             CNAME.Text = spec[0];
             SCINAME.Text = spec[1];

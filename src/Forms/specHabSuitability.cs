@@ -32,8 +32,7 @@ namespace CWHR.Forms
         {
             InitializeComponent();
 
-            // A species ID with no SPECIES2 row shows the ID in place of the name.
-            string[] spec = (query.sqlDispatch("whereClauseQuery", "SPECIES2", "NAME|SCI_NAME|ID|TNC_ID", "ID = @p0", "", specIdPassed) ?? specIdPassed + ",," + specIdPassed + ",,").Split(',');
+            string[] spec = query.sqlDispatch("whereClauseQuery", "SPECIES2", "NAME|SCI_NAME|ID|TNC_ID", "ID = @p0", "", specIdPassed).Split(',');
             this.Text = "Habitat Suitability for " + spec[0];
             CNAME.Text = spec[0];
             SCINAME.Text = spec[1];

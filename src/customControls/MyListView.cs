@@ -2,16 +2,11 @@ using System.Windows.Forms;
 
 namespace CWHR.customControls
 {
-    // A double-buffered ListView that shows the sort direction on a column header.
+    // A ListView that shows the sort direction on a column header.
     public class MyListView : ListView
     {
         private const string up = " \u25B2";
         private const string down = " \u25BC";
-
-        public MyListView()
-        {
-            DoubleBuffered = true;
-        }
 
         // Marks the header of column with an arrow for order and clears the mark from the other headers.
         public void SetSortIcon(int column, SortOrder order)
