@@ -158,8 +158,8 @@ namespace CWHR.Forms {
         private void displaySeasonDef(ListView listview) {
             
             // With MultiSelect off at most one row is selected; a double-click that selects
-            // nothing shows no message.
-            if (listview.SelectedItems.Count > 0) {
+            // nothing, or the "No Locations" row that has no season, shows no message.
+            if (listview.SelectedItems.Count > 0 && listview.SelectedItems[0].SubItems.Count > 1) {
                 string seasonVal = listview.SelectedItems[0].SubItems[1].Text;
                 string seasonDef = strings.getSeasonDef(seasonVal);
                 MessageBox.Show(seasonDef, "Season Definition - " + seasonVal);

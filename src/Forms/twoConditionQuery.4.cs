@@ -1749,6 +1749,12 @@ namespace CWHR.Forms
                             break;
                         }
                     }
+                    else
+                    {
+                        // A cancel that comes after the species loop skips the save, so the run is
+                        // marked cancelled and no report is opened on a PDF that was never written.
+                        args.Cancel = true;
+                    }
 
                 }
 

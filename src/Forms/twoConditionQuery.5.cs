@@ -214,7 +214,7 @@ namespace CWHR.Forms
                 #endregion
 
                 // Sends the item count once before the loop, then -1 once per species further
-                // down. On_ProgressChanged on cf receives these values exactly as sent. The same
+                // down. On_ProgressChanged on the form receives these values exactly as sent. The same
                 // count-then -1 pattern is repeated for locations, habitats, elements and species
                 // below.
                 this.bw.ReportProgress(combined.Count());
@@ -306,7 +306,7 @@ namespace CWHR.Forms
                             foreach (string v in this.habStageDictC1.Keys)
                             {
                                 string hab = v;
-                                // This mutates cf's own stage lists, dropping empty stage strings
+                                // This mutates the form's own stage lists, dropping empty stage strings
                                 // before they are turned into SQL terms. Each stage string must
                                 // have at least two characters.
                                 this.habStageDictC1[hab].RemoveAll(x => x == "");
@@ -347,7 +347,7 @@ namespace CWHR.Forms
                                         string[] suit = s.Split(',');
 
                                         // Reproduction, cover and feeding values are combined by
-                                        // cf.getSuitValue using the arithmetic or geometric mode
+                                        // the form's getSuitValue using the arithmetic or geometric mode
                                         // in calc.
                                         double val = this.getSuitValue(suit[0], suit[1], suit[2], calc);
 
@@ -581,8 +581,8 @@ namespace CWHR.Forms
                             y = 35;
                         }
 
-                        // Reads cf's non-public instance fields by name, built as prefix +
-                        // "C1"/"C2". Renaming any of these fields in cf makes this call fail at
+                        // Reads the form's non-public instance fields by name, built as prefix +
+                        // "C1"/"C2". Renaming any of these fields in the form makes this call fail at
                         // run time, not at compile time. Each field must hold the cast type.
                         List<string> loc = (List<string>)this.GetType().InvokeMember("storedLocs" + cond,
                                                       System.Reflection.BindingFlags.NonPublic |
@@ -640,14 +640,14 @@ namespace CWHR.Forms
                                                         this, null);
 
                         // When every available species is selected, the list is emptied so the
-                        // report shows "All Species Included". Because reflection returns cf's own
-                        // List instance, this also clears the stored selection on cf.
+                        // report shows "All Species Included". Because reflection returns the form's own
+                        // List instance, this also clears the stored selection on the form.
                         if (spec.Count == this.spec_availableList.Items.Count)
                         {
                             spec.Clear();
                         }
 
-                        // OrderBy builds new lists, so sorting for display leaves cf's stored
+                        // OrderBy builds new lists, so sorting for display leaves the form's stored
                         // order unchanged.
                         loc = loc.OrderBy(x => x).ToList();
                         hab = hab.OrderBy(x => x).ToList();
@@ -1083,7 +1083,7 @@ namespace CWHR.Forms
                             y = 35;
                         }
 
-                        // The threshold strings are printed as stored on cf, with no formatting.
+                        // The threshold strings are printed as stored on the form, with no formatting.
                         gfx.DrawString(thresh, bodyFont, XBrushes.Black,
                                 new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
                         y += 20;
@@ -1593,6 +1593,12 @@ namespace CWHR.Forms
                             break;
                         }
                         #endregion
+                    }
+                    else
+                    {
+                        // A cancel that comes after the species loop skips the save, so the run is
+                        // marked cancelled and no report is opened on a PDF that was never written.
+                        args.Cancel = true;
                     }
                 }
             };
