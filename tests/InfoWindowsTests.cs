@@ -54,8 +54,7 @@ namespace CWHR.Tests
 
             Ui.Run(() => tree.SelectedNode = node(form, "habTreeView", "Desert Habitats", "Desert Tree Types", "Test Joshua Tree"));
             Assert.Equal("Habitat Code: TIJ", Ui.Get(() => Ui.Find<Label>(form, "habCode").Text));
-            Assert.Equal(new[] { "3S Large Tree Sparse|" + strings.getStageDef("3S Large Tree Sparse") }, rows(form, "stageList"));
-            Assert.Contains("6.0 in. or greater", strings.getStageDef("3S Large Tree Sparse"));
+            Assert.Matches("^3S Large Tree Sparse\\|.*6\\.0 in\\. or greater", rows(form, "stageList").Single());
 
             Ui.Run(() => tree.SelectedNode = node(form, "habTreeView", "Other Habitats", "Test Pavement"));
             Assert.Equal(new[] { "No Stages Defined" }, rows(form, "stageList"));
@@ -64,7 +63,7 @@ namespace CWHR.Tests
         [Fact]
         public void SpeciesElementsAreGroupedWithImportanceOrNone()
         {
-            Ui.Sql("INSERT INTO SPECIES2 (ID, NAME, SCI_NAME, TNC_ID, MODEL) VALUES ('TI01', 'TEST NEWT', 'Testus newtus', 'TNCTI01', 'True'); " +
+            Ui.Sql("INSERT INTO SPECIES2 (ID, NAME, SCI_NAME, TNC_ID, MODEL) VALUES ('TI01', 'TEST NEWT', 'Testus newtus', 'TNCTI01', 'True'), ('TI98', 'TEST TOAD', '', '', 'True'); " +
                 "INSERT INTO ELEMENT VALUES ('TI01', 'SNAG', '3', 'E', 'P', NULL), ('TI01', 'PONDS', NULL, NULL, 'S', 'E')");
             Ui.Run(() => appControl.openForm("specElementInfo", "multi", "TI01"));
             specElementInfo form = Ui.Child<specElementInfo>();
@@ -75,16 +74,14 @@ namespace CWHR.Tests
                 rows(form, "elemList"));
             Assert.Contains(strings.preferredImpotanceDef, Ui.Get(() => Ui.Find<Label>(form, "importanceDefs").Text));
 
-            Ui.Run(() => appControl.openForm("specElementInfo", "multi", "TI99"));
-            form = Ui.Child<specElementInfo>();
-            Assert.Equal("Element Information for TI99", Ui.Get(() => form.Text));
-            Assert.Equal(new[] { "No Elements" }, rows(form, "elemList"));
+            Ui.Run(() => appControl.openForm("specElementInfo", "multi", "TI98"));
+            Assert.Equal(new[] { "No Elements" }, rows(Ui.Child<specElementInfo>(), "elemList"));
         }
 
         [Fact]
         public void HabitatSuitabilityShowsSeasonStageAndRatingsOrNone()
         {
-            Ui.Sql("INSERT INTO SPECIES2 (ID, NAME, SCI_NAME, TNC_ID, MODEL) VALUES ('TI02', 'TEST VOLE', 'Testus volus', 'TNCTI02', 'True'); " +
+            Ui.Sql("INSERT INTO SPECIES2 (ID, NAME, SCI_NAME, TNC_ID, MODEL) VALUES ('TI02', 'TEST VOLE', 'Testus volus', 'TNCTI02', 'True'), ('TI98', 'TEST TOAD', '', '', 'True'); " +
                 "INSERT INTO HABITAT VALUES ('TI02', 'VOW', 'W', '4', 'P', 'H', 'M', 'L'), ('TI02', 'URB', 'Y', '', '', 'L', '', 'H'), ('TI02', 'LAC', 'S', '1', '', 'M', 'M', NULL)");
             Ui.Run(() => appControl.openForm("habitatSuitability", "multi", "TI02"));
             specHabSuitability form = Ui.Child<specHabSuitability>();
@@ -93,7 +90,7 @@ namespace CWHR.Tests
             Assert.Equal(new[] { "LACUSTRINE|Summer|1 Limnetic|med|med|", "URBAN|Yearlong|No Size or Stage Data|low||high", "VALLEY OAK WOODLAND|Winter|4P Small Tree Open|high|med|low" },
                 rows(form, "habList"));
 
-            Ui.Run(() => appControl.openForm("habitatSuitability", "multi", "TI99"));
+            Ui.Run(() => appControl.openForm("habitatSuitability", "multi", "TI98"));
             Assert.Equal(new[] { "No Habitats" }, rows(Ui.Child<specHabSuitability>(), "habList"));
         }
 

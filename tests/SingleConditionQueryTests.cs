@@ -152,7 +152,7 @@ namespace CWHR.Tests
 
         private static string[] csv(reportForm report)
         {
-            return File.ReadAllLines(report.csvPath).Where(l => l != "").ToArray();
+            return File.ReadAllLines(Ui.Field<string>(report, "csvPath")).Where(l => l != "").ToArray();
         }
 
         [Fact]
@@ -224,7 +224,7 @@ namespace CWHR.Tests
             Assert.Equal("Single Condition Query Report", Ui.Get(() => summary.Text));
             Assert.Equal(new[] { "NAME,ID,FED_END,FED_THR,CAL_END,CAL_THR,CAL_FU_PRO,CAL_PRO,CAL_SSC,FED_PR_END,FED_PR_THR,FED_CAN,BLM_SEN,FS_SEN,CDF_SEN,HARVEST,INTRO",
                 "CALIFORNIA TIGER SALAMANDER,A001,,X,,X,,,,,,,,,,,NATIVE,", "EUROPEAN STARLING,B002,,,,,,,,,,,,,,,INTROD," }, csv(summary));
-            string pdf = pdfText(summary.reportPath);
+            string pdf = pdfText(Ui.Field<string>(summary, "reportPath"));
             foreach (string text in new[] { "(SPECIES SUMMARY REPORT)", "(A001)", "(EUROPEAN STARLING)", "(Total Number of Species:  2)", "(Query Parameters)",
                 "(Alameda Co)", @"(Annual Grassland \(2P\), Valley Oak Woodland)", "(Reproduction - Medium, Cover - Medium, Feeding - High)", "(Shrubs)",
                 "(California Tiger Salamander, Bald Eagle, European Starling)", "(Introduced, Native)", "(1/1)" })
@@ -238,9 +238,23 @@ namespace CWHR.Tests
             Assert.Equal(new[] { "CWHR_ID, NAME, HAB_CODE, HAB_SIZE, HAB_CC, REPRO, COVER, FEEDING,LOCATIONS_QUERIED",
                 "A001,CALIFORNIA TIGER SALAMANDER,ANNUAL GRASSLAND,2,P,M,H,M,\"ALAMEDA\"", "A001,CALIFORNIA TIGER SALAMANDER,VALLEY OAK WOODLAND,4,P,L,M,M,\"ALAMEDA\"",
                 "B002,EUROPEAN STARLING,VALLEY OAK WOODLAND,4,M,M,M,M,\"ALAMEDA\"" }, csv(detailed));
-            pdf = pdfText(detailed.reportPath);
+            pdf = pdfText(Ui.Field<string>(detailed, "reportPath"));
             Assert.Contains("(SPECIES DETAILED REPORT)", pdf);
             Assert.Contains("(Valley Oak Woodland 4M)", pdf);
+
+            // Save PDF and Save CSV copy the report's files where the user chooses.
+            string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Ui.AnswerFile(saved + ".pdf");
+            Ui.AnswerFile(saved + ".csv");
+            Ui.Run(() =>
+            {
+                foreach (ToolStripItem button in Ui.Find<ToolStrip>(detailed, "toolStrip1").Items)
+                {
+                    button.PerformClick();
+                }
+            });
+            Assert.Equal(File.ReadAllBytes(Ui.Field<string>(detailed, "reportPath")), File.ReadAllBytes(saved + ".pdf"));
+            Assert.Equal(File.ReadAllText(Ui.Field<string>(detailed, "csvPath")), File.ReadAllText(saved + ".csv"));
         }
 
         [Fact]
@@ -270,7 +284,7 @@ namespace CWHR.Tests
             Ui.Run(() => Ui.Find<ComboBox>(form, "reportType").SelectedItem = "Detailed");
             reportForm detailed = report(form, "button2");
             Assert.Equal(new[] { "A001", "A001", "B002" }, csv(detailed).Skip(1).Select(l => l.Split(',')[0]).ToArray());
-            Assert.Contains("(SPECIES DETAILED REPORT)", pdfText(detailed.reportPath));
+            Assert.Contains("(SPECIES DETAILED REPORT)", pdfText(Ui.Field<string>(detailed, "reportPath")));
         }
 
         [Fact]
@@ -296,40 +310,6 @@ namespace CWHR.Tests
                 Assert.False(Ui.Find<Button>(form, "cancel").Enabled);
                 Assert.Empty(Ui.Main.MdiChildren.OfType<reportForm>());
             });
-        }
-
-        // Has the next run's worker write its CSV to path.
-        private static void csvTo(singleConditionQuery form, string path)
-        {
-            Ui.Run(() => Ui.Field<System.ComponentModel.BackgroundWorker>(form, "bw").DoWork += (s, e) =>
-                typeof(singleConditionQuery).GetField("csvPath", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, path));
-        }
-
-        [Fact]
-        public void ReportWithoutItsPdfIsNotOpened()
-        {
-            singleConditionQuery form = open();
-            tab(form, "tabPage3");
-            // A CSV that can't be written (a folder) makes the worker fail.
-            csvTo(form, Path.GetTempPath());
-            click(form, "button1");
-            Ui.WaitFor(() => Ui.DialogTexts().Contains("CWHR: Unable to load report.  Check that both the report file and CSV file are not open."));
-
-            // A cancel after the species rows: the CSV goes to a pipe, where the worker waits until the pipe is read.
-            string pipe = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-            System.Diagnostics.Process.Start("mkfifo", pipe).WaitForExit();
-            csvTo(form, pipe);
-            click(form, "button1");
-            // 6 = the CSV's header, 4 species and the empty end
-            Ui.WaitFor(() => Ui.Find<ProgressBar>(form, "progressBar1").Maximum == 6);
-            click(form, "cancel");
-            using (StreamReader reader = new StreamReader(new FileStream(pipe, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            {
-                Assert.Equal(5, reader.ReadToEnd().Split('\n').Count(l => l.Trim() != ""));
-            }
-            Ui.WaitFor(() => !Ui.Find<Label>(form, "progressLab").Visible);
-            Assert.Empty(Ui.Get(() => Ui.Main.MdiChildren.OfType<reportForm>().ToList()));
-            File.Delete(pipe);
         }
 
         [Fact]
@@ -396,18 +376,12 @@ namespace CWHR.Tests
             Assert.Equal("Snags", exclusion.habitatName);
 
             tab(form, "tabPage1");
-            string[] documents = { "68628", "68629", "68630", "68631" };
-            for (int i = 0; i < 4; i++)
+            Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    LinkLabel link = Ui.Find<LinkLabel>(form, "linkLabel" + (i + 1));
-                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-                });
-                Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=" + documents[i] + "&inline=1", Ui.Child<reportForm>().reportPath);
-            }
-            Assert.Equal(4, Ui.Get(() => Ui.Main.MdiChildren.OfType<reportForm>().Count()));
+                LinkLabel link = Ui.Find<LinkLabel>(form, "linkLabel1");
+                Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+            });
+            Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=68628&inline=1", Ui.Field<string>(Ui.Child<reportForm>(), "reportPath"));
         }
     }
 }

@@ -124,7 +124,7 @@ namespace CWHR.Tests
             Assert.Equal(new[] { "Federal Endangered: Federally Listed Endangered", "Aestivate: Inactive during summer." }, Ui.DialogTexts());
 
             Ui.Run(() => Ui.Field<Button>(status, "rangeMap").PerformClick());
-            Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=1003&inline=1", Ui.Child<reportForm>().reportPath);
+            Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=1003&inline=1", Ui.Field<string>(Ui.Child<reportForm>(), "reportPath"));
         }
 
         [Fact]
@@ -143,6 +143,7 @@ namespace CWHR.Tests
         [Fact]
         public void LocationsListByCategorySortAndShowSeasonDefinitions()
         {
+            Ui.Sql("DELETE FROM LOCATION WHERE ID = 'M001' AND LOC_CODE = 'HR03'");
             click(open("M001"), "but_locations");
             specLocationInfo locations = Ui.Child<specLocationInfo>();
             Func<string[]> rows = () => Ui.Get(() => Ui.Find<ListView>(locations, "listView1").Items.Cast<ListViewItem>()
@@ -166,6 +167,17 @@ namespace CWHR.Tests
                 Ui.Call(locations, "listView1_DoubleClick", list, EventArgs.Empty);
             });
             Assert.Equal(new[] { "Season Definition - Winter: Fall to Spring, Fall to Winter, Winter to Spring, or Winter only" }, Ui.DialogTexts());
+
+            // The "No Locations" row has no season to define.
+            Ui.Run(() =>
+            {
+                Ui.Find<RadioButton>(locations, "r_hydrologic").Checked = true;
+                ListView list = Ui.Find<ListView>(locations, "listView1");
+                list.Items[0].Selected = true;
+                Ui.Call(locations, "listView1_DoubleClick", list, EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "No Locations/" }, rows());
+            Assert.Single(Ui.DialogTexts());
         }
 
         // Ticks the report sections named, runs Generate Report and returns the report window.
@@ -195,13 +207,14 @@ namespace CWHR.Tests
 
             reportForm full = report(form, "report_AS", "report_L", "report_H", "report_E", "report_LH", "report_R");
             Assert.Equal("Species Information Report", Ui.Get(() => full.Text));
-            Assert.StartsWith(Path.Combine(Path.GetTempPath(), "CWHR"), full.reportPath);
-            int fullPages = PdfReader.Open(full.reportPath, PdfDocumentOpenMode.Import).PageCount;
+            string fullPath = Ui.Field<string>(full, "reportPath");
+            Assert.StartsWith(Path.Combine(Path.GetTempPath(), "CWHR"), fullPath);
+            int fullPages = PdfReader.Open(fullPath, PdfDocumentOpenMode.Import).PageCount;
 
-            reportForm local = report(form, "report_AS", "report_L", "report_H", "report_E");
-            Assert.NotEqual(full.reportPath, local.reportPath);
+            string localPath = Ui.Field<string>(report(form, "report_AS", "report_L", "report_H", "report_E"), "reportPath");
+            Assert.NotEqual(fullPath, localPath);
             // The life history document's page is imported and the range map drawn on a page of its own.
-            Assert.Equal(fullPages - 2, PdfReader.Open(local.reportPath, PdfDocumentOpenMode.Import).PageCount);
+            Assert.Equal(fullPages - 2, PdfReader.Open(localPath, PdfDocumentOpenMode.Import).PageCount);
             Assert.Empty(Ui.DialogTexts().Skip(1));
         }
 
@@ -211,30 +224,9 @@ namespace CWHR.Tests
             click(open(), "button1");
             reportForm list = Ui.Child<reportForm>();
             Assert.Equal("Full Species List", Ui.Get(() => list.Text));
-            Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=87155&inline=1", list.reportPath);
-        }
-
-        [Fact]
-        public void ReportWindowSavesThePdfAndTheCsv()
-        {
-            string temp = Path.Combine(Path.GetTempPath(), "CWHR-test-" + Guid.NewGuid());
-            Directory.CreateDirectory(temp);
-            File.WriteAllText(Path.Combine(temp, "r.pdf"), "pdf");
-            File.WriteAllText(Path.Combine(temp, "r.csv"), "csv");
-            Ui.Run(() => appControl.openForm("reportForm", "multi", Path.Combine(temp, "r.pdf"), "Query Report", Path.Combine(temp, "r.csv")));
-            reportForm form = Ui.Child<reportForm>();
-            Assert.Equal("Query Report", Ui.Get(() => form.Text));
-
-            Ui.AnswerFile(Path.Combine(temp, "saved.pdf"));
-            Ui.Run(() => Ui.Find<ToolStrip>(form, "toolStrip1").Items[0].PerformClick());
-            Ui.AnswerFile(Path.Combine(temp, "saved.csv"));
-            Ui.Run(() => Ui.Find<ToolStrip>(form, "toolStrip1").Items[1].PerformClick());
-            Assert.Equal("pdf", File.ReadAllText(Path.Combine(temp, "saved.pdf")));
-            Assert.Equal("csv", File.ReadAllText(Path.Combine(temp, "saved.csv")));
-
-            // A document without a CSV offers only the PDF.
-            Ui.Run(() => appControl.openForm("reportForm", "multi", Path.Combine(temp, "r.pdf"), "Map"));
-            Assert.False(Ui.Get(() => Ui.Find<ToolStrip>(Ui.Child<reportForm>(), "toolStrip1").Items[1].Available));
+            Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=87155&inline=1", Ui.Field<string>(list, "reportPath"));
+            // A document from the server offers neither Save PDF nor Save CSV.
+            Assert.False(Ui.Get(() => Ui.Find<ToolStrip>(list, "toolStrip1").Items.Cast<ToolStripItem>().Any(i => i.Available)));
         }
     }
 }

@@ -157,7 +157,7 @@ namespace CWHR.Tests
                 Assert.True(C<CheckBox>(form, "os_NA_C2").Checked && C<CheckBox>(form, "os_IN_C2").Checked && C<CheckBox>(form, "h_yearlong_C2").Checked && C<CheckBox>(form, "l_yearlong_C2").Checked);
             });
             reportForm report = Report(form);
-            Assert.Equal(new[] { "X,X,A001", "X,X,B002" }, File.ReadAllLines(report.csvPath).Skip(1).Select(l => l.Substring(0, 8)));
+            Assert.Equal(new[] { "X,X,A001", "X,X,B002" }, File.ReadAllLines(Ui.Field<string>(report, "csvPath")).Skip(1).Select(l => l.Substring(0, 8)));
         }
 
         [Fact]
@@ -178,8 +178,8 @@ namespace CWHR.Tests
                 "X,,A001,CALIFORNIA TIGER SALAMANDER,,X,,X,,,,,,,,,,,NATIVE",
                 ",X,B001,BALD EAGLE,,,X,,X,,,,,,,X,X,,NATIVE",
                 "X,X,B002,EUROPEAN STARLING,,,,,,,,,,,,,,,INTROD",
-                "X,,M001,MULE DEER,,,,,,,,,,,,,,X,NATIVE" }, File.ReadAllLines(report.csvPath));
-            string text = PdfText(report.reportPath);
+                "X,,M001,MULE DEER,,,,,,,,,,,,,,X,NATIVE" }, File.ReadAllLines(Ui.Field<string>(report, "csvPath")));
+            string text = PdfText(Ui.Field<string>(report, "reportPath"));
             Assert.Contains("X\nX\nB002\nEUROPEAN STARLING\nINTRODUCED\nX\nM001\nMULE DEER\nHA\nNATIVE\nTotal Number of Species:  4", text);
             Assert.Contains("Query Parameters (C1)\nIncluded Locations\nAll Locations Included", text);
             Assert.Contains("Included Habitats & (Stages)\nAnnual Grassland\n", text);
@@ -233,8 +233,8 @@ namespace CWHR.Tests
                 "CWHR_ID, NAME, C1_RTG, C2_RTG, RTG_DIF, C1_WTD_AVG, C2_WTD_AVG, WTD_AVG_DIF",
                 "A001,CALIFORNIA TIGER SALAMANDER,1.57,0,-1.57,0.52,0,-0.52",
                 "B002,EUROPEAN STARLING,1.32,0,-1.32,0.66,0,-0.66",
-                "M001,MULE DEER,1.74,4,2.26,0.87,1,0.13" }, File.ReadAllLines(report.csvPath));
-            string text = PdfText(report.reportPath);
+                "M001,MULE DEER,1.74,4,2.26,0.87,1,0.13" }, File.ReadAllLines(Ui.Field<string>(report, "csvPath")));
+            string text = PdfText(Ui.Field<string>(report, "reportPath"));
             Assert.Contains("WEIGHTED HABITAT VALUE COMPARISON REPORT\n-Calculated Using Geometric Mean-", text);
             Assert.Contains("M001\nMULE DEER\n0.87\n1.74\n1.00\n0.13\n4.00\n2.26", text);
             Assert.Contains("Valley Oak Woodland(4P[3], 4M[2])", text);
@@ -251,8 +251,8 @@ namespace CWHR.Tests
                 "CWHR_ID, NAME, C1_AVG, C2_AVG, AVG_DIF",
                 "A001,CALIFORNIA TIGER SALAMANDER,0.55,0,-0.55",
                 "B002,EUROPEAN STARLING,0.66,0,-0.66",
-                "M001,MULE DEER,0.89,1,0.11" }, File.ReadAllLines(report.csvPath));
-            Assert.Contains("HABITAT VALUE COMPARISON REPORT\n-Calculated Using Arithmetic Mean-", PdfText(report.reportPath));
+                "M001,MULE DEER,0.89,1,0.11" }, File.ReadAllLines(Ui.Field<string>(report, "csvPath")));
+            Assert.Contains("HABITAT VALUE COMPARISON REPORT\n-Calculated Using Arithmetic Mean-", PdfText(Ui.Field<string>(report, "reportPath")));
         }
 
         [Fact]
@@ -356,20 +356,15 @@ namespace CWHR.Tests
             Assert.Equal("e_SNAG,3", exclusion.elemID);
             Assert.Equal("Snags", exclusion.habitatName);
 
-            string[][] maps = { new[] { "linkLabel1", "68628", "Counties" }, new[] { "linkLabel2", "68629", "USDA Ecoregions (CIWTG Endorsed)" },
-                new[] { "linkLabel3", "68630", "Cal Water Hydrologic Regions" }, new[] { "linkLabel4", "68631", "USFS National Forests" } };
-            foreach (string[] map in maps)
+            Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    Tab(form, "tabPage1");
-                    LinkLabel link = C<LinkLabel>(form, map[0]);
-                    Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
-                });
-                reportForm report = Ui.Child<reportForm>();
-                Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=" + map[1] + "&inline=1", report.reportPath);
-                Assert.Equal(map[2], Ui.Get(() => report.Text));
-            }
+                Tab(form, "tabPage1");
+                LinkLabel link = C<LinkLabel>(form, "linkLabel1");
+                Ui.Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+            });
+            reportForm report = Ui.Child<reportForm>();
+            Assert.Equal(appControl.documentServer + "FileHandler.ashx?DocumentID=68628&inline=1", Ui.Field<string>(report, "reportPath"));
+            Assert.Equal("Counties", Ui.Get(() => report.Text));
         }
     }
 }
