@@ -368,8 +368,7 @@ namespace CWHR.Tests
             {
                 TreeView elements = Ui.Find<TreeView>(form, "elemTreeView");
                 elements.SelectedNode = node(elements.Nodes, "e_SNAG,3");
-                typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(elements, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+                Ui.Call(elements, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
             });
             potentialExclusionReport exclusion = Ui.Child<potentialExclusionReport>();
             Assert.Equal("e_SNAG,3", exclusion.elemID);
