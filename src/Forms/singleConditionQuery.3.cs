@@ -16,7 +16,7 @@ namespace CWHR.Forms
         private void button1_Click(object sender, EventArgs e)
         {
             // The wait cursor is shown before the query starts, and the catch puts the default
-            // cursor back when startQuery throws.
+            // cursor back and tells the user when startQuery throws.
             Cursor = Cursors.WaitCursor;
             try
             {
@@ -25,6 +25,7 @@ namespace CWHR.Forms
             catch
             {
                 Cursor = Cursors.Default;
+                MessageBox.Show("Error running query.", "CWHR Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

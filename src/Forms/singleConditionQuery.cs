@@ -441,6 +441,7 @@ namespace CWHR.Forms
             }
             catch
             {
+                busy = false;
                 return;
             }
 
