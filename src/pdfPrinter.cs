@@ -163,7 +163,10 @@ namespace CWHR
                             MessageBox.Show("No Life History account for this species.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        MessageBox.Show("Cannot produce life history report.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
                 }
          
                 if (Convert.ToBoolean(p[6]))
@@ -214,7 +217,10 @@ namespace CWHR
                             MessageBox.Show("No Range Map for this species.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        MessageBox.Show("Cannot produce range map.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    }
                     
                 }
           }
@@ -748,7 +754,7 @@ namespace CWHR
                         
                         string r = "No Size or Stage Data";
                         if (bl[3] != "0")
-                            r = serialCodeSeralDict[bl[3]].Find(em => em.Substring(0, 2) == tuple.Item1);
+                            r = serialCodeSeralDict[bl[3]].Find(em => em.Substring(0, 2) == tuple.Item1) ?? r;
                         
                         gfx.DrawString(r, font, XBrushes.Black, twoQuarter+25, line, XStringFormats.TopLeft);
                         gfx.DrawString(strings.getImportanceString(tuple.Item2), font, XBrushes.Black, threeQuarter + 45, line, XStringFormats.TopLeft);

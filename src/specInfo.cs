@@ -59,7 +59,7 @@ namespace CWHR
         /// </summary>
         string displayVal = "NAME";
         string nameSearchVal = "NAME";
-        string orderVal = "";
+        string orderVal = "TAXA_SORT";
         bool buttonsEnabled = false;
 
         //
@@ -355,9 +355,17 @@ namespace CWHR
                 // RunWorkerCompleted is raised on the thread that started the worker, here the UI
                 // thread, so opening the report form and enabling the button are done on the UI
                 // thread.
-                bw.RunWorkerCompleted += delegate
+                bw.RunWorkerCompleted += delegate(object o, RunWorkerCompletedEventArgs args)
                 {
-                    appControl.openForm("reportForm", "multi", new string[] { report, "Species Information Report" });
+                    // A report that failed to build is not opened.
+                    if (args.Error != null)
+                    {
+                        MessageBox.Show("Error writing to PDF.", "CWHR Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    else
+                    {
+                        appControl.openForm("reportForm", "multi", new string[] { report, "Species Information Report" });
+                    }
                     but_print.Enabled = true;
                 };
 

@@ -223,10 +223,10 @@ namespace CWHR
            if (statusCode == "CAL_PRO") { statusType = "California Protected"; }
            if (statusCode == "CAL_SSC") { statusType = "California Species of Special Concern"; }
            if (statusCode == "FED_PR_END") { statusType = "Federal Proposed Endangered"; }
-           if (statusCode == "FED_PR_THR") { statusType = "Federal Proposed Threatend"; }
+           if (statusCode == "FED_PR_THR") { statusType = "Federal Proposed Threatened"; }
            if (statusCode == "FED_CAN") { statusType = "Federal Candidate"; }
            if (statusCode == "BLM_SEN") { statusType = "BLM Sensitive"; }
-           if (statusCode == "FS_SEN") { statusType = "Forest Service Sensitive"; }
+           if (statusCode == "FS_SEN") { statusType = "USFS Sensitive"; }
            if (statusCode == "CDF_SEN") { statusType = "CDF Sensitive"; }
            if (statusCode == "HARVEST") { statusType = "Harvest"; }
 

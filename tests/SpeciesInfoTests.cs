@@ -143,7 +143,7 @@ namespace CWHR.Tests
         [Fact]
         public void LocationsListByCategorySortAndShowSeasonDefinitions()
         {
-            Ui.Sql("DELETE FROM LOCATION WHERE ID = 'M001' AND LOC_CODE = 'HR03'");
+            Ui.Sql("DELETE FROM LOCATION WHERE ID = 'M001' AND LOC_CODE = 'HR03'; UPDATE LOCNAMES SET LOC_NAME = '' WHERE LOC_CODE = 'M261E'");
             click(open("M001"), "but_locations");
             specLocationInfo locations = Ui.Child<specLocationInfo>();
             Func<string[]> rows = () => Ui.Get(() => Ui.Find<ListView>(locations, "listView1").Items.Cast<ListViewItem>()
@@ -178,6 +178,10 @@ namespace CWHR.Tests
             });
             Assert.Equal(new[] { "No Locations/" }, rows());
             Assert.Single(Ui.DialogTexts());
+
+            // The only ecoregion has no name, so no row is listed.
+            Ui.Run(() => Ui.Find<RadioButton>(locations, "r_ecoregions").Checked = true);
+            Assert.Empty(rows());
         }
 
         // Ticks the report sections named, runs Generate Report and returns the report window.
@@ -201,6 +205,8 @@ namespace CWHR.Tests
         [Fact]
         public void GenerateReportWritesTheTickedSectionsWithTheServerDocuments()
         {
+            // A habitat row with no size or canopy code, which no stage of its seral type names.
+            Ui.Sql("INSERT INTO HABITAT VALUES ('A001', 'VOW', 'Y', '', '', 'M', 'M', 'M')");
             specInfo form = open("A001");
             Assert.Null(report(form));
             Assert.Equal(new[] { "CWHR: Please select one or more reports to generate" }, Ui.DialogTexts());

@@ -167,7 +167,8 @@ namespace CWHR.Forms
                         }
                     }
 
-                    if (success == true)
+                    // A cancelled run reports neither success nor failure.
+                    if (success == true && !bwe.Cancelled)
                     {
                         MessageBox.Show("BioView has finished running.  Results for selected species with valid associated values have been saved in the following location:\n\n" + folderPath, "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // Opens the export folder in Windows Explorer after a successful run, where the system has it.
@@ -177,7 +178,7 @@ namespace CWHR.Forms
                         prc.StartInfo.Arguments = folderPath;
                         if (File.Exists(prc.StartInfo.FileName)) prc.Start();
                     }
-                    else
+                    else if (!bwe.Cancelled)
                     {
                         MessageBox.Show("BioView failed to run successfully.  Please check input data and try again.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }

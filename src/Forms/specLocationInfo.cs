@@ -84,7 +84,7 @@ namespace CWHR.Forms {
                 listView1.Items.Add(listRow);
             }
             //check the height of the listection view versus the count of items to see wether we need to add width for vertical scrollbar
-            if (listView1.ClientSize.Height < ((listView1.Items.Count + 1) * listView1.Items[0].Bounds.Height)) {
+            if (listView1.Items.Count > 0 && listView1.ClientSize.Height < ((listView1.Items.Count + 1) * listView1.Items[0].Bounds.Height)) {
                 // The flag makes the scrollbar width get added only once across repeated reloads,
                 // so the list does not keep growing on every sort or category change.
                 if (!scrollBarAccomodated) {
