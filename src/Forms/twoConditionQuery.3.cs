@@ -652,8 +652,8 @@ namespace CWHR.Forms
             this.habitatsBoxC1.Items.Clear();
             this.habStageDictC1.Clear();
             this.upDownDictC1.Clear();
-            // Removing the controls leaves any weight spin boxes undisposed; the dictionary
-            // holding them was cleared above.
+            // The weight spin boxes were disposed with their habitats when uncheckNodes above
+            // unchecked them; this only takes the controls off the tree.
             this.habStageBoxC1.Controls.Clear();
 
             this.loc_selectedList_C2.Items.Clear();
@@ -738,9 +738,9 @@ namespace CWHR.Forms
                     // prefix dropped, e.g. "h_ABC,x" gives "ABC".
                     this.removeFromHabitatsBox(node.Name.Split(',')[0].ToString().Substring(2, (node.Name.Split(',')[0].ToString().Length - 2)), this.getConStageControl(sender));
 
-                    // Both stage trees are emptied, not only the one for the sender's condition.
-                    this.habStageBoxC1.Nodes.Clear();
-                    this.habStageBoxC2.Nodes.Clear();
+                    // Only the stage tree of the sender's condition is emptied.
+                    if (sender == this.habTreeViewC1) this.habStageBoxC1.Nodes.Clear();
+                    else this.habStageBoxC2.Nodes.Clear();
                 }
 
                 //Remove stageName from dictionary if unchecked.
@@ -884,6 +884,7 @@ namespace CWHR.Forms
 
                         sender.Controls.Remove(upDown);
                         currentUpDownDict[currentHab].Remove(upDown);
+                        if (upDown != null) upDown.Dispose();
                         if (currentUpDownDict[currentHab].Count == 0)
                         {
                             currentUpDownDict.Remove(currentHab);

@@ -1959,8 +1959,11 @@ namespace CWHR.Forms
         private void reposition(Label label)
         {
             var parentWidth = label.Parent.Width;
-            var myWidth = (int)(label.CreateGraphics().MeasureString(label.Text, label.Font)).Width;
-            label.Location = new Point(parentWidth / 2 - myWidth / 2, label.Location.Y);
+            using (Graphics graphics = label.CreateGraphics())
+            {
+                var myWidth = (int)(graphics.MeasureString(label.Text, label.Font)).Width;
+                label.Location = new Point(parentWidth / 2 - myWidth / 2, label.Location.Y);
+            }
         }
         #endregion
 

@@ -17,6 +17,12 @@ namespace CWHR.Forms
             // again before the next run.
             bw = new BackgroundWorker();
             progressBar1.Value = 0;
+            // Worker exceptions arrive here; a failed run opens no report.
+            if (args.Error != null)
+            {
+                MessageBox.Show("Unable to load report.  Check that both the report file and CSV file are not open.", "CWHR", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // The report opens only for a run that was not cancelled.
             if (!args.Cancelled)
             {

@@ -470,16 +470,16 @@ namespace CWHR.Forms
             habConBox.SelectedItem = null;
             ready = true;  // set switch back to 'ready'
 
-            // remove stage name from storage dictionary if that habitat was removed from list
+            // remove stage name from storage dictionary if that habitat was removed from list, and dispose its weight spin boxes
             if (habConBox == habitatsBoxC1)
             {
                 if (habStageDictC1.ContainsKey(tag.Split('|')[0])) { habStageDictC1.Remove(tag.Split('|')[0]); }
-                if (upDownDictC1.ContainsKey(tag.Split('|')[0])) { upDownDictC1.Remove(tag.Split('|')[0]); }
+                if (upDownDictC1.ContainsKey(tag.Split('|')[0])) { upDownDictC1[tag.Split('|')[0]].ForEach(u => u.Dispose()); upDownDictC1.Remove(tag.Split('|')[0]); }
             }
             else
             {
                 if (habStageDictC2.ContainsKey(tag.Split('|')[0])) { habStageDictC2.Remove(tag.Split('|')[0]); }
-                if (upDownDictC2.ContainsKey(tag.Split('|')[0])) { upDownDictC2.Remove(tag.Split('|')[0]); }
+                if (upDownDictC2.ContainsKey(tag.Split('|')[0])) { upDownDictC2[tag.Split('|')[0]].ForEach(u => u.Dispose()); upDownDictC2.Remove(tag.Split('|')[0]); }
             }
         }
 
