@@ -137,21 +137,28 @@ namespace CWHR
                                     client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + lifeHist.Split('|')[0].Split(',')[0], outFile2);
                                 }
 
-                                // Import mode is required so the downloaded pages can be copied
-                                // into doc with AddPage(p2).
-                                PdfDocument inputDocument = PdfReader.Open(outFile2, PdfDocumentOpenMode.Import);
-
-                                foreach (PdfPage p2 in inputDocument.Pages)
+                                try
                                 {
-                                    // Each imported page gets its own XGraphics, so the footer
-                                    // loop can draw on it. gfx now points at the last imported
-                                    // page, so any later drawing lands there.
-                                    gfx = XGraphics.FromPdfPage(doc.AddPage(p2));
-                                    pageList.Add(gfx);
+                                    // Import mode is required so the downloaded pages can be copied
+                                    // into doc with AddPage(p2).
+                                    PdfDocument inputDocument = PdfReader.Open(outFile2, PdfDocumentOpenMode.Import);
+
+                                    foreach (PdfPage p2 in inputDocument.Pages)
+                                    {
+                                        // Each imported page gets its own XGraphics, so the footer
+                                        // loop can draw on it. gfx now points at the last imported
+                                        // page, so any later drawing lands there.
+                                        gfx = XGraphics.FromPdfPage(doc.AddPage(p2));
+                                        pageList.Add(gfx);
+                                    }
                                 }
-                                // The download is deleted once its pages have been imported into
-                                // doc. The saved report does not depend on this file afterward.
-                                System.IO.File.Delete(outFile2);
+                                finally
+                                {
+                                    // The download is deleted once its pages have been imported into
+                                    // doc, or when it can't be opened. The saved report does not depend
+                                    // on this file afterward.
+                                    System.IO.File.Delete(outFile2);
+                                }
                             }
                             else
                             {
@@ -192,20 +199,27 @@ namespace CWHR
                                     client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + rangeMap.Split('|')[0].Split(',')[0], outFile2);
                                 }
 
-                                PdfDocument inputDocument = PdfReader.Open(outFile2, PdfDocumentOpenMode.Import);
+                                try
+                                {
+                                    PdfDocument inputDocument = PdfReader.Open(outFile2, PdfDocumentOpenMode.Import);
 
-                                // Unlike the life history, the range map is drawn as a form,
-                                // scaled into one new page between the margins below the title
-                                // stamp. In PDFsharp an XPdfForm shows the first page of the file.
-                                XPdfForm form = XPdfForm.FromFile(outFile2);
+                                    // Unlike the life history, the range map is drawn as a form,
+                                    // scaled into one new page between the margins below the title
+                                    // stamp. In PDFsharp an XPdfForm shows the first page of the file.
+                                    XPdfForm form = XPdfForm.FromFile(outFile2);
 
                                 
-                                gfx = XGraphics.FromPdfPage(doc.AddPage());
-                                pageList.Add(gfx);
-                                // The height uses the first page's size, which is the page held in
-                                // the page field. It assumes the added page has the same size.
-                                gfx.DrawImage(form, new XRect(leftEdge, 35, rightEdge - leftEdge, page.Height - 60));
-                                System.IO.File.Delete(outFile2);
+                                    gfx = XGraphics.FromPdfPage(doc.AddPage());
+                                    pageList.Add(gfx);
+                                    // The height uses the first page's size, which is the page held in
+                                    // the page field. It assumes the added page has the same size.
+                                    gfx.DrawImage(form, new XRect(leftEdge, 35, rightEdge - leftEdge, page.Height - 60));
+                                }
+                                finally
+                                {
+                                    // The download is deleted even when it can't be opened or drawn.
+                                    System.IO.File.Delete(outFile2);
+                                }
                             }
                             else
                             {
