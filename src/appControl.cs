@@ -41,9 +41,8 @@ namespace CWHR
                 // the part before the first comma is the type name.
                 string[] type2 = (frm.ToString()).Split(',');
 
-                // This is a substring test, so "specInfo" also matches an open "specElementInfo"
-                // or "specLocationInfo" and brings it to the front instead of opening a new
-                // window.
+                // This is a substring test on the type name, so a "single" form string must be
+                // part of the window's class name to find it.
                 if (type2[0].Contains(form))
                 {
                     if (type == "single")

@@ -445,8 +445,9 @@ namespace CWHR.Forms {
 
                     #endregion
                     this.queryResults = queryResults;
-                    // Handlers are added to bw on every call, so calling this again subscribes
-                    // DoWork, ProgressChanged and RunWorkerCompleted once more.
+                    // Handlers are added on every call; finished replaces bw with a fresh worker
+                    // after each run, so each worker has DoWork, ProgressChanged and
+                    // RunWorkerCompleted once.
                     bw.WorkerReportsProgress = true;
                     bw.WorkerSupportsCancellation = true;
                     bw.DoWork += bw_DoWork;
@@ -464,8 +465,8 @@ namespace CWHR.Forms {
 
                     //reset progress bar
                     progressBar1.Value = 0;
-                    // The maximum is one less than the number of records, matching the one
-                    // progress step per record minus the first.
+                    // The worker's first report sets the maximum to the number of records
+                    // before any step is counted.
                     progressBar1.Maximum = queryResults.Split('|').Count() - 1;
                     progressLab.Visible = true;
                     enableAllButCancel(false);
