@@ -222,6 +222,14 @@ namespace CWHR.Tests
             // The life history document's page is imported and the range map drawn on a page of its own.
             Assert.Equal(fullPages - 2, PdfReader.Open(localPath, PdfDocumentOpenMode.Import).PageCount);
             Assert.Empty(Ui.DialogTexts().Skip(1));
+
+            // A species whose record is gone by the time the report is written: the worker fails and no report opens.
+            Ui.Sql("DELETE FROM SPECIES2 WHERE ID = 'A001'");
+            Func<int> reports = () => Ui.Get(() => Ui.Main.MdiChildren.OfType<reportForm>().Count());
+            int before = reports();
+            report(form, "report_AS");
+            Assert.Equal(before, reports());
+            Assert.Equal(new[] { "CWHR Error: Error writing to PDF." }, Ui.DialogTexts().Skip(1));
         }
 
         [Fact]
