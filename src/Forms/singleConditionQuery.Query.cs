@@ -66,8 +66,8 @@ namespace CWHR.Forms {
             List<string> habCodeQuery = new List<string>();
             List<string> elemExcludeQuery = new List<string>();
             List<string> elemIncludeQuery = new List<string>();
-            bool flag1 = false;
-            bool flag2 = false;
+            bool hasSpeciesClause = false;
+            bool hasStatusClause = false;
 
             // Species IDs are filtered only when the selection is partial; selecting every species
             // adds no species clause, so the query is not bloated with one OR term per species.
@@ -109,23 +109,23 @@ namespace CWHR.Forms {
 
             whereClauseQuery = "";
 
-            // flag1 and flag2 track whether an earlier group was written, so " AND " is only
-            // inserted between non-empty groups. For example species and intro selected but no
-            // status gives "(s.ID = ... ) AND (INTRO = ...)".
+            // hasSpeciesClause and hasStatusClause track whether an earlier group was written, so
+            // " AND " is only inserted between non-empty groups. For example species and intro
+            // selected but no status gives "(s.ID = ... ) AND (INTRO = ...)".
             if(SpeciesQuery.Count > 0) {
                 whereClauseQuery += " (s.ID = '" + String.Join("' OR s.ID = '", speciesArray) + "')";
-                flag1 = true;
+                hasSpeciesClause = true;
             }
             if(StatusQuery.Count > 0) {
-                flag2 = true;
-                if(flag1) {
+                hasStatusClause = true;
+                if(hasSpeciesClause) {
                     whereClauseQuery = whereClauseQuery + " AND ";
                 }
                 whereClauseQuery = whereClauseQuery + "(" + String.Join(" OR ", statusArray) + ")";
             }
             if(IntroQuery.Count > 0) {
 
-                if(flag1 | flag2) {
+                if(hasSpeciesClause | hasStatusClause) {
                     whereClauseQuery = whereClauseQuery + " AND ";
                 }
                 whereClauseQuery = whereClauseQuery + "(" + String.Join(" OR ", introArray) + ")";
@@ -196,21 +196,21 @@ namespace CWHR.Forms {
 
                 whereClauseQuery = "";
                 string tempHabitatWhereClause = "";
-                string habCategorySeason = "";
-                string subCategorySize = "";
+                string coHabString = "";
+                string stageString = "";
                 // Unlike the location EXISTS above, these county values are used without splitting
                 // on a space.
                 string[] locArray = LocCountyQuery.ToArray();
 
                 if(LocCountyQuery.Count > 0) {
-                    habCategorySeason = "(ch.LOC_CODE = '" + String.Join("' OR ch.LOC_CODE = '", locArray) + "')";
+                    coHabString = "(ch.LOC_CODE = '" + String.Join("' OR ch.LOC_CODE = '", locArray) + "')";
                 }
 
                 // selectedHabitats is a '|' separated list of entries of the form "h_<code>,...";
                 // the code is taken from the first comma field with the two-character prefix
                 // removed. Empty entries from a trailing '|' are skipped by the checks below.
                 foreach(string s in selectedHabitats.Split('|')) {
-                    subCategorySize = "";
+                    stageString = "";
 
                     // Stage filtering applies only when the stages tab is on and habStageDict
                     // holds at least one stage for this habitat code; otherwise the habitat
@@ -227,18 +227,18 @@ namespace CWHR.Forms {
                                 sizeAndCCCodes.Add(new Tuple<string, string>(size_CC.Substring(0, 1), size_CC.Substring(1, 1)));
                             }
 
-                            subCategorySize = "";
-                            subCategorySize += " AND (";
+                            stageString = "";
+                            stageString += " AND (";
                             // Stage pairs are ORed, with each pair's size and cover ANDed, giving
                             // " AND ((size AND cc) OR (size AND cc))".
                             for(int i = 0; i < sizeAndCCCodes.Count; i++) {
                                 if(i != sizeAndCCCodes.Count - 1) {
-                                    subCategorySize += "(h.HAB_SIZE = '" + sizeAndCCCodes[i].Item1 + "' AND h.HAB_CC = '" + sizeAndCCCodes[i].Item2 + "') OR ";
+                                    stageString += "(h.HAB_SIZE = '" + sizeAndCCCodes[i].Item1 + "' AND h.HAB_CC = '" + sizeAndCCCodes[i].Item2 + "') OR ";
                                 } else {
-                                    subCategorySize += "(h.HAB_SIZE = '" + sizeAndCCCodes[i].Item1 + "' AND h.HAB_CC = '" + sizeAndCCCodes[i].Item2 + "')";
+                                    stageString += "(h.HAB_SIZE = '" + sizeAndCCCodes[i].Item1 + "' AND h.HAB_CC = '" + sizeAndCCCodes[i].Item2 + "')";
                                 }
                             }
-                            subCategorySize += ")";
+                            stageString += ")";
                         }
                     }
 
@@ -247,10 +247,10 @@ namespace CWHR.Forms {
                         // With counties selected, each habitat must also appear in the cohabs
                         // table for one of those counties, so a habitat present only elsewhere
                         // does not count.
-                        if(habCategorySeason != "") {
-                            cohabClause = " AND EXISTS (select h.hab_code from cohabs ch where h.hab_code = ch.hab_code AND ch.hab_code = '" + s.Split(',')[0].Substring(2, s.Split(',')[0].Length - 2) + "' AND " + habCategorySeason + ")";
+                        if(coHabString != "") {
+                            cohabClause = " AND EXISTS (select h.hab_code from cohabs ch where h.hab_code = ch.hab_code AND ch.hab_code = '" + s.Split(',')[0].Substring(2, s.Split(',')[0].Length - 2) + "' AND " + coHabString + ")";
                         }
-                        habCodeQuery.Add("((h.HAB_CODE = '" + s.Split(',')[0].Substring(2, s.Split(',')[0].Length - 2) + "')" + cohabClause + subCategorySize + ")");
+                        habCodeQuery.Add("((h.HAB_CODE = '" + s.Split(',')[0].Substring(2, s.Split(',')[0].Length - 2) + "')" + cohabClause + stageString + ")");
                     }
                 }
 
@@ -315,18 +315,18 @@ namespace CWHR.Forms {
                 // rows whose DECAY is null or empty.
                 foreach(string s in selectedElements.Split('|')) {
                     string[] subString = s.Split(',');
-                    string repro_DecayCode = "";
+                    string decayCondition = "";
                     if(subString[0].Length > 2
                         && subString[0].Substring(0, 2) == "e_") {
 
                         if(subString[1] == "") {
-                            repro_DecayCode = "(e.DECAY IS NULL OR e.DECAY = '')";
+                            decayCondition = "(e.DECAY IS NULL OR e.DECAY = '')";
                         } else {
-                            repro_DecayCode = "e.DECAY = '" + subString[1] + "'";
+                            decayCondition = "e.DECAY = '" + subString[1] + "'";
                         }
 
-                        elemExcludeQuery.Add("(e.ELEM_CODE = '" + subString[0].Substring(2, subString[0].Length - 2) + "' AND " + repro_DecayCode + ")");
-                        elemIncludeQuery.Add("(e.ELEM_CODE != '" + subString[0].Substring(2, subString[0].Length - 2) + "' AND " + repro_DecayCode + ")");
+                        elemExcludeQuery.Add("(e.ELEM_CODE = '" + subString[0].Substring(2, subString[0].Length - 2) + "' AND " + decayCondition + ")");
+                        elemIncludeQuery.Add("(e.ELEM_CODE != '" + subString[0].Substring(2, subString[0].Length - 2) + "' AND " + decayCondition + ")");
                     }
                 }
 
@@ -754,7 +754,7 @@ namespace CWHR.Forms {
                 // Only element nodes, whose tags start with "e_", open the exclusion report;
                 // category nodes do nothing.
                 if(node.Tag.ToString().Substring(0, 2) == "e_") {
-                    appControl.openForm("potentialExclusionReport", "multi", new string[] { node.Tag.ToString(), node.Text.ToString() });
+                    appControl.openForm("potentialExclusionReport", "multi", new string[] { node.Tag.ToString(), node.Text });
                 }
             }
         }

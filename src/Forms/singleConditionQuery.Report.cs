@@ -19,7 +19,7 @@ namespace CWHR.Forms
     public partial class singleConditionQuery : Form
     {
         /// <summary>
-        /// Runs on the background worker and lays out the whole report in one pass. leftStat is the
+        /// Runs on the background worker and lays out the whole report in one pass. y is the
         /// running vertical position on the current page, and gfx always points at the newest page.
         /// Pages only move forward, and nothing is drawn back onto an earlier page except the page
         /// numbers at the end.
@@ -45,7 +45,7 @@ namespace CWHR.Forms
             XPen penDark = new XPen(XColors.DarkGray, 0.5);
             double headerLine = 0;
             double bottomLine = 0;
-            double leftStat = 35;
+            double y = 35;
             double leftAll = 35;
             // Every later width, and every page-break test, reads the size of this first page. The
             // layout therefore assumes all added pages share that size, which holds because
@@ -58,105 +58,105 @@ namespace CWHR.Forms
             double keyColumnTwo = leftAll + (rightAll - leftAll) / 4;
             double keyColumnThree = leftAll + (rightAll - leftAll) / 2 + 25;
             double keyColumnFour = rightAll - (rightAll - leftAll) / 4 + 40;
-            XImage xImage = (XImage)Resources.la_sci_sn_california_department_of_fish_and_wi_001;
+            XImage xImage = Resources.la_sci_sn_california_department_of_fish_and_wi_001;
             gfx.DrawImage(xImage, new XPoint(75, 45));
             gfx.DrawString(DateTime.Today.ToShortDateString(), optionalsFont, XBrushes.Black,
-                   new XRect((rightAll - 50), leftStat, 30, 9), XStringFormats.TopLeft);
+                   new XRect((rightAll - 50), y, 30, 9), XStringFormats.TopLeft);
             // The logo is drawn at a fixed point while the title block starts 25 below the date
             // line. The fixed coordinates for the logo and the block below were placed together
             // and must move together.
-            leftStat = leftStat + 25;
+            y = y + 25;
             gfx.DrawString("CALIFORNIA WILDLIFE HABITAT RELATIONSHIPS SYSTEM", titleFont, XBrushes.Black,
-                new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
-            leftStat = leftStat + 10;
+                new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
+            y = y + 10;
             gfx.DrawString("supported by the", optionalsFont, XBrushes.Black,
-            new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
-            leftStat = leftStat + 10;
+            new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
+            y = y + 10;
             gfx.DrawString("HARBORVIEW PARTNERS COUNCIL", titleFont, XBrushes.Black,
-                new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
-            leftStat = leftStat + 10;
+                new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
+            y = y + 10;
             gfx.DrawString("and maintained by the", optionalsFont, XBrushes.Black,
-                new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
-            leftStat = leftStat + 10;
+                new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
+            y = y + 10;
             gfx.DrawString("NORTHWIND CONSERVATION OFFICE", titleFont, XBrushes.Black,
-                new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
-            leftStat = leftStat + 10;
+                new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
+            y = y + 10;
             gfx.DrawString("Database Version: " + strings.version, titleFont, XBrushes.Black,
-                new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
-            leftStat = leftStat + 25;
+                new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
+            y = y + 25;
             // A detail override forces the summary title even when a detailed report was chosen.
             // Every later "Detailed" test also checks !detailOverride, so the title and
             // the body always agree.
             if (selectedReport == "Summary" | detailOverride)
             {
                 gfx.DrawString("SPECIES SUMMARY REPORT", titleFont, XBrushes.Black,
-                    new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
+                    new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
             }
             else
             {
                 gfx.DrawString("SPECIES DETAILED REPORT", titleFont, XBrushes.Black,
-                    new XRect(leftAll, leftStat, rightAll, 9), XStringFormats.Center);
+                    new XRect(leftAll, y, rightAll, 9), XStringFormats.Center);
             }
-            leftStat = leftStat + 10;
+            y = y + 10;
             // This rule, the key below it and the note line use fixed 10-point steps. Adding a key
-            // row means adding another 10 to leftStat before the closing rule at 120.
-            gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-            leftStat = leftStat + 5;
+            // row means adding another 10 to y before the closing rule below.
+            gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+            y = y + 5;
             gfx.DrawString("FE = Federal Endangered", regularFont, XBrushes.Black,
-                new XRect(keyColumnOne, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnOne, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("CF = California Fully Protected", regularFont, XBrushes.Black,
-                new XRect(keyColumnTwo, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnTwo, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("PT = Federally-Proposed Threatened", regularFont, XBrushes.Black,
-                new XRect(keyColumnThree, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnThree, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("CD = CDF Sensitive", regularFont, XBrushes.Black,
-                new XRect(keyColumnFour, leftStat, 75, 9), XStringFormats.TopLeft);
-            leftStat = leftStat + 10;
+                new XRect(keyColumnFour, y, 75, 9), XStringFormats.TopLeft);
+            y = y + 10;
             gfx.DrawString("FT = Federal Threatened", regularFont, XBrushes.Black,
-                new XRect(keyColumnOne, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnOne, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("CP = California Protected", regularFont, XBrushes.Black,
-                new XRect(keyColumnTwo, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnTwo, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("FC = Federal Candidate", regularFont, XBrushes.Black,
-                new XRect(keyColumnThree, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnThree, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("HA = Harvest", regularFont, XBrushes.Black,
-                new XRect(keyColumnFour, leftStat, 75, 9), XStringFormats.TopLeft);
-            leftStat = leftStat + 10;
+                new XRect(keyColumnFour, y, 75, 9), XStringFormats.TopLeft);
+            y = y + 10;
             gfx.DrawString("CE = California Endangered", regularFont, XBrushes.Black,
-                new XRect(keyColumnOne, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnOne, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("SC = California Species of Special Concern", regularFont, XBrushes.Black,
-                new XRect(keyColumnTwo, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnTwo, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("BL = BLM Sensitive", regularFont, XBrushes.Black,
-                new XRect(keyColumnThree, leftStat, 75, 9), XStringFormats.TopLeft);
-            leftStat = leftStat + 10;
+                new XRect(keyColumnThree, y, 75, 9), XStringFormats.TopLeft);
+            y = y + 10;
             gfx.DrawString("CT = California Threatened", regularFont, XBrushes.Black,
-                new XRect(keyColumnOne, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnOne, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("PE = Federally-Proposed Endangered", regularFont, XBrushes.Black,
-                new XRect(keyColumnTwo, leftStat, 75, 9), XStringFormats.TopLeft);
+                new XRect(keyColumnTwo, y, 75, 9), XStringFormats.TopLeft);
             gfx.DrawString("FS = USFS Sensitive", regularFont, XBrushes.Black,
-                new XRect(keyColumnThree, leftStat, 75, 9), XStringFormats.TopLeft);
-            leftStat = leftStat + 10;
+                new XRect(keyColumnThree, y, 75, 9), XStringFormats.TopLeft);
+            y = y + 10;
             gfx.DrawString("Note:  Any given status code for a species may apply to the full species or to only one or more subspecies or distinct population segments.", regularFont, XBrushes.Black,
-                new XRect(keyColumnOne, leftStat, 300, 9), XStringFormats.TopLeft);
-            leftStat = leftStat + 10;
-            gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-            leftStat = leftStat + 15;
+                new XRect(keyColumnOne, y, 300, 9), XStringFormats.TopLeft);
+            y = y + 10;
+            gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+            y = y + 15;
             // The x positions here (40, 70, 260, 480) must stay in step with the vertical dividers
-            // at 65, 255 and 475 drawn for each record, and with the three repeated continuation
+            // at 65, 255 and 475 drawn for each record, and with the repeated continuation
             // headers.
             gfx.DrawString("ID", titleFont, XBrushes.Black,
-                new XRect(leftAll + 5, leftStat, 30, 9), XStringFormats.TopLeft);
+                new XRect(leftAll + 5, y, 30, 9), XStringFormats.TopLeft);
             gfx.DrawString("Species Name", titleFont, XBrushes.Black,
-                new XRect(70, leftStat, 190, 9), XStringFormats.TopLeft);
+                new XRect(70, y, 190, 9), XStringFormats.TopLeft);
             gfx.DrawString("Status", titleFont, XBrushes.Black,
-                new XRect(260, leftStat, 50, 9), XStringFormats.TopLeft);
+                new XRect(260, y, 50, 9), XStringFormats.TopLeft);
             gfx.DrawString("Native/Introduced", titleFont, XBrushes.Black,
-                new XRect(480, leftStat, 50, 9), XStringFormats.TopLeft);
-            leftStat = leftStat + 15;
-            gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
+                new XRect(480, y, 50, 9), XStringFormats.TopLeft);
+            y = y + 15;
+            gfx.DrawLine(penDark, leftAll, y, rightAll, y);
             // headerLine marks the top of the current framed segment. The vertical column lines
             // for each record run from here down to the record's bottom. It is reset after every
             // record and on every new page, so no line ever spans two pages.
-            headerLine = leftStat;
-            leftStat = leftStat + 2;
+            headerLine = y;
+            y = y + 2;
 
             // The total is reported once, then -1 once per non-empty result. Empty pieces do not
             // step, so the steps can fall short of the reported total.
@@ -172,81 +172,79 @@ namespace CWHR.Forms
                     break;
                 }
                 // queryResults is '|'-separated and may hold empty pieces, for example a trailing
-                // '|'. Those are skipped here, and again when the species total is counted at 411.
+                // '|'. Those are skipped here, and again when the species total is counted after the loop.
                 if (result != "")
                 {
                     bw.ReportProgress(-1);
                     string[] speciesResult = result.Split(',');
                     // The row is moved to a new page when fewer than 55 points remain. Page
                     // numbers go at Height - 40, so this margin keeps rows clear of the footer. On
-                    // a page 792 high, the break happens once leftStat reaches 737.
-                    if (leftStat >= newpage.Height -  55 )  
+                    // a page 792 high, the break happens once y reaches 737.
+                    if (y >= newpage.Height -  55 )  
                     {   /* make sure that this result doesn't cross a page boundry (bottom of page) */
-                        PdfPage newpage1 = PDFdoc.AddPage();
-                        gfx = XGraphics.FromPdfPage(newpage1);
+                        gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                         pageList.Add(gfx);
-                        leftStat = 35;
-                        // leftStat has just been set to 35, so leftStat + 5 equals leftAll + 5,
-                        // the same x as the first-page ID header. Continuation pages label the
-                        // column "Species" rather than "Species Name".
+                        y = 35;
+                        // The ID sits at leftAll + 5, the same x as the first-page ID header.
+                        // Continuation pages label the column "Species" rather than "Species Name".
                         gfx.DrawString("ID", titleFont, XBrushes.Black,
-                            new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
+                            new XRect(leftAll + 5, y, 30, 9), XStringFormats.TopLeft);
                         gfx.DrawString("Species", titleFont, XBrushes.Black,
-                            new XRect(70, leftStat, 190, 9), XStringFormats.TopLeft);
+                            new XRect(70, y, 190, 9), XStringFormats.TopLeft);
                         gfx.DrawString("Status", titleFont, XBrushes.Black,
-                            new XRect(260, leftStat, 50, 9), XStringFormats.TopLeft);
+                            new XRect(260, y, 50, 9), XStringFormats.TopLeft);
                         gfx.DrawString("Native/Introduced", titleFont, XBrushes.Black,
-                            new XRect(480, leftStat, 50, 9), XStringFormats.TopLeft);
-                        leftStat = leftStat + 15;
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        headerLine = leftStat;
-                        leftStat = leftStat + 2;
+                            new XRect(480, y, 50, 9), XStringFormats.TopLeft);
+                        y = y + 15;
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        headerLine = y;
+                        y = y + 2;
                     }
                     // Each result is comma-separated. Field 0 is the name, 1 is the ID, 2 to 15
                     // are the fourteen status flags in the order FE, FT, CE, CT, CF, CP, SC, PE,
                     // PT, FC, BL, FS, CD, HA, and 16 is native/introduced. A result with fewer
                     // than 17 fields throws here, inside the worker.
                     gfx.DrawString(speciesResult[1], optionalsFont, XBrushes.Black,
-                        new XRect(leftAll + 5, leftStat, 30, 8), XStringFormats.TopLeft);
+                        new XRect(leftAll + 5, y, 30, 8), XStringFormats.TopLeft);
                     gfx.DrawString(speciesResult[0], optionalsFont, XBrushes.Black,
-                        new XRect(70, leftStat, 190, 8), XStringFormats.TopLeft);
+                        new XRect(70, y, 190, 8), XStringFormats.TopLeft);
                     // The status cells are 15 wide, from 260 to 470, and each shows whatever
                     // getStatus returns for its code. The last cell ends at 470, just left of the
                     // divider at 475. A fifteenth status would need the divider and the
                     // Native/Introduced column moved right.
                     gfx.DrawString(getStatus("FE", speciesResult[2]), optionalsFont, XBrushes.Black,
-                        new XRect(260, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(260, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("FT", speciesResult[3]), optionalsFont, XBrushes.Black,
-                        new XRect(275, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(275, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("CE", speciesResult[4]), optionalsFont, XBrushes.Black,
-                        new XRect(290, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(290, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("CT", speciesResult[5]), optionalsFont, XBrushes.Black,
-                        new XRect(305, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(305, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("CF", speciesResult[6]), optionalsFont, XBrushes.Black,
-                        new XRect(320, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(320, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("CP", speciesResult[7]), optionalsFont, XBrushes.Black,
-                        new XRect(335, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(335, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("SC", speciesResult[8]), optionalsFont, XBrushes.Black,
-                        new XRect(350, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(350, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("PE", speciesResult[9]), optionalsFont, XBrushes.Black,
-                        new XRect(365, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(365, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("PT", speciesResult[10]), optionalsFont, XBrushes.Black,
-                        new XRect(380, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(380, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("FC", speciesResult[11]), optionalsFont, XBrushes.Black,
-                        new XRect(395, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(395, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("BL", speciesResult[12]), optionalsFont, XBrushes.Black,
-                        new XRect(410, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(410, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("FS", speciesResult[13]), optionalsFont, XBrushes.Black,
-                        new XRect(425, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(425, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("CD", speciesResult[14]), optionalsFont, XBrushes.Black,
-                        new XRect(440, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(440, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getStatus("HA", speciesResult[15]), optionalsFont, XBrushes.Black,
-                        new XRect(455, leftStat, 15, 8), XStringFormats.Center);
+                        new XRect(455, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getNativeIntro(speciesResult[16]), optionalsFont, XBrushes.Black,
-                        new XRect(480, leftStat, 100, 8), XStringFormats.TopLeft);
+                        new XRect(480, y, 100, 8), XStringFormats.TopLeft);
                     // Each species row takes 11 points. The separator below it is drawn at the new
-                    // leftStat.
-                    leftStat = leftStat + 11;
+                    // y.
+                    y = y + 11;
                     // Detailed rows are separated by a dotted line: 2-point dashes every 5 points
                     // from leftAll + 2 to rightAll - 2. Summary rows get a solid rule. Single & is
                     // used, so both sides are always evaluated, which gives the same result here
@@ -255,28 +253,28 @@ namespace CWHR.Forms
                     {
                         for (int pdfx = (int)leftAll + 2; pdfx < rightAll - 2; pdfx = pdfx + 5)
                         {   /* dots separate each record if the user opted for a detailed report */
-                            gfx.DrawLine(penDark, pdfx, leftStat, pdfx + 2, leftStat);
+                            gfx.DrawLine(penDark, pdfx, y, pdfx + 2, y);
                         }
                     }
                     else
                     {   /* draw line between results to make reading the report easier if the user opted for a basic summary */
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
                     }
                     // The frame for a record is drawn only after the record's height is known. The
                     // outer edges sit at leftAll and rightAll, and the dividers at 65 (ID | name),
                     // 255 (name | status) and 475 (status | native). headerLine then moves down to
                     // this record's bottom, so the next record's lines start there.
-                    bottomLine = leftStat;
+                    bottomLine = y;
                     {   /* draw vertical column lines for each record */
                         gfx.DrawLine(penDark, leftAll, headerLine, leftAll, bottomLine);
                         gfx.DrawLine(penDark, rightAll, headerLine, rightAll, bottomLine);
                         gfx.DrawLine(penDark, 255, headerLine, 255, bottomLine);
                         gfx.DrawLine(penDark, 475, headerLine, 475, bottomLine);
                         gfx.DrawLine(penDark, 65, headerLine, 65, bottomLine);
-                        headerLine = leftStat;
+                        headerLine = y;
                         // The 2-point gap keeps the next row's text off the rule just drawn. The
                         // page-break test sees this extra 2.
-                        leftStat = leftStat + 2;
+                        y = y + 2;
 
                     }
                     if (selectedReport == "Detailed" && !detailOverride)
@@ -285,44 +283,43 @@ namespace CWHR.Forms
                         if (storedLocCount > 0)
                         {    /* print the locations returned for each species */
                             // The location block starts 5 below the record frame.
-                            leftStat = leftStat + 5;
+                            y = y + 5;
                             // Before a break inside the detail block, the open frame is closed: a
                             // bottom rule, plus left and right edges from headerLine down to here.
                             // The new page then starts a fresh frame under its own column header.
-                            if (leftStat >= newpage.Height - 55)
+                            if (y >= newpage.Height - 55)
                             {
-                                gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                gfx.DrawLine(penDark, leftAll, headerLine, leftAll, leftStat);
-                                gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
-                                PdfPage newpage2 = PDFdoc.AddPage();
-                                gfx = XGraphics.FromPdfPage(newpage2);
+                                gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                gfx.DrawLine(penDark, leftAll, headerLine, leftAll, y);
+                                gfx.DrawLine(penDark, rightAll, headerLine, rightAll, y);
+                                gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                 pageList.Add(gfx);
                                 // Same continuation-page header as the species loop. Any change to
                                 // that header has to be made in all the repeated copies.
-                                leftStat = 35;
+                                y = 35;
                                 gfx.DrawString("ID", titleFont, XBrushes.Black,
-                                    new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
+                                    new XRect(leftAll + 5, y, 30, 9), XStringFormats.TopLeft);
                                 gfx.DrawString("Species", titleFont, XBrushes.Black,
-                                    new XRect(70, leftStat, 190, 9), XStringFormats.TopLeft);
+                                    new XRect(70, y, 190, 9), XStringFormats.TopLeft);
                                 gfx.DrawString("Status", titleFont, XBrushes.Black,
-                                    new XRect(260, leftStat, 50, 9), XStringFormats.TopLeft);
+                                    new XRect(260, y, 50, 9), XStringFormats.TopLeft);
                                 gfx.DrawString("Native/Introduced", titleFont, XBrushes.Black,
-                                    new XRect(480, leftStat, 50, 9), XStringFormats.TopLeft);
-                                leftStat = leftStat + 15;
-                                gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                headerLine = leftStat;
-                                leftStat = leftStat + 2;
+                                    new XRect(480, y, 50, 9), XStringFormats.TopLeft);
+                                y = y + 15;
+                                gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                headerLine = y;
+                                y = y + 2;
                             }
                             gfx.DrawString("Location Name", headerFont, XBrushes.Black,
-                                new XRect(150, leftStat, 75, 8), XStringFormats.TopLeft);
+                                new XRect(150, y, 75, 8), XStringFormats.TopLeft);
                             gfx.DrawString("Season", headerFont, XBrushes.Black,
-                                new XRect(330, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 11;
+                                new XRect(330, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 11;
                             // Single quotes in the ID are doubled so the ID stays inside its SQL
                             // string literal. locQueryStored is appended as is after the
                             // literal, so it must begin with its own connector, such as AND, or be
                             // empty.
-                            string locQuery = query.sqlDispatch("whereClauseQueryMulti",
+                            string locResults = query.sqlDispatch("whereClauseQueryMulti",
                                 "location l, locnames ln, species2 s",
                                 "distinct l.LOC_SEASON, ln.LOC_NAME",
                                 "s.id = l.id AND l.LOC_CODE = ln.LOC_CODE AND s.ID = '" + speciesResult[1].Replace("'", "''") + "' " + locQueryStored,"");
@@ -330,7 +327,7 @@ namespace CWHR.Forms
                             // Results come back '|'-separated, with each row's columns
                             // comma-separated in the select order: field 0 is LOC_SEASON and field
                             // 1 is LOC_NAME.
-                            foreach (var resultPiece in locQuery.Split('|'))
+                            foreach (var resultPiece in locResults.Split('|'))
                             {
                                 if (resultPiece != "")
                                 {
@@ -344,35 +341,34 @@ namespace CWHR.Forms
                                     }
                                     // This check runs for every location row, so a long list can
                                     // break across several pages, each one closed and re-headed.
-                                    if (leftStat >= newpage.Height - 55)
+                                    if (y >= newpage.Height - 55)
                                     {
-                                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                        gfx.DrawLine(penDark, leftAll, headerLine, leftAll, leftStat);
-                                        gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
-                                        PdfPage newpage3 = PDFdoc.AddPage();
-                                        gfx = XGraphics.FromPdfPage(newpage3);
+                                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                        gfx.DrawLine(penDark, leftAll, headerLine, leftAll, y);
+                                        gfx.DrawLine(penDark, rightAll, headerLine, rightAll, y);
+                                        gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                         pageList.Add(gfx);
-                                        leftStat = 35;
+                                        y = 35;
                                         gfx.DrawString("ID", titleFont, XBrushes.Black,
-                                            new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
+                                            new XRect(leftAll + 5, y, 30, 9), XStringFormats.TopLeft);
                                         gfx.DrawString("Species", titleFont, XBrushes.Black,
-                                            new XRect(70, leftStat, 190, 9), XStringFormats.TopLeft);
+                                            new XRect(70, y, 190, 9), XStringFormats.TopLeft);
                                         gfx.DrawString("Status", titleFont, XBrushes.Black,
-                                            new XRect(260, leftStat, 50, 9), XStringFormats.TopLeft);
+                                            new XRect(260, y, 50, 9), XStringFormats.TopLeft);
                                         gfx.DrawString("Native/Introduced", titleFont, XBrushes.Black,
-                                            new XRect(480, leftStat, 50, 9), XStringFormats.TopLeft);
-                                        leftStat = leftStat + 15;
-                                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                        headerLine = leftStat;
-                                        leftStat = leftStat + 2;
+                                            new XRect(480, y, 50, 9), XStringFormats.TopLeft);
+                                        y = y + 15;
+                                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                        headerLine = y;
+                                        y = y + 2;
                                     }
                                     // Location names are title-cased for display only. csvLocs
                                     // keeps the name exactly as returned by the query.
                                     gfx.DrawString(appControl.TitleCaseString(locationResult[1]), optionalsFont, XBrushes.Black,
-                                        new XRect(150, leftStat, 75, 8), XStringFormats.TopLeft);
+                                        new XRect(150, y, 75, 8), XStringFormats.TopLeft);
                                     gfx.DrawString(getSeason(locationResult[0]), optionalsFont, XBrushes.Black,
-                                        new XRect(330, leftStat, 20, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 11;
+                                        new XRect(330, y, 20, 8), XStringFormats.TopLeft);
+                                    y = y + 11;
                                 }
                             }
                             
@@ -384,102 +380,100 @@ namespace CWHR.Forms
                             // under the record frame.
                             if (storedLocCount > 0)
                             {
-                                leftStat = leftStat + 5;
+                                y = y + 5;
                             }
-                            if (leftStat >= newpage.Height - 55)
+                            if (y >= newpage.Height - 55)
                             {
-                                gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                gfx.DrawLine(penDark, leftAll, headerLine, leftAll, leftStat);
-                                gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
-                                PdfPage newpage2 = PDFdoc.AddPage();
-                                gfx = XGraphics.FromPdfPage(newpage2);
+                                gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                gfx.DrawLine(penDark, leftAll, headerLine, leftAll, y);
+                                gfx.DrawLine(penDark, rightAll, headerLine, rightAll, y);
+                                gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                 pageList.Add(gfx);
-                                leftStat = 35;
+                                y = 35;
                                 gfx.DrawString("ID", titleFont, XBrushes.Black,
-                                    new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
+                                    new XRect(leftAll + 5, y, 30, 9), XStringFormats.TopLeft);
                                 gfx.DrawString("Species", titleFont, XBrushes.Black,
-                                    new XRect(70, leftStat, 190, 9), XStringFormats.TopLeft);
+                                    new XRect(70, y, 190, 9), XStringFormats.TopLeft);
                                 gfx.DrawString("Status", titleFont, XBrushes.Black,
-                                    new XRect(260, leftStat, 50, 9), XStringFormats.TopLeft);
+                                    new XRect(260, y, 50, 9), XStringFormats.TopLeft);
                                 gfx.DrawString("Native/Introduced", titleFont, XBrushes.Black,
-                                    new XRect(480, leftStat, 50, 9), XStringFormats.TopLeft);
-                                leftStat = leftStat + 15;
-                                gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                headerLine = leftStat;
-                                leftStat = leftStat + 2;
+                                    new XRect(480, y, 50, 9), XStringFormats.TopLeft);
+                                y = y + 15;
+                                gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                headerLine = y;
+                                y = y + 2;
                             }
                             gfx.DrawString("Habitat Name", headerFont, XBrushes.Black,
-                                new XRect(150, leftStat, 75, 8), XStringFormats.TopLeft);
+                                new XRect(150, y, 75, 8), XStringFormats.TopLeft);
                             gfx.DrawString("Season", headerFont, XBrushes.Black,
-                                new XRect(330, leftStat, 50, 8), XStringFormats.TopLeft);
+                                new XRect(330, y, 50, 8), XStringFormats.TopLeft);
                             gfx.DrawString("R", headerFont, XBrushes.Black,
-                                new XRect(390, leftStat, 10, 8), XStringFormats.TopLeft);
+                                new XRect(390, y, 10, 8), XStringFormats.TopLeft);
                             gfx.DrawString("C", headerFont, XBrushes.Black,
-                                new XRect(410, leftStat, 10, 8), XStringFormats.TopLeft);
+                                new XRect(410, y, 10, 8), XStringFormats.TopLeft);
                             gfx.DrawString("F", headerFont, XBrushes.Black,
-                                new XRect(430, leftStat, 10, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 11;   
+                                new XRect(430, y, 10, 8), XStringFormats.TopLeft);
+                            y = y + 11;   
 
                             // The columns come back as 0 HAB_SEASON, 1 HAB_NAME, 2 HAB_SIZE, 3
                             // HAB_CC, 4 REPRO, 5 COVER and 6 FEEDING. The last argument orders by
                             // name, then size, then canopy descending. The ID is quoted the same
                             // way as in the location query.
-                            string habQuery = query.sqlDispatch("whereClauseQueryMulti",
+                            string habResults = query.sqlDispatch("whereClauseQueryMulti",
                                 "habitat h, habcodes hc, species2 s",
                                 "distinct h.HAB_SEASON, hc.HAB_NAME, h.HAB_SIZE, h.HAB_CC, h.REPRO, h.COVER, h.FEEDING",
                                 "s.id = h.id AND h.HAB_CODE = hc.HAB_CODE AND s.ID = '" + speciesResult[1].Replace("'", "''") + "' " + habQueryStored, "HAB_NAME, HAB_SIZE, HAB_CC DESC");
 
-                            foreach (var resultPiece in habQuery.Split('|'))
+                            foreach (var resultPiece in habResults.Split('|'))
                             {
                                 if (resultPiece != "")
                                 {
                                     string[] habitatResult = resultPiece.Split(',');
                                     // One CSV line is built per habitat row: species ID, species
                                     // name, then habitat fields 1 to 6. This matches the eight
-                                    // leading columns of the detailed CSV header written at 1040.
+                                    // leading columns of the detailed CSV header written below.
                                     // The locations column is appended only when the file is
                                     // written.
                                     csvHabs.Add(speciesResult[1] + "," + speciesResult[0] + "," + habitatResult[1] + "," + habitatResult[2] + "," +
                                         habitatResult[3] + "," + habitatResult[4] + "," + habitatResult[5] + "," + habitatResult[6]);
-                                    if (leftStat >= newpage.Height - 55)
+                                    if (y >= newpage.Height - 55)
                                     {
-                                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                        gfx.DrawLine(penDark, leftAll, headerLine, leftAll, leftStat);
-                                        gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
-                                        PdfPage newpage3 = PDFdoc.AddPage();
-                                        gfx = XGraphics.FromPdfPage(newpage3);
+                                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                        gfx.DrawLine(penDark, leftAll, headerLine, leftAll, y);
+                                        gfx.DrawLine(penDark, rightAll, headerLine, rightAll, y);
+                                        gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                         pageList.Add(gfx);
-                                        leftStat = 35;
+                                        y = 35;
                                         gfx.DrawString("ID", titleFont, XBrushes.Black,
-                                            new XRect(leftStat + 5, leftStat, 30, 9), XStringFormats.TopLeft);
+                                            new XRect(leftAll + 5, y, 30, 9), XStringFormats.TopLeft);
                                         gfx.DrawString("Species", titleFont, XBrushes.Black,
-                                            new XRect(70, leftStat, 190, 9), XStringFormats.TopLeft);
+                                            new XRect(70, y, 190, 9), XStringFormats.TopLeft);
                                         gfx.DrawString("Status", titleFont, XBrushes.Black,
-                                            new XRect(260, leftStat, 50, 9), XStringFormats.TopLeft);
+                                            new XRect(260, y, 50, 9), XStringFormats.TopLeft);
                                         gfx.DrawString("Native/Introduced", titleFont, XBrushes.Black,
-                                            new XRect(480, leftStat, 50, 9), XStringFormats.TopLeft);
-                                        leftStat = leftStat + 15;
-                                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                                        headerLine = leftStat;
-                                        leftStat = leftStat + 2;
+                                            new XRect(480, y, 50, 9), XStringFormats.TopLeft);
+                                        y = y + 15;
+                                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                                        headerLine = y;
+                                        y = y + 2;
                                     }
                                     // Size and canopy are joined with no space between them after
                                     // the habitat name. For example, a size of "4" and a canopy of
                                     // "D" print as "Name 4D".
                                     gfx.DrawString(appControl.TitleCaseString(habitatResult[1]) + " " +
                                         habitatResult[2] + habitatResult[3], optionalsFont, XBrushes.Black,
-                                        new XRect(150, leftStat, 75, 8), XStringFormats.TopLeft);
+                                        new XRect(150, y, 75, 8), XStringFormats.TopLeft);
                                     gfx.DrawString(getSeason(habitatResult[0]), optionalsFont, XBrushes.Black,
-                                        new XRect(330, leftStat, 20, 8), XStringFormats.TopLeft);
+                                        new XRect(330, y, 20, 8), XStringFormats.TopLeft);
                                     // The R, C and F values are printed as is, under the
                                     // single-letter headers at x 390, 410 and 430.
                                     gfx.DrawString(habitatResult[4], optionalsFont, XBrushes.Black,
-                                        new XRect(390, leftStat, 10, 8), XStringFormats.TopLeft);
+                                        new XRect(390, y, 10, 8), XStringFormats.TopLeft);
                                     gfx.DrawString(habitatResult[5], optionalsFont, XBrushes.Black,
-                                        new XRect(410, leftStat, 10, 8), XStringFormats.TopLeft);
+                                        new XRect(410, y, 10, 8), XStringFormats.TopLeft);
                                     gfx.DrawString(habitatResult[6], optionalsFont, XBrushes.Black,
-                                        new XRect(430, leftStat, 10, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 11;
+                                        new XRect(430, y, 10, 8), XStringFormats.TopLeft);
+                                    y = y + 11;
                                 }
                                 
                             }
@@ -488,11 +482,11 @@ namespace CWHR.Forms
                         // The detailed record's frame is closed after its location and habitat
                         // blocks. headerLine moves here so the next species' vertical lines start
                         // from this rule.
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        gfx.DrawLine(penDark, leftAll, headerLine, leftAll, leftStat);
-                        gfx.DrawLine(penDark, rightAll, headerLine, rightAll, leftStat);
-                        headerLine = leftStat;
-                        leftStat = leftStat + 2;
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        gfx.DrawLine(penDark, leftAll, headerLine, leftAll, y);
+                        gfx.DrawLine(penDark, rightAll, headerLine, rightAll, y);
+                        headerLine = y;
+                        y = y + 2;
                     }
                 }
             }
@@ -502,39 +496,36 @@ namespace CWHR.Forms
             {
                 // From here on, page breaks add a bare page with no column header, because the
                 // parameter summary is not tabular.
-                leftStat = leftStat + 10;
-                if (leftStat >= newpage.Height - 55)
+                y = y + 10;
+                if (y >= newpage.Height - 55)
                 {
-                    PdfPage newpage3 = PDFdoc.AddPage();
-                    gfx = XGraphics.FromPdfPage(newpage3);
+                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                     pageList.Add(gfx);
-                    leftStat = 35;
+                    y = 35;
                 }
                 // The total counts non-empty results only, so it can differ from the progress
-                // total reported at 135.
+                // total reported before the loop.
                 List<string> results = queryResults.Split('|').ToList();
                 results.RemoveAll(x => x == "");
                 gfx.DrawString("Total Number of Species:  " + results.Count, optionalsFont, XBrushes.Black,
-                    new XRect(0, leftStat, newpage.Width, 8), XStringFormats.Center);
-                leftStat = leftStat + 25;
-                if (leftStat >= newpage.Height - 55)
+                    new XRect(0, y, newpage.Width, 8), XStringFormats.Center);
+                y = y + 25;
+                if (y >= newpage.Height - 55)
                 {
-                    PdfPage newpage7 = PDFdoc.AddPage();
-                    gfx = XGraphics.FromPdfPage(newpage7);
+                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                     pageList.Add(gfx);
-                    leftStat = 35;
+                    y = 35;
                 }
                 gfx.DrawString("Query Parameters", titleFont, XBrushes.Black,
-                    new XRect(0, leftStat, newpage.Width, 9), XStringFormats.Center);
-                leftStat = leftStat + 11;
-                gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                leftStat = leftStat + 10;
-                if (leftStat >= newpage.Height - 55)
+                    new XRect(0, y, newpage.Width, 9), XStringFormats.Center);
+                y = y + 11;
+                gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                y = y + 10;
+                if (y >= newpage.Height - 55)
                 {
-                    PdfPage newpage7 = PDFdoc.AddPage();
-                    gfx = XGraphics.FromPdfPage(newpage7);
+                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                     pageList.Add(gfx);
-                    leftStat = 35;
+                    y = 35;
                 }
 
                 // When every available species is selected, the stored list is cleared so the
@@ -565,21 +556,20 @@ namespace CWHR.Forms
                     {
                         // A section header is never left as the last line of a page. If the break
                         // point is reached, the header moves to the new page and is drawn there.
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage7 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage7);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             gfx.DrawString(locHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             gfx.DrawString(locHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         // strSize holds the measured width of the line built so far. It starts
                         // empty for each list.
@@ -588,8 +578,8 @@ namespace CWHR.Forms
                         if (storedLocs.Count == 0)
                         {
                             gfx.DrawString("All Locations Included", optionalsFont, XBrushes.Red,
-                                new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
@@ -599,19 +589,17 @@ namespace CWHR.Forms
                             int loc_line_counter = 1;
                             string loc_line = ", ";
                             bw.ReportProgress(storedLocs.Count);
-                            foreach (var locPl in storedLocs)
+                            foreach (var itemLoc in storedLocs)
                             {
-                                string itemLoc = locPl;
                                 bw.ReportProgress(-1);
                                 // This compares the 1-based position against Count, so it depends
                                 // on storedLocs not changing during the loop.
                                 if (loc_line_counter == storedLocs.Count) loc_line = "";
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemLoc) + loc_line;
                                 // When adding the next item would push the line past the usable
@@ -625,8 +613,8 @@ namespace CWHR.Forms
                                     // locString is still empty, and an empty string is drawn here
                                     // before the new line starts.
                                     gfx.DrawString(locString, optionalsFont, XBrushes.Black,
-                                        new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 10;
+                                        new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                    y = y + 10;
                                     locString = s1;
                                     strSize = gfx.MeasureString(locString, optionalsFont);
                                 }
@@ -641,76 +629,71 @@ namespace CWHR.Forms
                             // here.
                             if (locString != "")
                             {
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage4 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage4);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 gfx.DrawString(locString, optionalsFont, XBrushes.Black,
-                                    new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                leftStat = leftStat + 10;
+                                    new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                y = y + 10;
                             }
                         }
-                        leftStat = leftStat + 10;
+                        y = y + 10;
                         // locHeader is reassigned here, so it holds "Included Location
                         // Seasons" from now on, including for anything that reads it later.
                         locHeader = "Included Location Seasons";
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage9 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage9);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             gfx.DrawString(locHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             gfx.DrawString(locHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         // This second check matters when the header above landed just short of the
                         // limit, because it moves the list itself to a new page.
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage7 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage7);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                         }
                         locString = "";
                         strSize = new XSize();
                         if (storedLocSeas.Count == 0)
                         {
                             gfx.DrawString("All Location Seasons Included", optionalsFont, XBrushes.Red,
-                                new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             int loc_line_counter = 1;
                             string loc_line = ", ";
-                            foreach (var locPl in storedLocSeas)
+                            foreach (var itemLoc in storedLocSeas)
                             {
-                                string itemLoc = locPl;
                                 if (loc_line_counter == storedLocSeas.Count) loc_line = "";
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemLoc) + loc_line;
                                 if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(locString, optionalsFont, XBrushes.Black,
-                                        new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 10;
+                                        new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                    y = y + 10;
                                     locString = s1;
                                     strSize = gfx.MeasureString(locString, optionalsFont);
                                 }
@@ -723,56 +706,53 @@ namespace CWHR.Forms
                             }
                             if (locString != "")
                             {
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage6 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage6);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 gfx.DrawString(locString, optionalsFont, XBrushes.Black,
-                                    new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                leftStat = leftStat + 10;
+                                    new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                y = y + 10;
                             }
                         }
-                        leftStat = leftStat + 10;
-                        if (leftStat >= newpage.Height - 55)
+                        y = y + 10;
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage7 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage7);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                         }
                         // A double rule separates the location section from the habitat section.
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        leftStat = leftStat + 2;
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        leftStat = leftStat + 10;
-                        if (leftStat >= newpage.Height - 55)
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        y = y + 2;
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        y = y + 10;
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage8 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage8);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             // This draws whatever habHeader holds at this point. It is
-                            // reassigned at 694 and 721, and those values stay set afterwards.
+                            // reassigned below, and those values stay set afterwards.
                             gfx.DrawString(habHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             gfx.DrawString(habHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         string habString = "";
                         strSize = new XSize();
                         if (storedHabs.Count == 0)
                         {
                             gfx.DrawString("All Habitats Included", optionalsFont, XBrushes.Red,
-                                new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
@@ -781,15 +761,13 @@ namespace CWHR.Forms
                             bw.ReportProgress(storedHabs.Count);
                             foreach (var itemHab in storedHabs)
                             {
-                                string item = itemHab;
                                 bw.ReportProgress(-1);
                                 if (hab_line_counter == storedHabs.Count) hab_line = "";
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 string itemStages = "";
                                 // Stored habitat entries are comma-separated. Field 0 is the
@@ -804,14 +782,14 @@ namespace CWHR.Forms
                                         itemStages = " (" + string.Join(", ", habStageDict[itemHab.Split(',')[1]]) + ")";
                                     }
                                 }
-                                string s1 = appControl.TitleCaseString(item.Split(',')[0]) + itemStages + hab_line;
+                                string s1 = appControl.TitleCaseString(itemHab.Split(',')[0]) + itemStages + hab_line;
                                 // The width check covers the name, its stage suffix and the
                                 // separator, so a long stage list wraps as one unit.
                                 if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(habString, optionalsFont, XBrushes.Black,
-                                        new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 10;
+                                        new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                    y = y + 10;
                                     habString = s1;
                                     strSize = gfx.MeasureString(habString, optionalsFont);
                                 }
@@ -824,106 +802,99 @@ namespace CWHR.Forms
                             }
                             if (habString != "")
                             {
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 gfx.DrawString(habString, optionalsFont, XBrushes.Black,
-                                    new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                leftStat = leftStat + 10;
+                                    new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                y = y + 10;
                             }
                         }
-                        leftStat = leftStat + 10;
+                        y = y + 10;
                         habHeader = "Habitat Suitability Threshold";
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage10 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage10);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             gfx.DrawString(habHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             gfx.DrawString(habHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage11 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage11);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                         }
                         // The threshold text is printed on one line with no wrapping. A string
                         // wider than the usable width runs past the margin.
                         gfx.DrawString(storedHabThresh, optionalsFont, XBrushes.Black,
-                            new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
+                            new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                         // The 20-point step here takes the place of the usual 10 after the line
                         // plus 10 before the next header.
-                        leftStat = leftStat + 20;
+                        y = y + 20;
                         habHeader = "Included Habitat Seasons";
 
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage9 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage9);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             gfx.DrawString(habHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
                             // The step after this header is 11 rather than 10, as in the species
                             // header below.
-                            leftStat = leftStat + 11;
+                            y = y + 11;
                         }
                         else
                         {
                             gfx.DrawString(habHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 11;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 11;
                         }
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage7 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage7);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                         }
                         habString = "";
                         strSize = new XSize();
                         if (storedHabSeas.Count == 0)
                         {
                             gfx.DrawString("All Habitat Seasons Included", optionalsFont, XBrushes.Red,
-                                new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             int hab_line_counter = 1;
                             string hab_line = ", ";
-                            foreach (var itemHab in storedHabSeas)
+                            foreach (var item in storedHabSeas)
                             {
-                                string item = itemHab;
                                 if (hab_line_counter == storedHabSeas.Count) hab_line = "";
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(item) + hab_line;
                                 if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(habString, optionalsFont, XBrushes.Black,
-                                        new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 10;
+                                        new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                    y = y + 10;
                                     habString = s1;
                                     strSize = gfx.MeasureString(habString, optionalsFont);
                                 }
@@ -936,45 +907,42 @@ namespace CWHR.Forms
                             }
                             if (habString != "")
                             {
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 gfx.DrawString(habString, optionalsFont, XBrushes.Black,
-                                    new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                leftStat = leftStat + 10;
+                                    new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                y = y + 10;
                             }
                         }
-                        leftStat = leftStat + 10;
-                        if (leftStat >= newpage.Height - 55)
+                        y = y + 10;
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage7 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage7);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                         }
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        leftStat = leftStat + 2;
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        leftStat = leftStat + 10;
-                        if (leftStat >= newpage.Height - 55)
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        y = y + 2;
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        y = y + 10;
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage12 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage12);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             gfx.DrawString(elemHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             gfx.DrawString(elemHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         string elemString = "";
                         strSize = new XSize();
@@ -983,32 +951,30 @@ namespace CWHR.Forms
                         if (storedElems.Count == 0)
                         {
                             gfx.DrawString("No Elements Excluded", optionalsFont, XBrushes.Red,
-                                new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             int elem_line_counter = 1;
                             string elem_line = ", ";
                             bw.ReportProgress(storedElems.Count);
-                            foreach (var element in storedElems)
+                            foreach (var itemElem in storedElems)
                             {
-                                string itemElem = element;
                                 bw.ReportProgress(-1);
                                 if (elem_line_counter == storedElems.Count) elem_line = "";
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemElem) + elem_line;
                                 if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(elemString, optionalsFont, XBrushes.Black,
-                                        new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 10;
+                                        new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                    y = y + 10;
                                     elemString = s1;
                                     strSize = gfx.MeasureString(elemString, optionalsFont);
                                 }
@@ -1021,74 +987,70 @@ namespace CWHR.Forms
                             }
                             if (elemString != "")
                             {
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 gfx.DrawString(elemString, optionalsFont, XBrushes.Black,
-                                    new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                leftStat = leftStat + 10;
+                                    new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                y = y + 10;
                             }
                         }
-                        leftStat = leftStat + 10;
+                        y = y + 10;
                         // No page-break check comes before this rule. The check after it then
                         // moves the next header on when needed.
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        leftStat = leftStat + 2;
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
-                        leftStat = leftStat + 10;
-                        if (leftStat >= newpage.Height - 55)
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        y = y + 2;
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
+                        y = y + 10;
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage13 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage13);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             gfx.DrawString(specHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 11;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 11;
                         }
                         else
                         {
                             gfx.DrawString(specHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 11;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 11;
                         }
                         string specString = "";
                         strSize = new XSize();
-                        // storedSpecs may have been cleared at 435, in which case this prints "All
+                        // storedSpecs may have been cleared above, in which case this prints "All
                         // Species Included".
                         if (storedSpecs.Count == 0)
                         {
                             gfx.DrawString("All Species Included", optionalsFont, XBrushes.Red,
-                                new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             int spec_line_counter = 1;
                             string spec_line = ", ";
                             bw.ReportProgress(storedSpecs.Count);
-                            foreach (var specPl in storedSpecs)
+                            foreach (var itemSpec in storedSpecs)
                             {
-                                string itemSpec = specPl;
                                 bw.ReportProgress(-1);
                                 if (spec_line_counter == storedSpecs.Count) spec_line = "";
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemSpec) + spec_line;
                                 if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(specString, optionalsFont, XBrushes.Black,
-                                        new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 10;
+                                        new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                    y = y + 10;
                                     specString = s1;
                                     strSize = gfx.MeasureString(specString, optionalsFont);
                                 }
@@ -1101,67 +1063,63 @@ namespace CWHR.Forms
                             }
                             if (specString != "")
                             {
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 gfx.DrawString(specString, optionalsFont, XBrushes.Black,
-                                    new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                leftStat = leftStat + 10;
+                                    new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                y = y + 10;
                             }
                         }
-                        leftStat = leftStat + 10;
+                        y = y + 10;
                         // specHeader is reassigned to the statuses header and keeps that
                         // value afterwards.
                         specHeader = "Included Special Statuses";
-                        if (leftStat >= newpage.Height - 55)
+                        if (y >= newpage.Height - 55)
                         {
-                            PdfPage newpage14 = PDFdoc.AddPage();
-                            gfx = XGraphics.FromPdfPage(newpage14);
+                            gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                             pageList.Add(gfx);
-                            leftStat = 35;
+                            y = 35;
                             gfx.DrawString(specHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             gfx.DrawString(specHeader, headerFont, XBrushes.Black,
-                                new XRect(leftAll, leftStat, 75, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll, y, 75, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         specString = "";
                         strSize = new XSize();
                         if (storedStatus.Count == 0)
                         {
                             gfx.DrawString("All Statuses Included", optionalsFont, XBrushes.Red,
-                                new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                            leftStat = leftStat + 10;
+                                new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                            y = y + 10;
                         }
                         else
                         {
                             int spec_line_counter = 1;
                             string spec_line = ", ";
-                            foreach (var specPl in storedStatus)
+                            foreach (var itemSpec in storedStatus)
                             {
-                                string itemSpec = specPl;
                                 if (spec_line_counter == storedStatus.Count) spec_line = "";
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 string s1 = appControl.TitleCaseString(itemSpec) + spec_line;
                                 if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(specString, optionalsFont, XBrushes.Black,
-                                        new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                    leftStat = leftStat + 10;
+                                        new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                    y = y + 10;
                                     specString = s1;
                                     strSize = gfx.MeasureString(specString, optionalsFont);
                                 }
@@ -1174,20 +1132,19 @@ namespace CWHR.Forms
                             }
                             if (specString != "")
                             {
-                                if (leftStat >= newpage.Height - 55)
+                                if (y >= newpage.Height - 55)
                                 {
-                                    PdfPage newpage3 = PDFdoc.AddPage();
-                                    gfx = XGraphics.FromPdfPage(newpage3);
+                                    gfx = XGraphics.FromPdfPage(PDFdoc.AddPage());
                                     pageList.Add(gfx);
-                                    leftStat = 35;
+                                    y = 35;
                                 }
                                 gfx.DrawString(specString, optionalsFont, XBrushes.Black,
-                                    new XRect(leftAll + 20, leftStat, rightAll, 8), XStringFormats.TopLeft);
-                                leftStat = leftStat + 10;
+                                    new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
+                                y = y + 10;
                             }
                         }
-                        leftStat = leftStat + 10;
-                        gfx.DrawLine(penDark, leftAll, leftStat, rightAll, leftStat);
+                        y = y + 10;
+                        gfx.DrawLine(penDark, leftAll, y, rightAll, y);
                     }
                 }
                 // The detailed CSV is written only for a detailed report with no override, the
@@ -1207,9 +1164,8 @@ namespace CWHR.Forms
                         // LOCATIONS_QUERIED. The spaces after its commas become part of the column
                         // names.
                         CSVwriter.WriteLine("CWHR_ID, NAME, HAB_CODE, HAB_SIZE, HAB_CC, REPRO, COVER, FEEDING,LOCATIONS_QUERIED");
-                        foreach (var result2 in csvHabs)
+                        foreach (var result in csvHabs)
                         {
-                            string result = result2;
                             bw.ReportProgress(-1);
                             // The joined location list is wrapped in double quotes so its commas
                             // stay in one cell. Quotes inside a location name are not escaped.

@@ -82,7 +82,7 @@ namespace CWHR.Forms
                 fd.RestoreDirectory = true;
                 fd.Title = "Load Query File";
                 if (fd.ShowDialog() == DialogResult.OK)
-                    filePath = fd.FileName.ToString();
+                    filePath = fd.FileName;
             }
 
             if (filePath != null)
@@ -100,52 +100,52 @@ namespace CWHR.Forms
                     xmlDoc.Load(filePath);
 
                     var root = xmlDoc.DocumentElement;
-                    var xmlNode = root.GetElementsByTagName("LOC");
+                    var nodeList = root.GetElementsByTagName("LOC");
                     // If a tag is absent, the node is null and the InnerText read below throws.
                     // The catch then reports the file as invalid.
-                    XmlNode n1 = xmlNode[0];
+                    XmlNode locNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("HAB");
-                    XmlNode n2 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("HAB");
+                    XmlNode habNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("HABTHRESH");
-                    XmlNode n3 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("HABTHRESH");
+                    XmlNode habThreshNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("HABSTAGESTOGGLE");
-                    XmlNode n4 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("HABSTAGESTOGGLE");
+                    XmlNode habStageToggleNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("HABSTAGES");
-                    XmlNode n5 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("HABSTAGES");
+                    XmlNode habStageNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("ELEM");
-                    XmlNode n6 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("ELEM");
+                    XmlNode elemNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("SPEC");
-                    XmlNode n7 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("SPEC");
+                    XmlNode specNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("STAT");
-                    XmlNode n8 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("STAT");
+                    XmlNode statNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("OSTAT");
-                    XmlNode n9 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("OSTAT");
+                    XmlNode ostatNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("SEASH");
-                    XmlNode n10 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("SEASH");
+                    XmlNode seashNode = nodeList[0];
 
-                    xmlNode = root.GetElementsByTagName("SEASL");
-                    XmlNode n11 = xmlNode[0];
+                    nodeList = root.GetElementsByTagName("SEASL");
+                    XmlNode seaslNode = nodeList[0];
 
-                    string locParams = n1.InnerText;
-                    string habParams = n2.InnerText;
-                    string habThreshParams = n3.InnerText;
-                    string habStageToggleParams = n4.InnerText;
-                    string habStageParams = n5.InnerText;
-                    string elemParams = n6.InnerText;
-                    string specParams = n7.InnerText;
-                    string statParams = n8.InnerText;
-                    string ostatParams = n9.InnerText;
-                    string seashParams = n10.InnerText;
-                    string seaslParams = n11.InnerText;
+                    string locParams = locNode.InnerText;
+                    string habParams = habNode.InnerText;
+                    string habThreshParams = habThreshNode.InnerText;
+                    string habStageToggleParams = habStageToggleNode.InnerText;
+                    string habStageParams = habStageNode.InnerText;
+                    string elemParams = elemNode.InnerText;
+                    string specParams = specNode.InnerText;
+                    string statParams = statNode.InnerText;
+                    string ostatParams = ostatNode.InnerText;
+                    string seashParams = seashNode.InnerText;
+                    string seaslParams = seaslNode.InnerText;
 
 
                     //location modeling query settings
@@ -332,7 +332,7 @@ namespace CWHR.Forms
                 // cleared because it shows stages for a habitat that is no longer checked.
                 if (node.Tag.ToString().Substring(0, 2) == "h_")
                 {
-                    removeFromHabitatsBox(node.Tag.ToString().Substring(2, node.Tag.ToString().Split(',')[0].ToString().Length - 2));
+                    removeFromHabitatsBox(node.Tag.ToString().Substring(2, node.Tag.ToString().Split(',')[0].Length - 2));
                     treeView3.Nodes.Clear();
                 }
                 if (node.Tag.ToString().Substring(0, 2) == "s_")
@@ -389,7 +389,7 @@ namespace CWHR.Forms
                 // currently selected habitat as their key.
                 if (node.Tag.ToString() == "allnode")
                 {
-                    checkStageNodes(n, check, new string[] { ((listItem)habitatsBox.SelectedItem).Value.ToString() });
+                    checkStageNodes(n, check, new string[] { ((listItem)habitatsBox.SelectedItem).Value });
                 }
                 else
                 {
@@ -429,7 +429,7 @@ namespace CWHR.Forms
                 // ignored.
                 if (sender.Name == "treeView3")
                 {
-                    if ((listItem)habitatsBox.SelectedItem != null)
+                    if (habitatsBox.SelectedItem != null)
                     {
                         checkStageNodes(e.Node, e.Node.Checked, new string[] { ((listItem)habitatsBox.SelectedItem).Value });
                     }
@@ -658,11 +658,11 @@ namespace CWHR.Forms
             reportType.SelectedIndex = 0;
         }
 
-        private void getNodes(TreeNode node, string listView)
+        private void getNodes(TreeNode node, string list)
         {
             if (node.Checked)
             {
-                if (listView == "hab")
+                if (list == "hab")
                 {
                     // Every checked node's tag is appended with a trailing '|', category nodes
                     // included. This is the same form that loadFile splits and matches.
@@ -674,7 +674,7 @@ namespace CWHR.Forms
                         storedHabs.Add(node.Text + "," + node.Tag.ToString().Split(',')[0].Substring(2, node.Tag.ToString().Split(',')[0].Length - 2));
                     }
                 }
-                else if (listView == "elm")
+                else if (list == "elm")
                 {
                     selectedElements = selectedElements + node.Tag + "|";
                     if (node.Tag.ToString().Substring(0, 2) == "e_")
@@ -687,7 +687,7 @@ namespace CWHR.Forms
 
             foreach (TreeNode n in node.Nodes)
             {
-                getNodes(n, listView);
+                getNodes(n, list);
             }
         }
 
@@ -747,7 +747,7 @@ namespace CWHR.Forms
 
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    path = (dlg.FileName.ToString());
+                    path = dlg.FileName;
                 }
             }
             if (path != null)
