@@ -219,9 +219,8 @@ namespace CWHR.Forms
                 // below.
                 this.bw.ReportProgress(combined.Count());
 
-                foreach (string i in combined)
+                foreach (string line in combined)
                 {
-                    string str = i;
                     string csvLine = "";
 
                     // Cancellation is checked per item. After a cancel, the loop keeps iterating
@@ -233,12 +232,12 @@ namespace CWHR.Forms
                     else
                     {
                         // Blank entries in combined produce no row and no CSV line.
-                        if (str != "")
+                        if (line != "")
                         {
                             this.bw.ReportProgress(-1);
                             // Each combined entry is "name,id"; data[1] is the ID used in the
                             // query and printed in the ID column, and data[0] is the name.
-                            string[] data = str.Split(',');
+                            string[] data = line.Split(',');
 
                             #region newPage
                             // Table rows break at 80 points above the page bottom, while the
@@ -303,9 +302,8 @@ namespace CWHR.Forms
                             #region Compute C1 avg
                             List<double> c1Avg = new List<double>();
                             List<double> weightsC1 = new List<double>();
-                            foreach (string v in this.habStageDictC1.Keys)
+                            foreach (string hab in this.habStageDictC1.Keys)
                             {
-                                string hab = v;
                                 // This mutates the form's own stage lists, dropping empty stage strings
                                 // before they are turned into SQL terms. Each stage string must
                                 // have at least two characters.
@@ -313,14 +311,13 @@ namespace CWHR.Forms
                                 List<string> whereHabitat = new List<string>();
                                 if (this.habStageDictC1[hab].Count > 0)
                                 {
-                                    foreach (var j in this.habStageDictC1[hab])
+                                    foreach (var stage in this.habStageDictC1[hab])
                                     {
-                                        string j1 = j;
                                         // The first character of a stage is its HAB_SIZE and the
                                         // second its HAB_CC. For example, "4M" becomes (HAB_SIZE =
                                         // '4' AND HAB_CC = 'M'). Single quotes are doubled so they
                                         // stay inside the SQL literals.
-                                        whereHabitat.Add("(HAB_SIZE = '" + j1[0].ToString().Replace("'", "''") + "'" + " AND " + "HAB_CC = '" + j1[1].ToString().Replace("'", "''") + "')");
+                                        whereHabitat.Add("(HAB_SIZE = '" + stage[0].ToString().Replace("'", "''") + "'" + " AND " + "HAB_CC = '" + stage[1].ToString().Replace("'", "''") + "')");
                                     }
 
                                     // Restricts to this species and habitat and to any of the
@@ -341,10 +338,9 @@ namespace CWHR.Forms
                                     }
                                     suitList.RemoveAll(x => x == "");
 
-                                    foreach (string h in suitList)
+                                    foreach (string row in suitList)
                                     {
-                                        string s = h;
-                                        string[] suit = s.Split(',');
+                                        string[] suit = row.Split(',');
 
                                         // Reproduction, cover and feeding values are combined by
                                         // the form's getSuitValue using the arithmetic or geometric mode
@@ -412,17 +408,15 @@ namespace CWHR.Forms
                             // comparable.
                             List<double> c2Avg = new List<double>();
                             List<double> weightsC2 = new List<double>();
-                            foreach (string w in this.habStageDictC2.Keys)
+                            foreach (string hab in this.habStageDictC2.Keys)
                             {
-                                string hab = w;
                                 this.habStageDictC2[hab].RemoveAll(x => x == "");
                                 List<string> whereHabitat = new List<string>();
                                 if (this.habStageDictC2[hab].Count > 0)
                                 {
-                                    foreach (var j in this.habStageDictC2[hab])
+                                    foreach (var stage in this.habStageDictC2[hab])
                                     {
-                                        string j2 = j;
-                                        whereHabitat.Add("(HAB_SIZE = '" + j2[0].ToString().Replace("'", "''") + "'" + " AND " + "HAB_CC = '" + j2[1].ToString().Replace("'", "''") + "')");
+                                        whereHabitat.Add("(HAB_SIZE = '" + stage[0].ToString().Replace("'", "''") + "'" + " AND " + "HAB_CC = '" + stage[1].ToString().Replace("'", "''") + "')");
                                     }
                                     string whereClause = "ID = '" + data[1].Replace("'", "''") + "'" + " AND " + "HAB_CODE = '" + hab.Replace("'", "''") + "'" + " AND " + "(" + string.Join(" OR ", whereHabitat) + ")";
 
@@ -435,10 +429,9 @@ namespace CWHR.Forms
                                     }
                                     suitList.RemoveAll(x => x == "");
 
-                                    foreach (string h in suitList)
+                                    foreach (string row in suitList)
                                     {
-                                        string s = h;
-                                        string[] suit = s.Split(',');
+                                        string[] suit = row.Split(',');
 
                                         double val = this.getSuitValue(suit[0], suit[1], suit[2], calc);
 
@@ -492,9 +485,9 @@ namespace CWHR.Forms
                             }
                             #endregion
 
-                            // CSV fields are written in the same order as the header chosen at
-                            // 1400: ID, name, the two weighted values and their difference when
-                            // weighted, then c1, c2 and difference.
+                            // CSV fields are written in the same order as the header chosen when
+                            // the CSV is written: ID, name, the two weighted values and their
+                            // difference when weighted, then c1, c2 and difference.
                             csvLine = csvLine + data[1] + "," + data[0] + ",";
                             if (weighted == true)
                             {
@@ -626,13 +619,13 @@ namespace CWHR.Forms
                                                        System.Reflection.BindingFlags.Instance,
                                                        null,
                                                        this, null);
-                        string thresh = (string)this.GetType().InvokeMember("storedHabThresh" + cond,
+                        string habThresh = (string)this.GetType().InvokeMember("storedHabThresh" + cond,
                                                           System.Reflection.BindingFlags.NonPublic |
                                                           System.Reflection.BindingFlags.GetField |
                                                           System.Reflection.BindingFlags.Instance,
                                                           null,
                                                           this, null);
-                        string eval = (string)this.GetType().InvokeMember("storedElemThresh" + cond,
+                        string elemThresh = (string)this.GetType().InvokeMember("storedElemThresh" + cond,
                                                         System.Reflection.BindingFlags.NonPublic |
                                                         System.Reflection.BindingFlags.GetField |
                                                         System.Reflection.BindingFlags.Instance,
@@ -699,18 +692,17 @@ namespace CWHR.Forms
                         }
                         else
                         {
-                            int num = 1;
+                            int counter = 1;
                             string seperator = ", ";
 
                             this.bw.ReportProgress(loc.Count);
 
-                            foreach (string j in loc)
+                            foreach (string item in loc)
                             {
-                                string l = j;
                                 this.bw.ReportProgress(-1);
 
                                 // Only the last item gets no trailing separator.
-                                if (num == loc.Count)
+                                if (counter == loc.Count)
                                     seperator = "";
 
                                 if (y >= (double)page.Height - 55)
@@ -724,7 +716,7 @@ namespace CWHR.Forms
                                 // Items are packed onto a line until adding the next one would
                                 // exceed the width between the indented left edge and r_margin.
                                 // The line is then drawn and the item starts the next line.
-                                string stringItem = appControl.TitleCaseString(l) + seperator;
+                                string stringItem = appControl.TitleCaseString(item) + seperator;
 
                                 if (outputStringSize.Width + gfx.MeasureString(stringItem, bodyFont).Width >
                                     r_margin - (leftMargin + 20))
@@ -740,7 +732,7 @@ namespace CWHR.Forms
                                     outputString += stringItem;
                                     outputStringSize = gfx.MeasureString(outputString, bodyFont);
                                 }
-                                num++;
+                                counter++;
                             }
 
                             // Flushes the last partly filled line, which the loop itself never
@@ -802,13 +794,12 @@ namespace CWHR.Forms
                         }
                         else
                         {
-                            int num = 1;
+                            int counter = 1;
                             string seperator = ", ";
 
-                            foreach (string j in locSea)
+                            foreach (string item in locSea)
                             {
-                                string l = j;
-                                if (num == locSea.Count)
+                                if (counter == locSea.Count)
                                     seperator = "";
 
                                 if (y >= (double)page.Height - 55)
@@ -819,7 +810,7 @@ namespace CWHR.Forms
                                     y = 35;
                                 }
 
-                                string stringItem = appControl.TitleCaseString(l) + seperator;
+                                string stringItem = appControl.TitleCaseString(item) + seperator;
 
                                 if (outputStringSize.Width + gfx.MeasureString(stringItem, bodyFont).Width >
                                     r_margin - (leftMargin + 20))
@@ -835,7 +826,7 @@ namespace CWHR.Forms
                                     outputString += stringItem;
                                     outputStringSize = gfx.MeasureString(outputString, bodyFont);
                                 }
-                                num++;
+                                counter++;
                             }
 
                             if (outputString != "")
@@ -925,17 +916,16 @@ namespace CWHR.Forms
                                               this, null);
                             #endregion
 
-                            int num = 1;
+                            int counter = 1;
                             string seperator = ", ";
 
                             this.bw.ReportProgress(hab.Count);
 
-                            foreach (string j in hab)
+                            foreach (string item in hab)
                             {
-                                string l = j;
                                 this.bw.ReportProgress(-1);
 
-                                if (num == hab.Count)
+                                if (counter == hab.Count)
                                     seperator = "";
 
                                 if (y >= (double)page.Height - 55)
@@ -950,24 +940,24 @@ namespace CWHR.Forms
                                 // Habitat entries are "name,code"; the code is the key into the
                                 // stage and weight dictionaries. Habitats with no stages print the
                                 // name alone.
-                                if (habStage.Keys.Contains(l.Split(',')[1]) == true)
+                                if (habStage.Keys.Contains(item.Split(',')[1]) == true)
                                 {
-                                    if (habStage[l.Split(',')[1]].Count > 0)
+                                    if (habStage[item.Split(',')[1]].Count > 0)
                                     {
-                                        List<string> stages = habStage[l.Split(',')[1]];
+                                        List<string> stages = habStage[item.Split(',')[1]];
 
                                         if (weighted == true)
                                         {
                                             List<string> stages_w = new List<string>();
-                                            foreach (string stage in habStage[l.Split(',')[1]])
+                                            foreach (string stage in habStage[item.Split(',')[1]])
                                             {
                                                 // If the habitat has no weight controls, stages_w
                                                 // stays empty and the plain stage list is used.
-                                                if (updown.ContainsKey(l.Split(',')[1]))
+                                                if (updown.ContainsKey(item.Split(',')[1]))
                                                 {
                                                     // The weight control of a stage is the one whose
                                                     // "s_" name ends in that stage's two characters.
-                                                    NumericUpDown updown1 = updown[l.Split(',')[1]].Find(x => x.Name.Substring(2, 2) == stage);
+                                                    NumericUpDown updown1 = updown[item.Split(',')[1]].Find(x => x.Name.Substring(2, 2) == stage);
                                                     if (updown1 != null)
                                                     {
                                                         stages_w.Add(stage + "[" + updown1.Value.ToString() + "]");
@@ -989,7 +979,7 @@ namespace CWHR.Forms
                                 }
                                 // The habitat name is added without a separator; its stages and
                                 // the item separator follow in the loop below.
-                                string stringItem = appControl.TitleCaseString(l.Split(',')[0]);
+                                string stringItem = appControl.TitleCaseString(item.Split(',')[0]);
 
                                 if (outputStringSize.Width +
                                     gfx.MeasureString(stringItem, bodyFont).Width >
@@ -1013,9 +1003,8 @@ namespace CWHR.Forms
                                 // lists can wrap. The last piece carries the item separator
                                 // instead of a comma. With no stages, Split yields one empty
                                 // piece, so only the separator is appended.
-                                foreach (string s in stageString.Split(','))
+                                foreach (string stage in stageString.Split(','))
                                 {
-                                    string stage = s;
                                     if (stageNum == stageString.Split(',').Count())
                                     {
                                         hab_seperator = seperator;
@@ -1037,7 +1026,7 @@ namespace CWHR.Forms
                                     stageNum++;
                                 }
 
-                                num++;
+                                counter++;
                             }
 
                             if (outputString != "")
@@ -1084,7 +1073,7 @@ namespace CWHR.Forms
                         }
 
                         // The threshold strings are printed as stored on the form, with no formatting.
-                        gfx.DrawString(thresh, bodyFont, XBrushes.Black,
+                        gfx.DrawString(habThresh, bodyFont, XBrushes.Black,
                                 new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
                         y += 20;
                         hab_string = "Included Habitat Seasons";
@@ -1125,14 +1114,13 @@ namespace CWHR.Forms
                         }
                         else
                         {
-                            int num = 1;
+                            int counter = 1;
                             string seperator = ", ";
 
-                            foreach (string j in habSea)
+                            foreach (string item in habSea)
                             {
-                                string l = j;
 
-                                if (num == habSea.Count)
+                                if (counter == habSea.Count)
                                     seperator = "";
 
                                 if (y >= (double)page.Height - 55)
@@ -1143,7 +1131,7 @@ namespace CWHR.Forms
                                     y = 35;
                                 }
 
-                                string stringItem = appControl.TitleCaseString(l) + seperator;
+                                string stringItem = appControl.TitleCaseString(item) + seperator;
 
                                 if (outputStringSize.Width +
                                     gfx.MeasureString(stringItem, bodyFont).Width >
@@ -1161,7 +1149,7 @@ namespace CWHR.Forms
                                     outputStringSize = gfx.MeasureString(outputString, bodyFont);
                                 }
 
-                                num++;
+                                counter++;
                             }
 
                             if (outputString != "")
@@ -1229,17 +1217,16 @@ namespace CWHR.Forms
                         }
                         else
                         {
-                            int num = 1;
+                            int counter = 1;
                             string seperator = ", ";
 
                             this.bw.ReportProgress(elem.Count);
 
-                            foreach (string j in elem)
+                            foreach (string item in elem)
                             {
-                                string l = j;
                                 this.bw.ReportProgress(-1);
 
-                                if (num == elem.Count)
+                                if (counter == elem.Count)
                                     seperator = "";
 
                                 if (y >= (double)page.Height - 55)
@@ -1250,7 +1237,7 @@ namespace CWHR.Forms
                                     y = 35;
                                 }
 
-                                string stringItem = appControl.TitleCaseString(l) + seperator;
+                                string stringItem = appControl.TitleCaseString(item) + seperator;
 
                                 if (outputStringSize.Width +
                                     gfx.MeasureString(stringItem, bodyFont).Width >
@@ -1268,7 +1255,7 @@ namespace CWHR.Forms
                                     outputStringSize = gfx.MeasureString(outputString, bodyFont);
                                 }
 
-                                num++;
+                                counter++;
                             }
 
                             if (outputString != "")
@@ -1315,7 +1302,7 @@ namespace CWHR.Forms
                             y = 35;
                         }
 
-                        gfx.DrawString(eval, bodyFont, XBrushes.Black,
+                        gfx.DrawString(elemThresh, bodyFont, XBrushes.Black,
                                 new XRect(leftMargin + 20, y, r_margin, 8), XStringFormats.TopLeft);
                         y += 20;
                         #endregion
@@ -1365,17 +1352,16 @@ namespace CWHR.Forms
                         }
                         else
                         {
-                            int num = 1;
+                            int counter = 1;
                             string seperator = ", ";
 
                             this.bw.ReportProgress(spec.Count);
 
-                            foreach (string j in spec)
+                            foreach (string item in spec)
                             {
-                                string l = j;
                                 this.bw.ReportProgress(-1);
 
-                                if (num == spec.Count)
+                                if (counter == spec.Count)
                                     seperator = "";
 
                                 if (y >= (double)page.Height - 55)
@@ -1386,7 +1372,7 @@ namespace CWHR.Forms
                                     y = 35;
                                 }
 
-                                string stringItem = appControl.TitleCaseString(l) + seperator;
+                                string stringItem = appControl.TitleCaseString(item) + seperator;
 
                                 if (outputStringSize.Width +
                                     gfx.MeasureString(stringItem, bodyFont).Width >
@@ -1404,7 +1390,7 @@ namespace CWHR.Forms
                                     outputStringSize = gfx.MeasureString(outputString, bodyFont);
                                 }
 
-                                num++;
+                                counter++;
                             }
 
                             if (outputString != "")
@@ -1456,14 +1442,13 @@ namespace CWHR.Forms
                         }
                         else
                         {
-                            int num = 1;
+                            int counter = 1;
                             string seperator = ", ";
 
-                            foreach (string j in stat)
+                            foreach (string item in stat)
                             {
-                                string l = j;
 
-                                if (num == stat.Count)
+                                if (counter == stat.Count)
                                     seperator = "";
 
                                 if (y >= (double)page.Height - 55)
@@ -1474,7 +1459,7 @@ namespace CWHR.Forms
                                     y = 35;
                                 }
 
-                                string stringItem = appControl.TitleCaseString(l) + seperator;
+                                string stringItem = appControl.TitleCaseString(item) + seperator;
 
                                 if (outputStringSize.Width +
                                     gfx.MeasureString(stringItem, bodyFont).Width >
@@ -1492,7 +1477,7 @@ namespace CWHR.Forms
                                     outputStringSize = gfx.MeasureString(outputString, bodyFont);
                                 }
 
-                                num++;
+                                counter++;
                             }
 
                             if (outputString != "")
@@ -1538,17 +1523,16 @@ namespace CWHR.Forms
                         string header = "";
                         
                         // Weighted files have eight columns and unweighted files five. They must
-                        // stay aligned with the csvLine order built at 411.
+                        // stay aligned with the csvLine order built in the species loop.
                         if(weighted == true)
                             header = "CWHR_ID, NAME, C1_RTG, C2_RTG, RTG_DIF, C1_WTD_AVG, C2_WTD_AVG, WTD_AVG_DIF";
                         else
                             header = "CWHR_ID, NAME, C1_AVG, C2_AVG, AVG_DIF";
                         file.WriteLine(header);
 
-                        foreach (string i in csvLines)
+                        foreach (string line in csvLines)
                         {
-                            string f = i;
-                            file.WriteLine(f);
+                            file.WriteLine(line);
                         }
                     }
 
@@ -1665,7 +1649,7 @@ namespace CWHR.Forms
                 
             // Both branches give the same value, because productVal is already 0 whenever all
             // three ratings are 0.
-            if ((double)productVal == 0 && (rValue == 0.0 && cValue == 0.0 && fValue == 0.0))
+            if (productVal == 0 && (rValue == 0.0 && cValue == 0.0 && fValue == 0.0))
                 val = 0.0;
             else
             {
@@ -2077,18 +2061,16 @@ namespace CWHR.Forms
             habStageDictC2.Clear();
             foreach (var key in habStageDictC1.Keys)
             {
-                var h = key;
                 // A new list is created for each key so that later edits to C2 stages do not
                 // change C1.
-                habStageDictC2.Add(h, new List<string>(habStageDictC1[h]));
+                habStageDictC2.Add(key, new List<string>(habStageDictC1[key]));
             }
 
             upDownDictC2.Clear();
             foreach (var key in upDownDictC1.Keys)
             {
-                var m = key;
                 var individualUpDown = new List<NumericUpDown>();
-                foreach (var item in upDownDictC1[m])
+                foreach (var item in upDownDictC1[key])
                 {
                     // New NumericUpDown controls are created instead of reusing the C1 ones,
                     // because a control can only have one parent. Only Name, Value, Bounds and
@@ -2100,7 +2082,7 @@ namespace CWHR.Forms
                     n.Font = item.Font;
                     individualUpDown.Add(n);
                 }
-                upDownDictC2.Add(m, new List<NumericUpDown>(individualUpDown));
+                upDownDictC2.Add(key, new List<NumericUpDown>(individualUpDown));
             }
             habStageConditionBox.SelectedIndex = 1;
         }
@@ -2161,9 +2143,9 @@ namespace CWHR.Forms
             {
                     // Only nodes whose names start with "e_" open the exclusion report.
                     // Substring(0, 2) throws for names shorter than two characters.
-                    if (tn.Name.ToString().Substring(0, 2) == "e_")
+                    if (tn.Name.Substring(0, 2) == "e_")
                     {
-                        appControl.openForm("potentialExclusionReport", "multi", new[] { tn.Name.ToString(), tn.Text.ToString() });
+                        appControl.openForm("potentialExclusionReport", "multi", new[] { tn.Name, tn.Text });
                     }
             }
         }

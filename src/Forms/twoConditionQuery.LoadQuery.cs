@@ -26,7 +26,7 @@ namespace CWHR.Forms
 
                 if (fileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    fullPath = fileDialog.FileName.ToString();
+                    fullPath = fileDialog.FileName;
                 }
             }
 
@@ -43,89 +43,89 @@ namespace CWHR.Forms
                     // fetched while loading.
                     doc.XmlResolver = null;
                     doc.Load(fullPath);
-                    XmlElement docs = doc.DocumentElement;
+                    XmlElement root = doc.DocumentElement;
 
                     //Condition 1
-                    XmlNodeList n_loc_c1 = docs.GetElementsByTagName("LOCC1");
+                    XmlNodeList n_loc_c1 = root.GetElementsByTagName("LOCC1");
                     // Indexing [0] on a missing tag gives null, and the InnerText read below then
                     // throws into the catch, so every tag, including both toggles, must be present
                     // even when its text is empty.
                     XmlNode loc_c1 = n_loc_c1[0];
 
-                    XmlNodeList n_checkedHabNodes_c1 = docs.GetElementsByTagName("HABC1");
+                    XmlNodeList n_checkedHabNodes_c1 = root.GetElementsByTagName("HABC1");
                     XmlNode checkedHabNodes_c1 = n_checkedHabNodes_c1[0];
 
-                    XmlNodeList n_habSuitCombo_c1 = docs.GetElementsByTagName("HABTHRESHC1");
+                    XmlNodeList n_habSuitCombo_c1 = root.GetElementsByTagName("HABTHRESHC1");
                     XmlNode habSuitCombo_c1 = n_habSuitCombo_c1[0];
 
-                    XmlNodeList h_stageToggle = docs.GetElementsByTagName("HABSTAGESTOGGLE");
-                    XmlNode stageToggle = h_stageToggle[0];
+                    XmlNodeList n_stageToggle = root.GetElementsByTagName("HABSTAGESTOGGLE");
+                    XmlNode stageToggle = n_stageToggle[0];
 
-                    XmlNodeList n_habStage_c1 = docs.GetElementsByTagName("HABSTAGESC1");
+                    XmlNodeList n_habStage_c1 = root.GetElementsByTagName("HABSTAGESC1");
                     XmlNode habStage_c1 = n_habStage_c1[0];
 
-                    XmlNodeList n_habStageWeight_c1 = docs.GetElementsByTagName("HABSTAGEWEIGHTC1");
+                    XmlNodeList n_habStageWeight_c1 = root.GetElementsByTagName("HABSTAGEWEIGHTC1");
                     XmlNode habStageWeight_c1 = n_habStageWeight_c1[0];
 
-                    XmlNodeList h_weightToggle = docs.GetElementsByTagName("HABSTAGEWEIGHTTOGGLE");
-                    XmlNode weightToggle = h_weightToggle[0];
+                    XmlNodeList n_weightToggle = root.GetElementsByTagName("HABSTAGEWEIGHTTOGGLE");
+                    XmlNode weightToggle = n_weightToggle[0];
 
-                    XmlNodeList n_checkedElemNodes_c1 = docs.GetElementsByTagName("ELEMC1");
+                    XmlNodeList n_checkedElemNodes_c1 = root.GetElementsByTagName("ELEMC1");
                     XmlNode checkedElemNodes_c1 = n_checkedElemNodes_c1[0];
 
-                    XmlNodeList n_elemSuitCombo_c1 = docs.GetElementsByTagName("ELEMTHRESHC1");
+                    XmlNodeList n_elemSuitCombo_c1 = root.GetElementsByTagName("ELEMTHRESHC1");
                     XmlNode elemSuitCombo_c1 = n_elemSuitCombo_c1[0];
 
-                    XmlNodeList n_spec_c1 = docs.GetElementsByTagName("SPECC1");
+                    XmlNodeList n_spec_c1 = root.GetElementsByTagName("SPECC1");
                     XmlNode spec_c1 = n_spec_c1[0];
 
-                    XmlNodeList n_ss_c1 = docs.GetElementsByTagName("STATC1");
+                    XmlNodeList n_ss_c1 = root.GetElementsByTagName("STATC1");
                     XmlNode ss_c1 = n_ss_c1[0];
 
-                    XmlNodeList n_os_c1 = docs.GetElementsByTagName("OSTATC1");
+                    XmlNodeList n_os_c1 = root.GetElementsByTagName("OSTATC1");
                     XmlNode os_c1 = n_os_c1[0];
 
-                    XmlNodeList n_hs_c1 = docs.GetElementsByTagName("SEASHC1");
+                    XmlNodeList n_hs_c1 = root.GetElementsByTagName("SEASHC1");
                     XmlNode hs_c1 = n_hs_c1[0];
 
-                    XmlNodeList n_ls_c1 = docs.GetElementsByTagName("SEASLC1");
+                    XmlNodeList n_ls_c1 = root.GetElementsByTagName("SEASLC1");
                     XmlNode ls_c1 = n_ls_c1[0];
 
                     //Condition 2
-                    XmlNodeList n_loc_c2 = docs.GetElementsByTagName("LOCC2");
+                    XmlNodeList n_loc_c2 = root.GetElementsByTagName("LOCC2");
                     XmlNode loc_c2 = n_loc_c2[0];
 
-                    XmlNodeList n_checkedHabNodes_c2 = docs.GetElementsByTagName("HABC2");
+                    XmlNodeList n_checkedHabNodes_c2 = root.GetElementsByTagName("HABC2");
                     XmlNode checkedHabNodes_c2 = n_checkedHabNodes_c2[0];
 
-                    XmlNodeList n_habSuitCombo_c2 = docs.GetElementsByTagName("HABTHRESHC2");
+                    XmlNodeList n_habSuitCombo_c2 = root.GetElementsByTagName("HABTHRESHC2");
                     XmlNode habSuitCombo_c2 = n_habSuitCombo_c2[0];
 
-                    XmlNodeList n_habStage_c2 = docs.GetElementsByTagName("HABSTAGESC2");
+                    XmlNodeList n_habStage_c2 = root.GetElementsByTagName("HABSTAGESC2");
                     XmlNode habStage_c2 = n_habStage_c2[0];
 
-                    XmlNodeList n_habStageWeight_c2 = docs.GetElementsByTagName("HABSTAGEWEIGHTC2");
+                    XmlNodeList n_habStageWeight_c2 = root.GetElementsByTagName("HABSTAGEWEIGHTC2");
                     XmlNode habStageWeight_c2 = n_habStageWeight_c2[0];
 
-                    XmlNodeList n_checkedElemNodes_c2 = docs.GetElementsByTagName("ELEMC2");
+                    XmlNodeList n_checkedElemNodes_c2 = root.GetElementsByTagName("ELEMC2");
                     XmlNode checkedElemNodes_c2 = n_checkedElemNodes_c2[0];
 
-                    XmlNodeList n_elemSuitCombo_c2 = docs.GetElementsByTagName("ELEMTHRESHC2");
+                    XmlNodeList n_elemSuitCombo_c2 = root.GetElementsByTagName("ELEMTHRESHC2");
                     XmlNode elemSuitCombo_c2 = n_elemSuitCombo_c2[0];
 
-                    XmlNodeList n_spec_c2 = docs.GetElementsByTagName("SPECC2");
+                    XmlNodeList n_spec_c2 = root.GetElementsByTagName("SPECC2");
                     XmlNode spec_c2 = n_spec_c2[0];
 
-                    XmlNodeList n_ss_c2 = docs.GetElementsByTagName("STATC2");
+                    XmlNodeList n_ss_c2 = root.GetElementsByTagName("STATC2");
                     XmlNode ss_c2 = n_ss_c2[0];
 
-                    XmlNodeList n_os_c2 = docs.GetElementsByTagName("OSTATC2");
+                    XmlNodeList n_os_c2 = root.GetElementsByTagName("OSTATC2");
                     XmlNode os_c2 = n_os_c2[0];
 
-                    XmlNodeList n_hs_c2 = docs.GetElementsByTagName("SEASHC2");
+                    XmlNodeList n_hs_c2 = root.GetElementsByTagName("SEASHC2");
                     XmlNode hs_c2 = n_hs_c2[0];
 
-                    XmlNodeList n_ls_c2 = docs.GetElementsByTagName("SEASLC2");
+                    XmlNodeList n_ls_c2 = root.GetElementsByTagName("SEASLC2");
                     XmlNode ls_c2 = n_ls_c2[0];
 
                     //Get xml contents
@@ -165,10 +165,9 @@ namespace CWHR.Forms
                         // parameters[1].
                         foreach (string item in loc_c1_text.Split('|'))
                         {
-                            string current = item;
-                            if (current != "")
+                            if (item != "")
                             {
-                                string[] parameters = current.Split(',');
+                                string[] parameters = item.Split(',');
                                 customControls.listItem newItem = new customControls.listItem();
                                 newItem.Text = parameters[0];
                                 newItem.Value = parameters[1];
@@ -181,19 +180,17 @@ namespace CWHR.Forms
                     {
                         foreach (string item in checkedHabNodes_c1_text.Split('|'))
                         {
-                            string currentNode = item;
-                            if (currentNode != "")
+                            if (item != "")
                             {
                                 // Nodes are found by key anywhere in the tree; each match is
                                 // checked, which raises the check handler and cascades to its
                                 // children.
-                                TreeNode[] nodes = habTreeViewC1.Nodes.Find(currentNode, true);
+                                TreeNode[] nodes = habTreeViewC1.Nodes.Find(item, true);
 
                                 foreach (TreeNode node in nodes)
                                 {
-                                    TreeNode cNode = node;
-                                    cNode.Checked = true;
-                                    expandAllParents(cNode);
+                                    node.Checked = true;
+                                    expandAllParents(node);
                                 }
                             }
                         }
@@ -210,8 +207,7 @@ namespace CWHR.Forms
                         int count = 0;
                         foreach (ComboBox box in habThreshCombos_c1)
                         {
-                            ComboBox current = box;
-                            current.SelectedIndex = Convert.ToInt32(holder[count]);
+                            box.SelectedIndex = Convert.ToInt32(holder[count]);
                             count++;
                         }
                     }
@@ -224,20 +220,18 @@ namespace CWHR.Forms
                     {
                         foreach (string item in habStage_c1_text.Split('|'))
                         {
-                            string current = item;
                             // Each entry is "habitat-stage,stage,..."; a habitat name containing
                             // '-' would be split wrongly. Unlike the other lists, an empty piece
                             // here throws on holder1[1].
-                            string[] holder1 = current.Split('-');
+                            string[] holder1 = item.Split('-');
                             if (holder1[0] != "")
                             {
                                 List<string> filterList = new List<string>();
                                 foreach (string filter in holder1[1].Split(','))
                                 {
-                                    string currentFilter = filter;
-                                    if (currentFilter != "")
+                                    if (filter != "")
                                     {
-                                        filterList.Add(currentFilter);
+                                        filterList.Add(filter);
                                     }
                                 }
 
@@ -252,13 +246,12 @@ namespace CWHR.Forms
                     {
                         foreach (string item in habStageWeight_c1_text.Split('|'))
                         {
-                            string current = item;
-                            if (current != "")
+                            if (item != "")
                             {
                                 // Each entry is "habitat-name,value,x,y,width,height~..."; the
                                 // spin boxes are rebuilt with their saved bounds but are not added
                                 // to any control here.
-                                string[] holder1 = current.Split('-');
+                                string[] holder1 = item.Split('-');
 
                                 if (!upDownDictC1.ContainsKey(holder1[0]))
                                 {
@@ -267,14 +260,13 @@ namespace CWHR.Forms
 
                                 foreach (string updownitem in holder1[1].Split('~'))
                                 {
-                                    string currentupdown = updownitem;
-                                    if (currentupdown != "")
+                                    if (updownitem != "")
                                     {
-                                        string[] holder2 = currentupdown.Split(',');
+                                        string[] holder2 = updownitem.Split(',');
                                         NumericUpDown upDown = new NumericUpDown()
                                         {
                                             Name = holder2[0],
-                                            Value = (decimal)Convert.ToInt32(holder2[1]),
+                                            Value = Convert.ToInt32(holder2[1]),
                                             Font = this.font
                                         };
                                         upDown.SetBounds(Convert.ToInt32(holder2[2]), Convert.ToInt32(holder2[3]), Convert.ToInt32(holder2[4]), Convert.ToInt32(holder2[5]));
@@ -292,16 +284,14 @@ namespace CWHR.Forms
                     {
                         foreach (string item in checkedElemNodes_c1_text.Split('|'))
                         {
-                            string currentNode = item;
-                            if (currentNode != "")
+                            if (item != "")
                             {
-                                TreeNode[] nodes = elemTreeViewC1.Nodes.Find(currentNode, true);
+                                TreeNode[] nodes = elemTreeViewC1.Nodes.Find(item, true);
 
                                 foreach (TreeNode node in nodes)
                                 {
-                                    TreeNode cNode = node;
-                                    cNode.Checked = true;
-                                    expandAllParents(cNode);
+                                    node.Checked = true;
+                                    expandAllParents(node);
                                 }
                             }
                         }
@@ -315,8 +305,7 @@ namespace CWHR.Forms
                         int count = 0;
                         foreach (ComboBox box in elemThreshCombos_c1)
                         {
-                            ComboBox current = box;
-                            current.SelectedIndex = Convert.ToInt32(holder[count]);
+                            box.SelectedIndex = Convert.ToInt32(holder[count]);
                             count++;
                         }
                     }
@@ -325,10 +314,9 @@ namespace CWHR.Forms
                     {
                         foreach (string item in spec_c1_text.Split('|'))
                         {
-                            string current = item;
-                            if (current != "")
+                            if (item != "")
                             {
-                                string[] parameters = current.Split(',');
+                                string[] parameters = item.Split(',');
                                 customControls.listItem newItem = new customControls.listItem();
                                 newItem.Text = parameters[0];
                                 newItem.Value = parameters[1];
@@ -342,13 +330,12 @@ namespace CWHR.Forms
                         string[] holder = ss_c1_text.Split('|');
                         // Cast throws if the group holds any control other than a CheckBox; flags
                         // are restored by position like the threshold combos.
-                        IEnumerable<CheckBox> checkedBoxes = ss_groupBox_C1.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = ss_groupBox_C1.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }
@@ -356,13 +343,12 @@ namespace CWHR.Forms
                     if (os_c1_text != "")
                     {
                         string[] holder = os_c1_text.Split('|');
-                        IEnumerable<CheckBox> checkedBoxes = os_groupBox_C1.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = os_groupBox_C1.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }
@@ -370,13 +356,12 @@ namespace CWHR.Forms
                     if (hs_c1_text != "")
                     {
                         string[] holder = hs_c1_text.Split('|');
-                        IEnumerable<CheckBox> checkedBoxes = habitatSeasonBox_C1.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = habitatSeasonBox_C1.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }
@@ -384,13 +369,12 @@ namespace CWHR.Forms
                     if (ls_c1_text != "")
                     {
                         string[] holder = ls_c1_text.Split('|');
-                        IEnumerable<CheckBox> checkedBoxes = locationSeasonBox_C1.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = locationSeasonBox_C1.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }
@@ -400,10 +384,9 @@ namespace CWHR.Forms
                     {
                         foreach (string item in loc_c2_text.Split('|'))
                         {
-                            string current = item;
-                            if (current != "")
+                            if (item != "")
                             {
-                                string[] parameters = current.Split(',');
+                                string[] parameters = item.Split(',');
                                 customControls.listItem newItem = new customControls.listItem();
                                 newItem.Text = parameters[0];
                                 newItem.Value = parameters[1];
@@ -416,16 +399,14 @@ namespace CWHR.Forms
                     {
                         foreach (string item in checkedHabNodes_c2_text.Split('|'))
                         {
-                            string currentNode = item;
-                            if (currentNode != "")
+                            if (item != "")
                             {
-                                TreeNode[] nodes = habTreeViewC2.Nodes.Find(currentNode, true);
+                                TreeNode[] nodes = habTreeViewC2.Nodes.Find(item, true);
 
                                 foreach (TreeNode node in nodes)
                                 {
-                                    TreeNode cNode = node;
-                                    cNode.Checked = true;
-                                    expandAllParents(cNode);
+                                    node.Checked = true;
+                                    expandAllParents(node);
                                 }
                             }
                         }
@@ -439,8 +420,7 @@ namespace CWHR.Forms
                         int count = 0;
                         foreach (ComboBox box in habThreshCombos_c2)
                         {
-                            ComboBox current = box;
-                            current.SelectedIndex = Convert.ToInt32(holder[count]);
+                            box.SelectedIndex = Convert.ToInt32(holder[count]);
                             count++;
                         }
                     }
@@ -449,17 +429,15 @@ namespace CWHR.Forms
                     {
                         foreach (string item in habStage_c2_text.Split('|'))
                         {
-                            string current = item;
-                            string[] holder1 = current.Split('-');
+                            string[] holder1 = item.Split('-');
                             if (holder1[0] != "")
                             {
                                 List<string> filterList = new List<string>();
                                 foreach (string filter in holder1[1].Split(','))
                                 {
-                                    string currentFilter = filter;
-                                    if (currentFilter != "")
+                                    if (filter != "")
                                     {
-                                        filterList.Add(currentFilter);
+                                        filterList.Add(filter);
                                     }
                                 }
 
@@ -472,10 +450,9 @@ namespace CWHR.Forms
                     {
                         foreach (string item in habStageWeight_c2_text.Split('|'))
                         {
-                            string current = item;
-                            if (current != "")
+                            if (item != "")
                             {
-                                string[] holder1 = current.Split('-');
+                                string[] holder1 = item.Split('-');
 
                                 if (!upDownDictC2.ContainsKey(holder1[0]))
                                 {
@@ -484,14 +461,13 @@ namespace CWHR.Forms
 
                                 foreach (string updownitem in holder1[1].Split('~'))
                                 {
-                                    string currentupdown = updownitem;
-                                    if (currentupdown != "")
+                                    if (updownitem != "")
                                     {
-                                        string[] holder2 = currentupdown.Split(',');
+                                        string[] holder2 = updownitem.Split(',');
                                         NumericUpDown upDown = new NumericUpDown()
                                         {
                                             Name = holder2[0],
-                                            Value = (decimal)Convert.ToInt32(holder2[1]),
+                                            Value = Convert.ToInt32(holder2[1]),
                                             Font = this.font
                                         };
                                         upDown.SetBounds(Convert.ToInt32(holder2[2]), Convert.ToInt32(holder2[3]), Convert.ToInt32(holder2[4]), Convert.ToInt32(holder2[5]));
@@ -507,16 +483,14 @@ namespace CWHR.Forms
                     {
                         foreach (string item in checkedElemNodes_c2_text.Split('|'))
                         {
-                            string currentNode = item;
-                            if (currentNode != "")
+                            if (item != "")
                             {
-                                TreeNode[] nodes = elemTreeViewC2.Nodes.Find(currentNode, true);
+                                TreeNode[] nodes = elemTreeViewC2.Nodes.Find(item, true);
 
                                 foreach (TreeNode node in nodes)
                                 {
-                                    TreeNode cNode = node;
-                                    cNode.Checked = true;
-                                    expandAllParents(cNode);
+                                    node.Checked = true;
+                                    expandAllParents(node);
                                 }
                             }
                         }
@@ -530,8 +504,7 @@ namespace CWHR.Forms
                         int count = 0;
                         foreach (ComboBox box in elemThreshCombos_c2)
                         {
-                            ComboBox current = box;
-                            current.SelectedIndex = Convert.ToInt32(holder[count]);
+                            box.SelectedIndex = Convert.ToInt32(holder[count]);
                             count++;
                         }
                     }
@@ -540,10 +513,9 @@ namespace CWHR.Forms
                     {
                         foreach (string item in spec_c2_text.Split('|'))
                         {
-                            string current = item;
-                            if (current != "")
+                            if (item != "")
                             {
-                                string[] parameters = current.Split(',');
+                                string[] parameters = item.Split(',');
                                 customControls.listItem newItem = new customControls.listItem();
                                 newItem.Text = parameters[0];
                                 newItem.Value = parameters[1];
@@ -555,13 +527,12 @@ namespace CWHR.Forms
                     if (ss_c2_text != "")
                     {
                         string[] holder = ss_c2_text.Split('|');
-                        IEnumerable<CheckBox> checkedBoxes = ss_groupBox_C2.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = ss_groupBox_C2.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }
@@ -569,13 +540,12 @@ namespace CWHR.Forms
                     if (os_c2_text != "")
                     {
                         string[] holder = os_c2_text.Split('|');
-                        IEnumerable<CheckBox> checkedBoxes = os_groupBox_C2.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = os_groupBox_C2.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }
@@ -583,13 +553,12 @@ namespace CWHR.Forms
                     if (hs_c2_text != "")
                     {
                         string[] holder = hs_c2_text.Split('|');
-                        IEnumerable<CheckBox> checkedBoxes = habitatSeasonBox_C2.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = habitatSeasonBox_C2.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }
@@ -597,13 +566,12 @@ namespace CWHR.Forms
                     if (ls_c2_text != "")
                     {
                         string[] holder = ls_c2_text.Split('|');
-                        IEnumerable<CheckBox> checkedBoxes = locationSeasonBox_C2.Controls.Cast<CheckBox>();
+                        IEnumerable<CheckBox> checkBoxes = locationSeasonBox_C2.Controls.Cast<CheckBox>();
 
                         int count = 0;
-                        foreach (CheckBox item in checkedBoxes)
+                        foreach (CheckBox item in checkBoxes)
                         {
-                            CheckBox current = item;
-                            current.Checked = Convert.ToBoolean(holder[count]);
+                            item.Checked = Convert.ToBoolean(holder[count]);
                             count++;
                         }
                     }

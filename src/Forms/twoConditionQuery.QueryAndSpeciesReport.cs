@@ -92,24 +92,17 @@ namespace CWHR.Forms
 			}
 
 			//reset output string
-			string storedLocsBecauseDirectReflectionDoesntWorkInVisualBasic = "storedLocs" + condition;
 			// Fetches the private per-condition list fields by name ("storedLocsC1",
 			// "storedLocsC2", ...). A field renamed without this suffix pattern makes InvokeMember
 			// throw here. The lists are then cleared and refilled in place, so the form's own
 			// fields receive the new values.
-			List<string> storedLocs = (List<string>)this.GetType().InvokeMember(storedLocsBecauseDirectReflectionDoesntWorkInVisualBasic, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
-			string storedHabsBecauseDirectReflectionDoesntWorkInVisualBasic = "storedHabs" + condition;
-			List<string> storedHabs = (List<string>)this.GetType().InvokeMember(storedHabsBecauseDirectReflectionDoesntWorkInVisualBasic, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
-			string storedElemsBecauseDirectReflectionDoesntWorkInVisualBasic = "storedElems" + condition;
-			List<string> storedElems = (List<string>)this.GetType().InvokeMember(storedElemsBecauseDirectReflectionDoesntWorkInVisualBasic, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
-			string storedSpecsBecauseDirectReflectionDoesntWorkInVisualBasic = "storedSpecs" + condition;
-			List<string> storedSpecs = (List<string>)this.GetType().InvokeMember(storedSpecsBecauseDirectReflectionDoesntWorkInVisualBasic, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
-			string storedStatusBecauseDirectReflectionDoesntWorkInVisualBasic = "storedStatus" + condition;
-			List<string> storedStatus = (List<string>)this.GetType().InvokeMember(storedStatusBecauseDirectReflectionDoesntWorkInVisualBasic, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
-			string storedLocSeasBecauseDirectReflectionDoesntWorkInVisualBasic = "storedLocSeas" + condition;
-			List<string> storedLocSeas = (List<string>)this.GetType().InvokeMember(storedLocSeasBecauseDirectReflectionDoesntWorkInVisualBasic, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
-			string storedHabSeasBecauseDirectReflectionDoesntWorkInVisualBasic = "storedHabSeas" + condition;
-			List<string> storedHabSeas = (List<string>)this.GetType().InvokeMember(storedHabSeasBecauseDirectReflectionDoesntWorkInVisualBasic, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
+			List<string> storedLocs = (List<string>)this.GetType().InvokeMember("storedLocs" + condition, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
+			List<string> storedHabs = (List<string>)this.GetType().InvokeMember("storedHabs" + condition, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
+			List<string> storedElems = (List<string>)this.GetType().InvokeMember("storedElems" + condition, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
+			List<string> storedSpecs = (List<string>)this.GetType().InvokeMember("storedSpecs" + condition, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
+			List<string> storedStatus = (List<string>)this.GetType().InvokeMember("storedStatus" + condition, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
+			List<string> storedLocSeas = (List<string>)this.GetType().InvokeMember("storedLocSeas" + condition, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
+			List<string> storedHabSeas = (List<string>)this.GetType().InvokeMember("storedHabSeas" + condition, BindingFlags.NonPublic | BindingFlags.GetField | BindingFlags.Instance, null, this, null);
 
 			string report = "";
 			string elemReportString = "";
@@ -784,7 +777,7 @@ namespace CWHR.Forms
                 double col4 = x2 - ((x2 - x) / 4) + 40;
 
                 //Draw header
-                XImage img = (XImage)CWHR.Properties.Resources.la_sci_sn_california_department_of_fish_and_wi_001;
+                XImage img = CWHR.Properties.Resources.la_sci_sn_california_department_of_fish_and_wi_001;
                 // The logo is drawn at a fixed point, independent of the margins, above the
                 // centred title lines.
                 gfx.DrawImage(img, new XPoint(75, 45));
@@ -851,10 +844,9 @@ namespace CWHR.Forms
                 bw.ReportProgress(combined.Count());
 
                 //Species loop
-                foreach (string s in combined)
+                foreach (string line in combined)
                 {
 
-                    string line = s;
                     if (bw.CancellationPending)
                     {
                         // Cancelling does not leave the loop. The remaining lines are iterated but
@@ -900,7 +892,7 @@ namespace CWHR.Forms
                             string csvLine = "";
 
                             //Fill out if an included species
-                            if (C1.Contains(s))
+                            if (C1.Contains(line))
                             {
                                 gfx.DrawString("X", regFont, XBrushes.Black, new XRect(40, y, 30, 8), XStringFormats.TopLeft);
                                 csvLine += "X,";
@@ -911,7 +903,7 @@ namespace CWHR.Forms
                             }
 
                             //Fill out if an included species
-                            if (C2.Contains(s))
+                            if (C2.Contains(line))
                             {
                                 gfx.DrawString("X", regFont, XBrushes.Black, new XRect(55, y, 30, 8), XStringFormats.TopLeft);
                                 csvLine += "X,";
@@ -921,9 +913,9 @@ namespace CWHR.Forms
                                 csvLine += ",";
                             }
 
-                            // Field 1 (ID) is written before field 0 (name) to match the header
-                            // order at line 901. Fields are joined without quoting, so the row has
-                            // 19 columns only if no field itself holds a comma.
+                            // Field 1 (ID) is written before field 0 (name) to match the order of
+                            // the CSV header written below. Fields are joined without quoting, so
+                            // the row has 19 columns only if no field itself holds a comma.
                             csvLine += subs[1] + "," + subs[0] + "," + subs[2] + "," + subs[3] + "," + subs[4] + "," + subs[5] + "," + subs[6] + "," + subs[7] + "," + subs[8] + "," + subs[9] + "," + subs[10] + "," + subs[11] + "," + subs[12] + "," + subs[13] + "," + subs[14] + "," + subs[15] + "," + subs[16];
 
                             //Add to csv writer list
@@ -1098,9 +1090,8 @@ namespace CWHR.Forms
                                 int counter = 1;
                                 string spacer = ", ";
                                 bw.ReportProgress(locs.Count);
-                                foreach (string l in locs)
+                                foreach (string loc in locs)
                                 {
-                                    string i = l;
                                     bw.ReportProgress(-1);
                                     // The last item gets no trailing ", " separator.
                                     if (counter == locs.Count) spacer = "";
@@ -1112,7 +1103,7 @@ namespace CWHR.Forms
                                         pageList.Add(gfx);
                                         y = 35;
                                     }
-                                    string newLocString = appControl.TitleCaseString(i) + spacer;
+                                    string newLocString = appControl.TitleCaseString(loc) + spacer;
                                     // The usable line width is x2 - (x + 20), which is 505 points
                                     // for a 595-point page. An item that does not fit flushes the
                                     // text built so far and starts a new line. An item wider than
@@ -1184,9 +1175,8 @@ namespace CWHR.Forms
                             {
                                 int counter = 1;
                                 string spacer = ", ";
-                                foreach (string l in locSeas)
+                                foreach (string locSeason in locSeas)
                                 {
-                                    string i = l;
                                     if (counter == locSeas.Count) spacer = "";
                                     if (y >= page.Height - 55)
                                     {
@@ -1194,7 +1184,7 @@ namespace CWHR.Forms
                                         pageList.Add(gfx);
                                         y = 35;
                                     }
-                                    string newLocString = appControl.TitleCaseString(i) + spacer;
+                                    string newLocString = appControl.TitleCaseString(locSeason) + spacer;
                                     if (currentSize.Width + gfx.MeasureString(newLocString, regFont).Width > x2 - (x + 20))
                                     {
                                         gfx.DrawString(locString, regFont, XBrushes.Black, new XRect(x + 20, y, x2, 8), XStringFormats.TopLeft);
@@ -1268,9 +1258,8 @@ namespace CWHR.Forms
                                 int counter = 1;
                                 string spacer = ", ";
                                 bw.ReportProgress(habs.Count);
-                                foreach (string l in habs)
+                                foreach (string hab in habs)
                                 {
-                                    string i = l;
                                     bw.ReportProgress(-1);
                                     if (counter == habs.Count) spacer = "";
                                     if (y >= page.Height - 55)
@@ -1284,16 +1273,16 @@ namespace CWHR.Forms
                                     // index throws. The key looks up that habitat's selected
                                     // stages. Stages are shown in parentheses only when the key
                                     // exists and its list is not empty.
-                                    if (habStageDict.Keys.Contains(i.Split(',')[1]))
+                                    if (habStageDict.Keys.Contains(hab.Split(',')[1]))
                                     {
-                                        if (habStageDict[i.Split(',')[1]].Count > 0)
+                                        if (habStageDict[hab.Split(',')[1]].Count > 0)
                                         {
-                                            stageString =  " (" + string.Join(", ", habStageDict[i.Split(',')[1]]) + ")";
+                                            stageString =  " (" + string.Join(", ", habStageDict[hab.Split(',')[1]]) + ")";
                                         }
                                     }
                                         // Only the part before the comma is shown, in title case,
                                         // followed by any stage list.
-                                        string newHabString = appControl.TitleCaseString(i.Split(',')[0]) + stageString + spacer;
+                                        string newHabString = appControl.TitleCaseString(hab.Split(',')[0]) + stageString + spacer;
                                     if (currentSize.Width + gfx.MeasureString(newHabString, regFont).Width > x2 - (x + 20))
                                     {
                                         gfx.DrawString(habString, regFont, XBrushes.Black, new XRect(x + 20, y, x2, 8), XStringFormats.TopLeft);
@@ -1385,9 +1374,8 @@ namespace CWHR.Forms
                             {
                                 int counter = 1;
                                 string spacer = ", ";
-                                foreach (string l in habSeas)
+                                foreach (string habSeason in habSeas)
                                 {
-                                    string i = l;
                                     if (counter == habSeas.Count) spacer = "";
                                     if (y >= page.Height - 55)
                                     {
@@ -1395,7 +1383,7 @@ namespace CWHR.Forms
                                         pageList.Add(gfx);
                                         y = 35;
                                     }
-                                    string newHabString = appControl.TitleCaseString(i) + spacer;
+                                    string newHabString = appControl.TitleCaseString(habSeason) + spacer;
                                     if (currentSize.Width + gfx.MeasureString(newHabString, regFont).Width > x2 - (x + 20))
                                     {
                                         gfx.DrawString(habString, regFont, XBrushes.Black, new XRect(x + 20, y, x2, 8), XStringFormats.TopLeft);
@@ -1468,9 +1456,8 @@ namespace CWHR.Forms
                                 int counter = 1;
                                 string spacer = ", ";
                                 bw.ReportProgress(elems.Count);
-                                foreach (string l in elems)
+                                foreach (string elem in elems)
                                 {
-                                    string i = l;
                                     bw.ReportProgress(-1);
                                     if (counter == elems.Count) spacer = "";
                                     if (y >= page.Height - 55)
@@ -1479,7 +1466,7 @@ namespace CWHR.Forms
                                         pageList.Add(gfx);
                                         y = 35;
                                     }
-                                    string newElemString = appControl.TitleCaseString(i) + spacer;
+                                    string newElemString = appControl.TitleCaseString(elem) + spacer;
                                     if (currentSize.Width + gfx.MeasureString(newElemString, regFont).Width > x2 - (x + 20))
                                     {
                                         gfx.DrawString(elemString, regFont, XBrushes.Black, new XRect(x + 20, y, x2, 8), XStringFormats.TopLeft);
@@ -1571,9 +1558,8 @@ namespace CWHR.Forms
                                 int counter = 1;
                                 string spacer = ", ";
                                 bw.ReportProgress(specs.Count);
-                                foreach (string l in specs)
+                                foreach (string spec in specs)
                                 {
-                                    string i = l;
                                     bw.ReportProgress(-1);
                                     if (counter == specs.Count) spacer = "";
                                     if (y >= page.Height - 55)
@@ -1582,7 +1568,7 @@ namespace CWHR.Forms
                                         pageList.Add(gfx);
                                         y = 35;
                                     }
-                                    string newSpecString = appControl.TitleCaseString(i) + spacer;
+                                    string newSpecString = appControl.TitleCaseString(spec) + spacer;
                                     if (currentSize.Width + gfx.MeasureString(newSpecString, regFont).Width > x2 - (x + 20))
                                     {
                                         gfx.DrawString(specString, regFont, XBrushes.Black, new XRect(x + 20, y, x2, 8), XStringFormats.TopLeft);
@@ -1637,9 +1623,8 @@ namespace CWHR.Forms
 
                                 int counter = 1;
                                 string spacer = ", ";
-                                foreach (string l in status)
+                                foreach (string stat in status)
                                 {
-                                    string i = l;
                                     if (counter == status.Count) spacer = "";
                                     if (y >= page.Height - 55)
                                     {
@@ -1647,7 +1632,7 @@ namespace CWHR.Forms
                                         pageList.Add(gfx);
                                         y = 35;
                                     }
-                                    string newSpecString = appControl.TitleCaseString(i) + spacer;
+                                    string newSpecString = appControl.TitleCaseString(stat) + spacer;
                                     if (currentSize.Width + gfx.MeasureString(newSpecString, regFont).Width > x2 - (x + 20))
                                     {
                                         gfx.DrawString(specString, regFont, XBrushes.Black, new XRect(x + 20, y, x2, 8), XStringFormats.TopLeft);
@@ -1702,10 +1687,9 @@ namespace CWHR.Forms
                         // status flags, and the origin.
                         streamWriter.WriteLine("C1, C2, ID, NAME, FED_END, FED_THR, CAL_END, CAL_THR, CAL_FU_PRO, CAL_PRO, CAL_SSC,FED_PR_END, FED_PR_THR, FED_CAN, BLM_SEN, FS_SEN, CDF_SEN, HARVEST, INTRO");
 
-                        foreach (string l in csvLines)
+                        foreach (string line in csvLines)
                         {
-                            string i = l;
-                            streamWriter.WriteLine(i);
+                            streamWriter.WriteLine(line);
                         }
                     }
                     finally
@@ -1717,13 +1701,13 @@ namespace CWHR.Forms
                     if (!bw.CancellationPending)
                     {
                         int counter = 1;
-                        foreach (XGraphics s in pageList)
+                        foreach (XGraphics g in pageList)
                         {
                             // Page numbers are drawn only now because the total page count is
                             // known only after every page exists. pageList holds one XGraphics per
                             // page in page order, so the counter gives "1/N", "2/N" and so on.
                             // Every page is assumed to have the first page's height.
-                            s.DrawString(counter.ToString() + "/" + pdf.PageCount.ToString(), regFont, XBrushes.Black, new XRect(0, page.Height - 40, page.Width, 9), XStringFormats.Center);
+                            g.DrawString(counter.ToString() + "/" + pdf.PageCount.ToString(), regFont, XBrushes.Black, new XRect(0, page.Height - 40, page.Width, 9), XStringFormats.Center);
                             counter++;
                         }
 

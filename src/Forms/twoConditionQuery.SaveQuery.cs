@@ -34,7 +34,7 @@ namespace CWHR.Forms
 
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    path = (dlg.FileName.ToString());
+                    path = dlg.FileName;
                 }
             }
             // A null path means the dialog was cancelled or closed, so nothing is collected and no
@@ -44,7 +44,7 @@ namespace CWHR.Forms
                 string location_list_c1 = "";
                 string habitatThreshList_c1 = "";
                 string currentHabitatitemsc1 = ""; // keeps track of current habitat items checked(stage1, stage2, stage3, stage4, stage5)
-                string current2HabitatItemsc1 = ""; // keeps track of the weights used (for each stage)
+                string habitatStageWeightsc1 = ""; // keeps track of the weights used (for each stage)
                 string elementThreshSelectionsc1 = "";
                 string spec_list_c1 = "";
                 string stateChecksc1 = "";
@@ -55,7 +55,7 @@ namespace CWHR.Forms
                 string location_list_c2 = "";
                 string habitatThreshList_c2 = "";
                 string currentHabitatitemsc2 = ""; // keeps track of current habitat items checked(stage1, stage2, stage3, stage4, stage5)
-                string current2HabitatItemsc2 = ""; // keeps track of the weights used (for each stage)
+                string habitatStageWeightsc2 = ""; // keeps track of the weights used (for each stage)
                 string elementThreshSelectionsc2 = "";
                 string spec_list_c2 = "";
                 string stateChecksc2 = "";
@@ -127,17 +127,16 @@ namespace CWHR.Forms
                     seasonLoChecksc1 += box.Checked + "|";
                 }
 
-                String temp, tempValue;
+                String tempValue;
                 foreach (var key in habStageDictC1.Keys)
                 {
-                    temp = key;
                     tempValue = "";
                     // Each habitat key becomes "key-" followed by its stage values, each with a
                     // trailing comma, and the entry ends with "|". Key "A" with stages 1 and 3
                     // gives "A-1,3,|". A key or value holding "-", "," or "|" would split wrongly
                     // when read back.
-                    currentHabitatitemsc1 += (temp + "-");
-                    foreach (var value in habStageDictC1[temp])
+                    currentHabitatitemsc1 += (key + "-");
+                    foreach (var value in habStageDictC1[key])
                     {
                         tempValue = tempValue + value + ",";
                     }
@@ -145,10 +144,9 @@ namespace CWHR.Forms
                 }
                 foreach (var key in upDownDictC1.Keys)
                 {
-                    temp = key;
                     tempValue = "";
-                    current2HabitatItemsc1 += (temp + "-");
-                    foreach (NumericUpDown nudv in upDownDictC1[temp])
+                    habitatStageWeightsc1 += (key + "-");
+                    foreach (NumericUpDown nudv in upDownDictC1[key])
                     {
                         // Each weight control is saved as name,value,x,y,width,height and closed
                         // with "~", so the loader can rebuild the control at its old position as
@@ -158,7 +156,7 @@ namespace CWHR.Forms
                                     + nudv.Bounds.X.ToString() + "," + nudv.Bounds.Y.ToString()
                                     + "," + nudv.Bounds.Width.ToString() + "," + nudv.Bounds.Height.ToString() + "~";
                     }
-                    current2HabitatItemsc1 += (tempValue + "|");
+                    habitatStageWeightsc1 += (tempValue + "|");
                 }
 
 
@@ -216,10 +214,9 @@ namespace CWHR.Forms
 
                 foreach (var key in habStageDictC2.Keys)
                 {
-                    temp = key;
                     tempValue = "";
-                    currentHabitatitemsc2 += (temp + "-");
-                    foreach (var value in habStageDictC2[temp])
+                    currentHabitatitemsc2 += (key + "-");
+                    foreach (var value in habStageDictC2[key])
                     {
                         tempValue = tempValue + value + ",";
                     }
@@ -227,21 +224,20 @@ namespace CWHR.Forms
                 }
                 foreach (var key in upDownDictC2.Keys)
                 {
-                    temp = key;
                     tempValue = "";
-                    current2HabitatItemsc2 += (temp + "-");
-                    foreach (NumericUpDown nudv in upDownDictC2[temp])
+                    habitatStageWeightsc2 += (key + "-");
+                    foreach (NumericUpDown nudv in upDownDictC2[key])
                     {
                         tempValue = tempValue + nudv.Name + "," + nudv.Value.ToString() + ","
                                     + nudv.Bounds.X.ToString() + "," + nudv.Bounds.Y.ToString()
                                     + "," + nudv.Bounds.Width.ToString() + "," + nudv.Bounds.Height.ToString() + "~";
                     }
-                    current2HabitatItemsc2 += (tempValue + "|");
+                    habitatStageWeightsc2 += (tempValue + "|");
                 }
 
                 // The stage toggle and the weight toggle are shared by both conditions, so they
                 // are written only once, inside the condition 1 block.
-                String newstagesbox = toggleStages.Checked.ToString();
+                String useStagesBox = toggleStages.Checked.ToString();
                 String useWeightsBox = checkBox1.Checked.ToString();
 
                 // The StreamWriter replaces any existing file at the path. The dialog's default
@@ -255,9 +251,9 @@ namespace CWHR.Forms
                     outputFile.WriteLine("<LOCC1>" + location_list_c1 + "</LOCC1>");//location
                     outputFile.WriteLine("<HABC1>" + selectedHabitatsC1 + "</HABC1>");//habitat
                     outputFile.WriteLine("<HABTHRESHC1>" + habitatThreshList_c1 + "</HABTHRESHC1>");//suitability
-                    outputFile.WriteLine("<HABSTAGESTOGGLE>" + newstagesbox + "</HABSTAGESTOGGLE>");
+                    outputFile.WriteLine("<HABSTAGESTOGGLE>" + useStagesBox + "</HABSTAGESTOGGLE>");
                     outputFile.WriteLine("<HABSTAGESC1>" + currentHabitatitemsc1 + "</HABSTAGESC1>"); //habitat stages
-                    outputFile.WriteLine("<HABSTAGEWEIGHTC1>" + current2HabitatItemsc1 + "</HABSTAGEWEIGHTC1>");//habitat stage weights
+                    outputFile.WriteLine("<HABSTAGEWEIGHTC1>" + habitatStageWeightsc1 + "</HABSTAGEWEIGHTC1>");//habitat stage weights
                     outputFile.WriteLine("<HABSTAGEWEIGHTTOGGLE>" + useWeightsBox + "</HABSTAGEWEIGHTTOGGLE>");
                     outputFile.WriteLine("<ELEMC1>" + selectedElementsC1 + "</ELEMC1>");//elements
                     outputFile.WriteLine("<ELEMTHRESHC1>" + elementThreshSelectionsc1 + "</ELEMTHRESHC1>");//element thresh.
@@ -272,7 +268,7 @@ namespace CWHR.Forms
                     outputFile.WriteLine("<HABTHRESHC2>" + habitatThreshList_c2 + "</HABTHRESHC2>");//suitability
 
                     outputFile.WriteLine("<HABSTAGESC2>" + currentHabitatitemsc2 + "</HABSTAGESC2>"); //habitat stages
-                    outputFile.WriteLine("<HABSTAGEWEIGHTC2>" + current2HabitatItemsc2 + "</HABSTAGEWEIGHTC2>");//habitat stage weights
+                    outputFile.WriteLine("<HABSTAGEWEIGHTC2>" + habitatStageWeightsc2 + "</HABSTAGEWEIGHTC2>");//habitat stage weights
 
                     outputFile.WriteLine("<ELEMC2>" + selectedElementsC2 + "</ELEMC2>");//elements
                     outputFile.WriteLine("<ELEMTHRESHC2>" + elementThreshSelectionsc2 + "</ELEMTHRESHC2>");//element thresh.

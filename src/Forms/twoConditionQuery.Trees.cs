@@ -84,24 +84,24 @@ namespace CWHR.Forms
 			{
 				if (habitat != "")
 				{					
-					string[] categoryArray = habitat.Split(new char[] { ',' });
-					System.Windows.Forms.TreeNode location = null;
-					if (categoryArray[1] == "TCO") location = cat_TCO;
-					else if (categoryArray[1] == "THW") location = cat_THW;
-					else if (categoryArray[1] == "ARI") location = cat_ARI;
-					else if (categoryArray[1] == "AAL") location = cat_AAL;
-					else if (categoryArray[1] == "AMA") location = cat_AMA;
-					else if (categoryArray[1] == "DTR") location = cat_DTR;
-					else if (categoryArray[1] == "DSH") location = cat_DSH;
-					else if (categoryArray[1] == "SCH") location = cat_SCH;
-					else if (categoryArray[1] == "SST") location = cat_SST;
-					else if (categoryArray[1] == "AGR") location = cat_AGR;
-					else if (categoryArray[1] == "ACR") location = cat_ACR;
-					else location = otherHabs;
+					string[] values = habitat.Split(new char[] { ',' });
+					System.Windows.Forms.TreeNode category = null;
+					if (values[1] == "TCO") category = cat_TCO;
+					else if (values[1] == "THW") category = cat_THW;
+					else if (values[1] == "ARI") category = cat_ARI;
+					else if (values[1] == "AAL") category = cat_AAL;
+					else if (values[1] == "AMA") category = cat_AMA;
+					else if (values[1] == "DTR") category = cat_DTR;
+					else if (values[1] == "DSH") category = cat_DSH;
+					else if (values[1] == "SCH") category = cat_SCH;
+					else if (values[1] == "SST") category = cat_SST;
+					else if (values[1] == "AGR") category = cat_AGR;
+					else if (values[1] == "ACR") category = cat_ACR;
+					else category = otherHabs;
 					System.Windows.Forms.TreeNode newHabitat = new System.Windows.Forms.TreeNode();
-					newHabitat.Text = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(categoryArray[0].ToLower());
-					newHabitat.Name = "h_" + categoryArray[2] + "," + categoryArray[3];
-					location.Nodes.Add(newHabitat);
+					newHabitat.Text = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(values[0].ToLower());
+					newHabitat.Name = "h_" + values[2] + "," + values[3];
+					category.Nodes.Add(newHabitat);
 				
 				}
 			}
@@ -154,21 +154,21 @@ namespace CWHR.Forms
 			{
 				if (element != "")
 				{
-					System.Windows.Forms.TreeNode location=null;
-					string[] categoryArray = element.Split(new char[] { ',' });
-					if (categoryArray[1] == "VEGETATIVE DIET ELEMENTS") location = vegDiet;
-					else if (categoryArray[1] == "ANIMAL DIET ELEMENTS") location = animalDiet;
-					else if (categoryArray[1] == "LIVE VEGETATIVE COVER") location = liveVeg;
-					else if (categoryArray[1] == "DEAD/DECADENT VEGETATIVE COVER") location = deadVeg;
-					else if (categoryArray[1] == "HABITAT EDGE ELEMENTS") location = habEdge;
-					else if (categoryArray[1] == "PHYSICAL ELEMENTS") location = physical;
-					else if (categoryArray[1] == "AQUATIC ELEMENTS") location = aquatic;
-					else if (categoryArray[1] == "HUMAN ELEMENTS") location = human;
+					System.Windows.Forms.TreeNode category=null;
+					string[] values = element.Split(new char[] { ',' });
+					if (values[1] == "VEGETATIVE DIET ELEMENTS") category = vegDiet;
+					else if (values[1] == "ANIMAL DIET ELEMENTS") category = animalDiet;
+					else if (values[1] == "LIVE VEGETATIVE COVER") category = liveVeg;
+					else if (values[1] == "DEAD/DECADENT VEGETATIVE COVER") category = deadVeg;
+					else if (values[1] == "HABITAT EDGE ELEMENTS") category = habEdge;
+					else if (values[1] == "PHYSICAL ELEMENTS") category = physical;
+					else if (values[1] == "AQUATIC ELEMENTS") category = aquatic;
+					else if (values[1] == "HUMAN ELEMENTS") category = human;
 					System.Windows.Forms.TreeNode newElm = new System.Windows.Forms.TreeNode();
-					newElm.Text = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(categoryArray[0].ToLower());
-					newElm.Name = "e_" + categoryArray[2]+","+categoryArray[3];
-					newElm.ToolTipText = categoryArray[4].Replace(" -", ",");
-					location.Nodes.Add(newElm);
+					newElm.Text = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ToTitleCase(values[0].ToLower());
+					newElm.Name = "e_" + values[2]+","+values[3];
+					newElm.ToolTipText = values[4].Replace(" -", ",");
+					category.Nodes.Add(newElm);
 				}
 			}
 
@@ -204,29 +204,29 @@ namespace CWHR.Forms
 		/// <summary>
 		/// Returns the name of each selected node into a list.
 		/// </summary>
-		private void getNodes(System.Windows.Forms.TreeNode node, string listView)
+		private void getNodes(System.Windows.Forms.TreeNode node, string list)
 		{
 			if (node.Checked)
 			{
-				if (listView == "habC1")
+				if (list == "habC1")
 				{
 					selectedHabitatsC1 = selectedHabitatsC1 + node.Name + "|";
 					if (node.Name.Substring(0, 2) == "h_")
 						storedHabsC1.Add(node.Text + "," + node.Name.Split(new char[] { ',' })[0].Substring(2, node.Name.Split(new char[] { ',' })[0].Length - 2));
 				}
-				else if (listView == "habC2")
+				else if (list == "habC2")
 				{
 					selectedHabitatsC2 = selectedHabitatsC2 + node.Name + "|";
 					if (node.Name.Substring(0, 2) == "h_")
 						storedHabsC2.Add(node.Text + "," + node.Name.Split(new char[] { ',' })[0].Substring(2, node.Name.Split(new char[] { ',' })[0].Length - 2));
 				}
-				else if (listView == "elmC1")
+				else if (list == "elmC1")
 				{
 					selectedElementsC1 = selectedElementsC1 + node.Name + "|";
 					if (node.Name.Substring(0, 2) == "e_")
 						storedElemsC1.Add(node.Text);
 				}
-				else if (listView == "elmC2")
+				else if (list == "elmC2")
 				{
 					selectedElementsC2 = selectedElementsC2 + node.Name + "|";
 					if (node.Name.Substring(0, 2) == "e_")
@@ -236,7 +236,7 @@ namespace CWHR.Forms
 
 			foreach (System.Windows.Forms.TreeNode n in node.Nodes)
 			{
-				getNodes(n, listView);
+				getNodes(n, list);
 			}
 		}
 
