@@ -39,11 +39,11 @@ namespace CWHR
             {
                 // Form.ToString() gives the full type name, then ", Text: " and the caption, so
                 // the part before the first comma is the type name.
-                string[] type2 = (frm.ToString()).Split(',');
+                string[] formType = (frm.ToString()).Split(',');
 
                 // This is a substring test on the type name, so a "single" form string must be
                 // part of the window's class name to find it.
-                if (type2[0].Contains(form))
+                if (formType[0].Contains(form))
                 {
                     if (type == "single")
                     {
@@ -55,7 +55,7 @@ namespace CWHR
 
                 // The parent is picked out by its full type name here, while showForm and
                 // Child_FormClosed match on the Name property instead.
-                if (type2[0] == "CWHR.parentMain")
+                if (formType[0] == "CWHR.parentMain")
                 {
                     parent = (parentMain)frm;
                 }
@@ -185,7 +185,7 @@ namespace CWHR
                     newMdiChild.FormClosed += new FormClosedEventHandler(appControl.Child_FormClosed);
                     newMdiChild.MdiParent = parent;
                     ((potentialExclusionReport)newMdiChild).elemID = values[0];
-                    ((potentialExclusionReport)newMdiChild).habitatName = values[1];
+                    ((potentialExclusionReport)newMdiChild).elemName = values[1];
                     try { newMdiChild.Show(); }
                     catch { }
                 }
@@ -454,10 +454,10 @@ namespace CWHR
                 {
                     if (temp.Length > 0)
                     {
-                        String[] tempArr2 = temp.Split(',');
+                        String[] tempArr = temp.Split(',');
                         // Unlike populateList, records with empty text are kept here, and binding
                         // errors are ignored without telling the user.
-                        tempList.Add(new listItem { Text = tempArr2[0], Value = tempArr2[1] });
+                        tempList.Add(new listItem { Text = tempArr[0], Value = tempArr[1] });
                     }
                 }
 
@@ -527,7 +527,7 @@ namespace CWHR
                 {
                     if (main.Name == "windowToolStripMenuItem")
                     {
-                        ToolStripMenuItem ds = null;
+                        ToolStripMenuItem entry = null;
 
                         // remove sub menu item from window menu
                         foreach (ToolStripMenuItem sub in main.DropDownItems)
@@ -535,14 +535,14 @@ namespace CWHR
                             // Each menu entry and its form share the tag from openForm.
                             if (sub.Tag.ToString() == myChild.Tag.ToString())
                             {
-                                ds = sub;
+                                entry = sub;
                                 myChild.Dispose();
                             }
                         }
 
                         // Removal happens after the loop, because changing DropDownItems while
                         // looping over them would break the enumeration.
-                        main.DropDownItems.Remove(ds);
+                        main.DropDownItems.Remove(entry);
                     }
                 }
             }
@@ -582,11 +582,11 @@ namespace CWHR
                 // that is locked or in use is skipped without an error.
                 string[] FilePaths = Directory.GetFiles(Path.GetTempPath() + "CWHR");
 
-                foreach (String files in FilePaths)
+                foreach (String file in FilePaths)
                 {
                     try
                     {
-                        File.Delete(files);
+                        File.Delete(file);
                     }
                     catch
                     {

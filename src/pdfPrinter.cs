@@ -127,28 +127,28 @@ namespace CWHR
                             if (appControl.CheckForInternetConnection())
                             {
                                 // Now reading Life History files
-                                string outFile2 = System.IO.Path.GetTempPath() + @"CWHR\" + Guid.NewGuid() + ".pdf";
+                                string downloadPath = System.IO.Path.GetTempPath() + @"CWHR\" + Guid.NewGuid() + ".pdf";
                                 if (!System.IO.Directory.Exists(System.IO.Path.GetTempPath() + @"CWHR"))
                                 {
                                     System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath() + @"CWHR");
                                 }
                                 using (WebClient client = new WebClient())
                                 {
-                                    client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + lifeHist.Split('|')[0].Split(',')[0], outFile2);
+                                    client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + lifeHist.Split('|')[0].Split(',')[0], downloadPath);
                                 }
 
                                 try
                                 {
                                     // Import mode is required so the downloaded pages can be copied
-                                    // into doc with AddPage(p2).
-                                    PdfDocument inputDocument = PdfReader.Open(outFile2, PdfDocumentOpenMode.Import);
+                                    // into doc with AddPage(importedPage).
+                                    PdfDocument inputDocument = PdfReader.Open(downloadPath, PdfDocumentOpenMode.Import);
 
-                                    foreach (PdfPage p2 in inputDocument.Pages)
+                                    foreach (PdfPage importedPage in inputDocument.Pages)
                                     {
                                         // Each imported page gets its own XGraphics, so the footer
                                         // loop can draw on it. gfx now points at the last imported
                                         // page, so any later drawing lands there.
-                                        gfx = XGraphics.FromPdfPage(doc.AddPage(p2));
+                                        gfx = XGraphics.FromPdfPage(doc.AddPage(importedPage));
                                         pageList.Add(gfx);
                                     }
                                 }
@@ -157,7 +157,7 @@ namespace CWHR
                                     // The download is deleted once its pages have been imported into
                                     // doc, or when it can't be opened. The saved report does not depend
                                     // on this file afterward.
-                                    System.IO.File.Delete(outFile2);
+                                    System.IO.File.Delete(downloadPath);
                                 }
                             }
                             else
@@ -189,24 +189,24 @@ namespace CWHR
                         {
                             if (appControl.CheckForInternetConnection())
                             {
-                                string outFile2 = System.IO.Path.GetTempPath() + @"CWHR\" + Guid.NewGuid() + ".pdf";
+                                string downloadPath = System.IO.Path.GetTempPath() + @"CWHR\" + Guid.NewGuid() + ".pdf";
                                 if (!System.IO.Directory.Exists(System.IO.Path.GetTempPath() + @"CWHR"))
                                 {
                                     System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath() + @"CWHR");
                                 }
                                 using (WebClient client = new WebClient())
                                 {
-                                    client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + rangeMap.Split('|')[0].Split(',')[0], outFile2);
+                                    client.DownloadFile(appControl.documentServer + "FileHandler.ashx?DocumentID=" + rangeMap.Split('|')[0].Split(',')[0], downloadPath);
                                 }
 
                                 try
                                 {
-                                    PdfDocument inputDocument = PdfReader.Open(outFile2, PdfDocumentOpenMode.Import);
+                                    PdfDocument inputDocument = PdfReader.Open(downloadPath, PdfDocumentOpenMode.Import);
 
                                     // Unlike the life history, the range map is drawn as a form,
                                     // scaled into one new page between the margins below the title
                                     // stamp. In PDFsharp an XPdfForm shows the first page of the file.
-                                    XPdfForm form = XPdfForm.FromFile(outFile2);
+                                    XPdfForm form = XPdfForm.FromFile(downloadPath);
 
                                 
                                     gfx = XGraphics.FromPdfPage(doc.AddPage());
@@ -218,7 +218,7 @@ namespace CWHR
                                 finally
                                 {
                                     // The download is deleted even when it can't be opened or drawn.
-                                    System.IO.File.Delete(outFile2);
+                                    System.IO.File.Delete(downloadPath);
                                 }
                             }
                             else
@@ -515,13 +515,12 @@ namespace CWHR
 
                 foreach (string s in locQuery.Split('|'))
                 {
-                    string l = s;
-                    if (l != "")
+                    if (s != "")
                     {
                         // Location codes become dictionary keys. A duplicate code in the query
                         // result makes Add throw ArgumentException, and nothing in this method
                         // catches it.
-                        locHabSeason.Add(l.Split(',')[0], s.Split(',')[1]);
+                        locHabSeason.Add(s.Split(',')[0], s.Split(',')[1]);
                     }
                 }
                 int count = 1;
@@ -549,9 +548,8 @@ namespace CWHR
                     // separator. They are removed before the code/name pairs are split on ','.
                     locs.RemoveAll(x => x == "");
                     
-                    foreach (string a in locs)
+                    foreach (string loc in locs)
                     {
-                        string l = a;
                         if (line >= (page.Height - 55))
                         {
                             bottomLine = line;
@@ -565,7 +563,7 @@ namespace CWHR
                             gfx.DrawLine(pen, leftEdge, topLine, rightEdge, topLine);
                         }
 
-                        string[] pair = l.Split(',');
+                        string[] pair = loc.Split(',');
                         // Every location name in the category is listed, but only those the
                         // species has a row for are printed, each with its season text.
                         if (locHabSeason.ContainsKey(pair[0]))
@@ -703,9 +701,8 @@ namespace CWHR
                 
                 int count = 1;
                 Dictionary<string, List<string>> serialCodeSeralDict = new Dictionary<string, List<string>>();
-                foreach (string k in habDict.Keys)
+                foreach (string key in habDict.Keys)
                 {
-                    string key = k;
                     if (line >= (page.Height - 65))
                     {
                         bottomLine = line;

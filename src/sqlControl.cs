@@ -65,7 +65,7 @@ namespace CWHR
                             string fedThr = "false";
                             string calEnd = "false";
                             string calThr = "false";
-                            string calAgr = "false";
+                            string calFuPro = "false";
                             string calSsc = "false";
                             string fedPrEnd = "false";
                             string fedPrThr = "false";
@@ -76,7 +76,7 @@ namespace CWHR
                             string harvest = "false";
 
                             // Stays empty when INTRO contains neither marker.
-                            string recent = "";
+                            string origin = "";
 
                             // The status flags are sticky: a flag is true if its column is
                             // non-empty in any row. The name and classification fields come from
@@ -103,7 +103,7 @@ namespace CWHR
                                 }
                                 if (r["CAL_FU_PRO"].ToString() != "")
                                 {
-                                    calAgr = "true";
+                                    calFuPro = "true";
                                 }
                                 if (r["CAL_SSC"].ToString() != "")
                                 {
@@ -139,16 +139,16 @@ namespace CWHR
                                 }
                                 if (r["INTRO"].ToString().Contains("INTROD"))
                                 {
-                                    recent = "INTRODUCED";
+                                    origin = "INTRODUCED";
                                 }
                                 // This check runs after the INTROD check, so a value containing
                                 // both markers reports NATIVE.
                                 if (r["INTRO"].ToString().Contains("NATIVE"))
                                 {
-                                    recent = "NATIVE";
+                                    origin = "NATIVE";
                                 }
 
-                                retFinalString = r["NAME"] + "|" + r["SCI_NAME"] + "|" + r["ID"] + "|" + r["TNC_ID"] + "|" + r["CLASS"] + "|" + r["ORDER_"] + "|" + r["FAMILY"] + "|" + recent + "|" + r["MIGRATION"] + "|" + r["DAILY_ACT"] + "|" + r["SEAS_ACT"] + "|" + fedEnd + "|" + fedThr + "|" + calEnd + "|" + calThr + "|" + calAgr + "|" + calSsc + "|" + fedPrEnd + "|" + fedPrThr + "|" + fedCan + "|" + blmSen + "|" + fsSen + "|" + cdfSen + "|" + harvest;
+                                retFinalString = r["NAME"] + "|" + r["SCI_NAME"] + "|" + r["ID"] + "|" + r["TNC_ID"] + "|" + r["CLASS"] + "|" + r["ORDER_"] + "|" + r["FAMILY"] + "|" + origin + "|" + r["MIGRATION"] + "|" + r["DAILY_ACT"] + "|" + r["SEAS_ACT"] + "|" + fedEnd + "|" + fedThr + "|" + calEnd + "|" + calThr + "|" + calFuPro + "|" + calSsc + "|" + fedPrEnd + "|" + fedPrThr + "|" + fedCan + "|" + blmSen + "|" + fsSen + "|" + cdfSen + "|" + harvest;
                             }
                         }
                     }
@@ -180,7 +180,7 @@ namespace CWHR
                             string fedThr = "false";
                             string calEnd = "false";
                             string calThr = "false";
-                            string calAgr = "false";
+                            string calFuPro = "false";
                             string calSsc = "false";
                             string fedPrEnd = "false";
                             string fedPrThr = "false";
@@ -212,7 +212,7 @@ namespace CWHR
                                 }
                                 if (r["CAL_FU_PRO"].ToString() != "")
                                 {
-                                    calAgr = "true";
+                                    calFuPro = "true";
                                 }
                                 if (r["CAL_SSC"].ToString() != "")
                                 {
@@ -249,7 +249,7 @@ namespace CWHR
                             }
                             // The flag order matches the status fields at positions 11-23 of
                             // getSpecActivity, so callers can share index offsets.
-                            retFinalString = fedEnd + "|" + fedThr + "|" + calEnd + "|" + calThr + "|" + calAgr + "|" + calSsc + "|" + fedPrEnd + "|" + fedPrThr + "|" + fedCan + "|" + blmSen + "|" + fsSen + "|" + cdfSen + "|" + harvest;
+                            retFinalString = fedEnd + "|" + fedThr + "|" + calEnd + "|" + calThr + "|" + calFuPro + "|" + calSsc + "|" + fedPrEnd + "|" + fedPrThr + "|" + fedCan + "|" + blmSen + "|" + fsSen + "|" + cdfSen + "|" + harvest;
                         }
                     }
                 }
