@@ -659,17 +659,17 @@ namespace CWHR.Forms
             toggleLables(HA, Convert.ToBoolean(content[23]));
 
             // set dropdown values
-            String tmpID = query.sqlDispatch("whereClauseQuery", new String[] { "SUBS", "SUBSP_NAME", "ID = '" + species.Split(' ')[0].Replace("'", "''") + "'", "" });
-            if (tmpID != null)
+            String subspecies = query.sqlDispatch("whereClauseQuery", new String[] { "SUBS", "SUBSP_NAME", "ID = '" + species.Split(' ')[0].Replace("'", "''") + "'", "" });
+            if (subspecies != null)
             {
                 // Rows are pipe-separated and columns comma-separated; only the first column is
                 // kept, and empty rows from a trailing pipe are skipped.
-                String[] tmparray2 = tmpID.Split('|');
-                foreach (String tmp3 in tmparray2)
+                String[] rows = subspecies.Split('|');
+                foreach (String row in rows)
                 {
-                    if (tmp3 != "")
+                    if (row != "")
                     {
-                        specialStatus.Items.Add(tmp3.Split(',')[0]);
+                        specialStatus.Items.Add(row.Split(',')[0]);
                     }
                 }
                 // Setting the index fires specialStatus_SelectedIndexChanged, which overwrites the
@@ -709,16 +709,16 @@ namespace CWHR.Forms
             sqlControl tmpQuery = new sqlControl();
             // Spaces are removed from the subspecies name before the LIKE match, so "ssp name" is
             // searched as "%sspname%"; quotes are doubled as in setSpecies.
-            String tmpID = tmpQuery.sqlDispatch("whereClauseQuery", new String[] { "docIDs", "DocumentID", "CWHRCode = '" + cwhrID.Replace("'", "''") + "' AND Subject LIKE '%" + subSpec.Replace(" ", "").Replace("'", "''") + "%'", "" });
-            if (tmpID != null)
+            String documents = tmpQuery.sqlDispatch("whereClauseQuery", new String[] { "docIDs", "DocumentID", "CWHRCode = '" + cwhrID.Replace("'", "''") + "' AND Subject LIKE '%" + subSpec.Replace(" ", "").Replace("'", "''") + "%'", "" });
+            if (documents != null)
             {
                 // Only the first matching document is used; its ID is kept in Tag for
                 // rangeMap_Click.
-                String tmp3 = tmpID.Split('|')[0].Split(',')[0];
-                if (tmp3 != "")
+                String docID = documents.Split('|')[0].Split(',')[0];
+                if (docID != "")
                 {
                     rangeMap.Enabled = true;
-                    rangeMap.Tag = tmp3;
+                    rangeMap.Tag = docID;
                 }
                 else
                 {
@@ -745,8 +745,6 @@ namespace CWHR.Forms
         // Query db for new species data based on subspecies dropdown
         private void specialStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ComboBox obj = (ComboBox)sender;
-
             sqlControl tmpQuery = new sqlControl();
             // CWHRID was overwritten from field 2 in setSpecies, so this uses the stored ID, not
             // the constructor argument.
@@ -776,15 +774,15 @@ namespace CWHR.Forms
         // Launch message box with value tooltip
         private void SEASACT_Click(object sender, EventArgs e)
         {
-            Label obj = (Label)sender;
+            Label label = (Label)sender;
 
             // MVMNT, DAILY and SEASACT share this handler; the label text is both the lookup key
             // and the dialog caption, and blank text or an undefined value shows nothing.
-            if (obj.Text != "")
+            if (label.Text != "")
             {
-                if (strings.activityDefinition(obj.Text) != "")
+                if (strings.activityDefinition(label.Text) != "")
                 {
-                    MessageBox.Show(strings.activityDefinition(obj.Text), obj.Text);
+                    MessageBox.Show(strings.activityDefinition(label.Text), label.Text);
                 }
             }
         }

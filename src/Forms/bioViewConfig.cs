@@ -15,7 +15,7 @@ namespace CWHR.Forms
         /// Used with RemoveAll to drop the empty pieces left by splitting a '|'-delimited query
         /// result, such as a trailing separator.
         /// </summary>
-        private static Predicate<string> op1 = (string x) => x == "";
+        private static Predicate<string> isEmpty = (string x) => x == "";
 
         public bioViewConfig()
         {
@@ -66,7 +66,7 @@ namespace CWHR.Forms
 
                     if (folderDialog.ShowDialog() == DialogResult.OK)
                     {
-                        folderPath = folderDialog.SelectedPath.ToString();
+                        folderPath = folderDialog.SelectedPath;
                     }
                 }
 
@@ -233,21 +233,21 @@ namespace CWHR.Forms
                 
                 foreach (Tuple<string,string,string> tuple in habDict[habString])
                 {
-                    string _cc;
+                    string coverClass;
                     // A blank cover value is queried as a single space, because that is how a
                     // missing cover class is matched in HAB_CC.
                     if (tuple.Item2 == "")
                     {
-                        _cc = " ";
+                        coverClass = " ";
                     }
                     else
-                        _cc = tuple.Item2;
-                    querylist.Add("(HAB_SIZE = '" + sqlEscape(tuple.Item1) + "' AND HAB_CC = '" + sqlEscape(_cc) + "')");
+                        coverClass = tuple.Item2;
+                    querylist.Add("(HAB_SIZE = '" + sqlEscape(tuple.Item1) + "' AND HAB_CC = '" + sqlEscape(coverClass) + "')");
                 }
 
                 // Builds one clause per habitat, e.g. HAB_CODE = 'X' AND ((HAB_SIZE = '1' AND
                 // HAB_CC = 'S') OR (...)). All the habitat clauses are OR-ed together per species
-                // at line 230.
+                // in the species loop below.
                 mergequery += "(" + string.Join(" OR ", querylist) + ")";
                 dbQuery.Add(mergequery);
             }
@@ -302,10 +302,10 @@ namespace CWHR.Forms
                                     {
                                         if (i != "")
                                         {
-                                            string[] j = i.Split(',');
-                                            string habitat = j[0];
-                                            string sizeVal = j[1];
-                                            string layerVal = j[2];
+                                            string[] row = i.Split(',');
+                                            string habitat = row[0];
+                                            string sizeVal = row[1];
+                                            string layerVal = row[2];
                                             string selectionID = "";
 
                                             // The first survey row with the same size and cover
@@ -320,9 +320,9 @@ namespace CWHR.Forms
                                                 }
                                             }
 
-                                            double reproInt = getRating(j[3]);
-                                            double coverInt = getRating(j[4]);
-                                            double feedInt = getRating(j[5]);
+                                            double reproInt = getRating(row[3]);
+                                            double coverInt = getRating(row[4]);
+                                            double feedInt = getRating(row[5]);
                                             string arithAvg = getArithAvg(reproInt, coverInt, feedInt);
                                             string geomAvg = getGeomAvg(reproInt, coverInt, feedInt);
                                             sw.WriteLine(selectionID + "," + habitat + "," + sizeVal + "," + layerVal + "," + reproInt + "," + coverInt + "," + feedInt + "," + arithAvg + "," + geomAvg);
@@ -369,12 +369,11 @@ namespace CWHR.Forms
             if (fuzzyCodes != null)
             {
                 List<string> fuzzyList = fuzzyCodes.Split('|').ToList<string>();
-                fuzzyList.RemoveAll(op1);
+                fuzzyList.RemoveAll(isEmpty);
 
                 foreach (string i in fuzzyList)
                 {
-                    string _i = i;
-                    List<string> row = _i.Split(',').ToList<string>();
+                    List<string> row = i.Split(',').ToList<string>();
                     string habitat = row[0];
                     string type = row[1];
                     string number = row[2];
@@ -416,9 +415,8 @@ namespace CWHR.Forms
                 // calculate fuzzy values for each habitat relationship
                 foreach (string i in habDict.Keys)
                 {
-                    foreach (Tuple<string, string, string> j in habDict[i])
+                    foreach (Tuple<string, string, string> tuple in habDict[i])
                     {
-                        Tuple<string, string, string> k = j;
                         double[] sizeResults = new double[6];
                         double[] coverResults = new double[7];
 
@@ -426,7 +424,7 @@ namespace CWHR.Forms
 
                         // A non-numeric size is treated as 0, and a non-numeric terrestrial cover
                         // as 1. Aquatic cover letters go through getAquaticVal instead.
-                        if (!double.TryParse(k.Item1, out originalSize))
+                        if (!double.TryParse(tuple.Item1, out originalSize))
                         {
                             originalSize = 0;
                         }
@@ -435,11 +433,11 @@ namespace CWHR.Forms
 
                         if (isAquatic(i))
                         {
-                            originalCover = getAquaticVal(k.Item2);
+                            originalCover = getAquaticVal(tuple.Item2);
                         }
                         else
                         {
-                            if (!double.TryParse(k.Item2, out originalCover))
+                            if (!double.TryParse(tuple.Item2, out originalCover))
                             {
                                 originalCover = 1;
                             }
@@ -463,7 +461,7 @@ namespace CWHR.Forms
                             {
                                 if ((fuzzyLGCDict[i]["SC"][l.ToString()][1] - fuzzyLGCDict[i]["SC"][l.ToString()][0]) != 0)
                                 {
-                                    a1 = (double)1 / (fuzzyLGCDict[i]["SC"][l.ToString()][1] - fuzzyLGCDict[i]["SC"][l.ToString()][0]);
+                                    a1 = 1 / (fuzzyLGCDict[i]["SC"][l.ToString()][1] - fuzzyLGCDict[i]["SC"][l.ToString()][0]);
                                 }
                             }
                             catch
@@ -573,7 +571,7 @@ namespace CWHR.Forms
                                 {
                                     if ((fuzzyLGCDict[i]["CC"][l.ToString()][1] - fuzzyLGCDict[i]["CC"][l.ToString()][0]) != 0)
                                     {
-                                        a1 = (double)1 / (fuzzyLGCDict[i]["CC"][l.ToString()][1] - fuzzyLGCDict[i]["CC"][l.ToString()][0]);
+                                        a1 = 1 / (fuzzyLGCDict[i]["CC"][l.ToString()][1] - fuzzyLGCDict[i]["CC"][l.ToString()][0]);
                                     }
                                 }
                                 catch
@@ -658,9 +656,9 @@ namespace CWHR.Forms
 
                         // Identical survey tuples under one habitat are computed once, so they
                         // produce one output row.
-                        if (!prelimFuzzyDict[i].ContainsKey(k))
+                        if (!prelimFuzzyDict[i].ContainsKey(tuple))
                         {
-                            prelimFuzzyDict[i].Add(k, new Tuple<double[], double[]>(sizeResults, coverResults));
+                            prelimFuzzyDict[i].Add(tuple, new Tuple<double[], double[]>(sizeResults, coverResults));
                         }
                     }
                 }
@@ -687,14 +685,13 @@ namespace CWHR.Forms
                         if (result != null)
                         {
                             List<string> keyList = result.Split('|').ToList<string>();
-                            keyList.RemoveAll(op1);
+                            keyList.RemoveAll(isEmpty);
 
                             Dictionary<string, Dictionary<string, Dictionary<string, Tuple<string, string, string>>>> habPrelimDict = new Dictionary<string, Dictionary<string, Dictionary<string, Tuple<string, string, string>>>>();
 
                             foreach (string i in keyList)
                             {
-                                string _i = i;
-                                List<string> row = _i.Split(',').ToList<string>();
+                                List<string> row = i.Split(',').ToList<string>();
                                 string habitat = row[0];
                                 string sizeVal = row[1];
                                 string layerVal = row[2];
@@ -715,8 +712,9 @@ namespace CWHR.Forms
                                 string coverKey;
 
                                 // The cover code is normalised to the same numeric class string
-                                // (0..6) that the loop at 659 looks up with j.ToString(). Size
-                                // codes are used as stored and are expected to be "1".."6".
+                                // (0..6) that the weighted-mean loop below looks up with
+                                // j.ToString(). Size codes are used as stored and are expected to
+                                // be "1".."6".
                                 if (isAquatic(habitat))
                                 {
                                     coverKey = getAquaticVal(layerVal).ToString();
@@ -740,9 +738,8 @@ namespace CWHR.Forms
 
                                 foreach (string habitat in prelimFuzzyDict.Keys)
                                 {
-                                    foreach (Tuple<string, string, string> relationship in prelimFuzzyDict[habitat].Keys)
+                                    foreach (Tuple<string, string, string> habTuple in prelimFuzzyDict[habitat].Keys)
                                     {
-                                        Tuple<string, string, string> habTuple = relationship;
                                         double reproInt = 0;
                                         double coverInt = 0;
                                         double feedInt = 0;
@@ -766,13 +763,13 @@ namespace CWHR.Forms
                                                     {
                                                         try
                                                         {
-                                                            reproInt = reproInt + (double)((getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item1) * prelimFuzzyDict[habitat][habTuple].Item1[i - 1]) +
+                                                            reproInt = reproInt + ((getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item1) * prelimFuzzyDict[habitat][habTuple].Item1[i - 1]) +
                                                                                            (getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item1) * prelimFuzzyDict[habitat][habTuple].Item2[j]));
-                                                            coverInt = coverInt + (double)((getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item2) * prelimFuzzyDict[habitat][habTuple].Item1[i - 1]) +
+                                                            coverInt = coverInt + ((getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item2) * prelimFuzzyDict[habitat][habTuple].Item1[i - 1]) +
                                                                                            (getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item2) * prelimFuzzyDict[habitat][habTuple].Item2[j]));
-                                                            feedInt = feedInt + (double)((getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item3) * prelimFuzzyDict[habitat][habTuple].Item1[i - 1]) +
+                                                            feedInt = feedInt + ((getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item3) * prelimFuzzyDict[habitat][habTuple].Item1[i - 1]) +
                                                                                          (getFuzzyRating(habPrelimDict[habitat][i.ToString()][j.ToString()].Item3) * prelimFuzzyDict[habitat][habTuple].Item2[j]));
-                                                            arraySum = arraySum + (double)(prelimFuzzyDict[habitat][habTuple].Item1[i - 1] + prelimFuzzyDict[habitat][habTuple].Item2[j]);
+                                                            arraySum = arraySum + (prelimFuzzyDict[habitat][habTuple].Item1[i - 1] + prelimFuzzyDict[habitat][habTuple].Item2[j]);
                                                         }
                                                         catch { }
                                                     }
@@ -909,14 +906,14 @@ namespace CWHR.Forms
         /// </summary>
         private bool isAquatic(string hab)
         {
-            bool aquaticInt = false;
+            bool aquatic = false;
 
             if (hab.ToUpper() == "RIV" || hab.ToUpper() == "MAR" || hab.ToUpper() == "EST" || hab.ToUpper() == "LAC")
             {
-                aquaticInt = true;
+                aquatic = true;
             }
 
-            return aquaticInt;
+            return aquatic;
         }
         #endregion
 
@@ -929,15 +926,15 @@ namespace CWHR.Forms
         private void loadCSV()
         {
             string filePath = null;
-            using (OpenFileDialog exportDialog = new OpenFileDialog())
+            using (OpenFileDialog openDialog = new OpenFileDialog())
             {
-                exportDialog.Filter = "CSV/Text File (*.csv; *.txt)|*.csv; *.txt|All Files|*.*";
-                exportDialog.RestoreDirectory = true;
-                exportDialog.Title = "Load Habitat Data File";
+                openDialog.Filter = "CSV/Text File (*.csv; *.txt)|*.csv; *.txt|All Files|*.*";
+                openDialog.RestoreDirectory = true;
+                openDialog.Title = "Load Habitat Data File";
 
-                if (exportDialog.ShowDialog() == DialogResult.OK)
+                if (openDialog.ShowDialog() == DialogResult.OK)
                 {
-                    filePath = exportDialog.FileName.ToString();
+                    filePath = openDialog.FileName;
                 }
             }
 
@@ -1125,10 +1122,10 @@ namespace CWHR.Forms
         private string getArithAvg(double r, double c, double f)
         {
             string avgNumber = null;
-            double sum = 0;
+            double mean = 0;
 
-            sum = (double)((r + c + f) / 3);
-            avgNumber = sum.ToString("0.00");
+            mean = (r + c + f) / 3;
+            avgNumber = mean.ToString("0.00");
             return avgNumber;
         }
 
@@ -1139,10 +1136,10 @@ namespace CWHR.Forms
         private string getGeomAvg(double r, double c, double f)
         {
             string avgNumber = null;
-            double sum = 0;
+            double mean = 0;
 
-            sum = (double)(Math.Pow((r * c * f), (double)1 / 3));
-            avgNumber = sum.ToString("0.00");
+            mean = Math.Pow((r * c * f), (double)1 / 3);
+            avgNumber = mean.ToString("0.00");
             return avgNumber;
         }
 

@@ -68,7 +68,7 @@ namespace CWHR.Forms
             }
             else
             {
-                restrict = (String)selItem.Value + " IS NOT NULL AND " + (String)selItem.Value + " != ''";
+                restrict = selItem.Value + " IS NOT NULL AND " + selItem.Value + " != ''";
             }
 
             String result = query.sqlDispatch("whereClauseQuery", "species2", "name", restrict, "name");
