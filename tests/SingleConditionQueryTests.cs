@@ -372,7 +372,7 @@ namespace CWHR.Tests
             });
             potentialExclusionReport exclusion = Ui.Child<potentialExclusionReport>();
             Assert.Equal("e_SNAG,3", exclusion.elemID);
-            Assert.Equal("Snags", exclusion.habitatName);
+            Assert.Equal("Snags", exclusion.elemName);
 
             tab(form, "tabPage1");
             Ui.Run(() =>

@@ -354,7 +354,7 @@ namespace CWHR.Tests
             Assert.NotNull(Ui.Child<statusSpecLists>());
             potentialExclusionReport exclusion = Ui.Child<potentialExclusionReport>();
             Assert.Equal("e_SNAG,3", exclusion.elemID);
-            Assert.Equal("Snags", exclusion.habitatName);
+            Assert.Equal("Snags", exclusion.elemName);
 
             Ui.Run(() =>
             {

@@ -11,9 +11,9 @@ namespace CWHR.Forms
         sqlControl query = new sqlControl();
 
         // Set by appControl after the constructor: elemID is the element tree's node key
-        // "e_<ELEM_CODE>,<DECAY>" and habitatName the node's text, the element's name.
+        // "e_<ELEM_CODE>,<DECAY>" and elemName the node's text, the element's name.
         public string elemID;
-        public string habitatName;
+        public string elemName;
 
         private Label elemLabel;
         private ListView specList;
@@ -43,8 +43,8 @@ namespace CWHR.Forms
         private void potentialExclusionReport_Load(object sender, EventArgs e)
         {
             string[] elem = elemID.Substring(2).Split(',');
-            this.Text = "Potential Exclusion Report for " + habitatName;
-            elemLabel.Text = "Species that excluding " + habitatName + (elem[1] == "" ? "" : " (decay class " + elem[1] + ")") + " may remove:";
+            this.Text = "Potential Exclusion Report for " + elemName;
+            elemLabel.Text = "Species that excluding " + elemName + (elem[1] == "" ? "" : " (decay class " + elem[1] + ")") + " may remove:";
 
             // As in the query forms, an empty decay class matches rows whose DECAY is null or
             // empty, and species not modeled are never in a query's results.
