@@ -172,7 +172,8 @@ namespace CWHR.Forms
                     break;
                 }
                 // queryResults is '|'-separated and may hold empty pieces, for example a trailing
-                // '|'. Those are skipped here, and again when the species total is counted after the loop.
+                // '|'. Those are skipped here, and again when the species total is counted after
+                // the loop.
                 if (result != "")
                 {
                     bw.ReportProgress(-1);
@@ -242,8 +243,7 @@ namespace CWHR.Forms
                         new XRect(455, y, 15, 8), XStringFormats.Center);
                     gfx.DrawString(getNativeIntro(speciesResult[16]), optionalsFont, XBrushes.Black,
                         new XRect(480, y, 100, 8), XStringFormats.TopLeft);
-                    // Each species row takes 11 points. The separator below it is drawn at the new
-                    // y.
+                    // Each species row takes 11 points. The separator below it is drawn at the new y.
                     y = y + 11;
                     // Detailed rows are separated by a dotted line: 2-point dashes every 5 points
                     // from leftAll + 2 to rightAll - 2. Summary rows get a solid rule. Single & is
@@ -601,13 +601,13 @@ namespace CWHR.Forms
                                     pageList.Add(gfx);
                                     y = 35;
                                 }
-                                string s1 = appControl.TitleCaseString(itemLoc) + loc_line;
+                                string stringItem = appControl.TitleCaseString(itemLoc) + loc_line;
                                 // When adding the next item would push the line past the usable
                                 // width, rightAll - (leftAll + 20), the current line is drawn and
                                 // the item starts a new one. On a page 612 wide that limit is 522.
                                 // A single item wider than the limit is still drawn on its own
                                 // line.
-                                if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
+                                if (strSize.Width + gfx.MeasureString(stringItem, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     // On the first item, when that item alone is too wide,
                                     // locString is still empty, and an empty string is drawn here
@@ -615,12 +615,12 @@ namespace CWHR.Forms
                                     gfx.DrawString(locString, optionalsFont, XBrushes.Black,
                                         new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                                     y = y + 10;
-                                    locString = s1;
+                                    locString = stringItem;
                                     strSize = gfx.MeasureString(locString, optionalsFont);
                                 }
                                 else
                                 {
-                                    locString = locString + s1;
+                                    locString = locString + stringItem;
                                     strSize = gfx.MeasureString(locString, optionalsFont);
                                 }
                                 loc_line_counter = loc_line_counter + 1;
@@ -688,18 +688,18 @@ namespace CWHR.Forms
                                     pageList.Add(gfx);
                                     y = 35;
                                 }
-                                string s1 = appControl.TitleCaseString(itemLoc) + loc_line;
-                                if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
+                                string stringItem = appControl.TitleCaseString(itemLoc) + loc_line;
+                                if (strSize.Width + gfx.MeasureString(stringItem, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(locString, optionalsFont, XBrushes.Black,
                                         new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                                     y = y + 10;
-                                    locString = s1;
+                                    locString = stringItem;
                                     strSize = gfx.MeasureString(locString, optionalsFont);
                                 }
                                 else
                                 {
-                                    locString = locString + s1;
+                                    locString = locString + stringItem;
                                     strSize = gfx.MeasureString(locString, optionalsFont);
                                 }
                                 loc_line_counter = loc_line_counter + 1;
@@ -782,20 +782,20 @@ namespace CWHR.Forms
                                         itemStages = " (" + string.Join(", ", habStageDict[itemHab.Split(',')[1]]) + ")";
                                     }
                                 }
-                                string s1 = appControl.TitleCaseString(itemHab.Split(',')[0]) + itemStages + hab_line;
+                                string stringItem = appControl.TitleCaseString(itemHab.Split(',')[0]) + itemStages + hab_line;
                                 // The width check covers the name, its stage suffix and the
                                 // separator, so a long stage list wraps as one unit.
-                                if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
+                                if (strSize.Width + gfx.MeasureString(stringItem, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(habString, optionalsFont, XBrushes.Black,
                                         new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                                     y = y + 10;
-                                    habString = s1;
+                                    habString = stringItem;
                                     strSize = gfx.MeasureString(habString, optionalsFont);
                                 }
                                 else
                                 {
-                                    habString = habString + s1;
+                                    habString = habString + stringItem;
                                     strSize = gfx.MeasureString(habString, optionalsFont);
                                 }
                                 hab_line_counter = hab_line_counter + 1;
@@ -889,18 +889,18 @@ namespace CWHR.Forms
                                     pageList.Add(gfx);
                                     y = 35;
                                 }
-                                string s1 = appControl.TitleCaseString(item) + hab_line;
-                                if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
+                                string stringItem = appControl.TitleCaseString(item) + hab_line;
+                                if (strSize.Width + gfx.MeasureString(stringItem, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(habString, optionalsFont, XBrushes.Black,
                                         new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                                     y = y + 10;
-                                    habString = s1;
+                                    habString = stringItem;
                                     strSize = gfx.MeasureString(habString, optionalsFont);
                                 }
                                 else
                                 {
-                                    habString = habString + s1;
+                                    habString = habString + stringItem;
                                     strSize = gfx.MeasureString(habString, optionalsFont);
                                 }
                                 hab_line_counter = hab_line_counter + 1;
@@ -969,18 +969,18 @@ namespace CWHR.Forms
                                     pageList.Add(gfx);
                                     y = 35;
                                 }
-                                string s1 = appControl.TitleCaseString(itemElem) + elem_line;
-                                if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
+                                string stringItem = appControl.TitleCaseString(itemElem) + elem_line;
+                                if (strSize.Width + gfx.MeasureString(stringItem, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(elemString, optionalsFont, XBrushes.Black,
                                         new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                                     y = y + 10;
-                                    elemString = s1;
+                                    elemString = stringItem;
                                     strSize = gfx.MeasureString(elemString, optionalsFont);
                                 }
                                 else
                                 {
-                                    elemString = elemString + s1;
+                                    elemString = elemString + stringItem;
                                     strSize = gfx.MeasureString(elemString, optionalsFont);
                                 }
                                 elem_line_counter = elem_line_counter + 1;
@@ -1045,18 +1045,18 @@ namespace CWHR.Forms
                                     pageList.Add(gfx);
                                     y = 35;
                                 }
-                                string s1 = appControl.TitleCaseString(itemSpec) + spec_line;
-                                if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
+                                string stringItem = appControl.TitleCaseString(itemSpec) + spec_line;
+                                if (strSize.Width + gfx.MeasureString(stringItem, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(specString, optionalsFont, XBrushes.Black,
                                         new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                                     y = y + 10;
-                                    specString = s1;
+                                    specString = stringItem;
                                     strSize = gfx.MeasureString(specString, optionalsFont);
                                 }
                                 else
                                 {
-                                    specString = specString + s1;
+                                    specString = specString + stringItem;
                                     strSize = gfx.MeasureString(specString, optionalsFont);
                                 }
                                 spec_line_counter = spec_line_counter + 1;
@@ -1114,18 +1114,18 @@ namespace CWHR.Forms
                                     pageList.Add(gfx);
                                     y = 35;
                                 }
-                                string s1 = appControl.TitleCaseString(itemSpec) + spec_line;
-                                if (strSize.Width + gfx.MeasureString(s1, optionalsFont).Width > rightAll - (leftAll + 20))
+                                string stringItem = appControl.TitleCaseString(itemSpec) + spec_line;
+                                if (strSize.Width + gfx.MeasureString(stringItem, optionalsFont).Width > rightAll - (leftAll + 20))
                                 {
                                     gfx.DrawString(specString, optionalsFont, XBrushes.Black,
                                         new XRect(leftAll + 20, y, rightAll, 8), XStringFormats.TopLeft);
                                     y = y + 10;
-                                    specString = s1;
+                                    specString = stringItem;
                                     strSize = gfx.MeasureString(specString, optionalsFont);
                                 }
                                 else
                                 {
-                                    specString = specString + s1;
+                                    specString = specString + stringItem;
                                     strSize = gfx.MeasureString(specString, optionalsFont);
                                 }
                                 spec_line_counter = spec_line_counter + 1;
